@@ -1,0 +1,636 @@
+using System;
+public partial class Steuerung : UnityEngine.MonoBehaviour
+{
+    public virtual void get_level_daten_academy(int loch)
+    {
+        float zufallfahne;
+        float teehx;
+        float teehz;
+        float flaghx;
+        float flaghz;
+        float teehy5;
+        float fhy5;
+        float teehy6;
+        float fhy6;
+        float teehy7;
+        float fhy7;
+        float teehy8;
+        float fhy8;
+        float teehy9;
+        float fhy9;
+        float teehy10;
+        lochpar = 3;
+        init.teeschlagernr = 9;
+        lochname = string.Empty;
+        if (loch == 1)
+        {
+            init.teeschlagernr = 9;
+            init.helpstr = "Welcome!\n" + "The flag is 127 yards away here and at the same level as the tee (FH:0). Choose between 9 Iron 136 " + "yd (118 in Air) and PitchingW 111 yd (104 in Air).\n" + "- PitchingW distance will be too short.\n- 9 Iron distance will be too long.\nTry a bit less swingpower with 9 Iron.";
+            init.helpx = (int)init.x0schwungpannel;
+            if (init.PP_lefthand == 1) init.helpx = (int)init.backspinpfeilbreite;
+            init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
+            init.helpx2 = init.helpx;
+            init.helpy2 = (int)(init.y0schwungpannel + init.buttonhohe * 2 / 3);
+            int twx1 = 848;
+            UnityEngine.Vector3 pos_tee = target_tee.position;
+            float _3186 = pos_tee.x = twx1;
+            target_tee.position = pos_tee;
+            int twz1 = 612;
+            UnityEngine.Vector3 pos_tee2 = target_tee.position;
+            float _3188 = pos_tee2.z = twz1;
+            target_tee.position = pos_tee2;
+            int fhx1 = 789;
+            UnityEngine.Vector3 pos_flag = target_flag.position;
+            float _3190 = pos_flag.x = fhx1;
+            target_flag.position = pos_flag;
+            int fhz1 = 837;
+            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+            float _3192 = pos_flag2.z = fhz1;
+            target_flag.position = pos_flag2;
+            zufallfahne = 101f;
+            teehy5 = 38.5f;
+            fhy5 = 65f;
+            teehy6 = 268f;
+            fhy6 = 679.6f;
+            teehy7 = 78f;
+            fhy7 = 911f;
+            teehy8 = 99f;
+            fhy8 = 1655.3f;
+            teehy9 = 263.6f;
+            fhy9 = 1778f;
+            teehy10 = 461f;
+        }
+        else
+        {
+            if (loch == 2)
+            {
+                init.teeschlagernr = 11;
+                init.helpstr = "57 yards to pin at the same height (FH:0)! Take the Lob Wedge with lots of BACKSPIN!\nKeep tapping "
+                + "just under the Backspinball as the ball is in flight.\nIt should fly 59 yd in AIR (the numbers inside brackets)" + ",landing directly behind the flag and roll backwards." + "Shorter Clubs have the most backspin.";
+                int twx1 = 749;
+                UnityEngine.Vector3 pos_tee = target_tee.position;
+                float _3194 = pos_tee.x = twx1;
+                target_tee.position = pos_tee;
+                int twz1 = 877;
+                UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                float _3196 = pos_tee2.z = twz1;
+                target_tee.position = pos_tee2;
+                int fhx1 = 653;
+                UnityEngine.Vector3 pos_flag = target_flag.position;
+                float _3198 = pos_flag.x = fhx1;
+                target_flag.position = pos_flag;
+                int fhz1 = 837;
+                UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                float _3200 = pos_flag2.z = fhz1;
+                target_flag.position = pos_flag2;
+                zufallfahne = 963f;
+                teehy5 = 1944f;
+                fhy5 = 859f;
+                teehy6 = 1940f;
+                fhy6 = 116.5f;
+                teehy7 = 1051f;
+                fhy7 = 52f;
+                teehy8 = 969f;
+                fhy8 = 1693.9f;
+                teehy9 = 399.34f;
+                fhy9 = 1778f;
+                teehy10 = 461f;
+            }
+            else
+            {
+                if (loch == 3)
+                {
+                    init.teeschlagernr = 12;
+                    init.helpstr = "Lower Flag relative to the ball:\nFlag height difference is recalculated after every shot " + "relative to you ball.\n85 yards to flag!\nThe SandW has 85 yd with Roll, but Flag height is 3.2 yd lower " + "(FH:-3,2)!\nSo the ball will fly 2 yards longer!\nUse the good old BACKSPIN!";
+                    init.helpx = (int)init.x0schwungpannel;
+                    if (init.PP_lefthand == 1) init.helpx = (int)init.backspinpfeilbreite;
+                    init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
+                    int twx1 = 615;
+                    UnityEngine.Vector3 pos_tee = target_tee.position;
+                    float _3202 = pos_tee.x = twx1;
+                    target_tee.position = pos_tee;
+                    int twz1 = 857;
+                    UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                    float _3204 = pos_tee2.z = twz1;
+                    target_tee.position = pos_tee2;
+                    int fhx1 = 703;
+                    UnityEngine.Vector3 pos_flag = target_flag.position;
+                    float _3206 = pos_flag.x = fhx1;
+                    target_flag.position = pos_flag;
+                    int fhz1 = 985;
+                    UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                    float _3208 = pos_flag2.z = fhz1;
+                    target_flag.position = pos_flag2;
+                    zufallfahne = 240.3f;
+                    teehy5 = 1104.1f;
+                    fhy5 = 88f;
+                    teehy6 = 1073f;
+                    fhy6 = 476f;
+                    teehy7 = 91f;
+                    fhy7 = 325f;
+                    teehy8 = 128f;
+                    fhy8 = 1764.3f;
+                    teehy9 = 1292.68f;
+                    fhy9 = 1912f;
+                    teehy10 = 1244f;
+                }
+                else if (loch == 4)
+                {
+                    int twx1 = 677;
+                    UnityEngine.Vector3 pos_tee = target_tee.position;
+                    float _3210 = pos_tee.x = twx1;
+                    target_tee.position = pos_tee;
+                    int twz1 = 1067;
+                    UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                    float _3212 = pos_tee2.z = twz1;
+                    target_tee.position = pos_tee2;
+                    if (init.academymode == 1)
+                    {
+                        init.teeschlagernr = 10;
+                        init.helpstr = "A tree in the way!!!\n" + "Hit a PUNCH shot to to keep the ball long and flat below the overhanging branches.\n" + "1.Take the PitchingW.\n" + "2.Tap on FULL button until you see PUNCH.\n" + "The PUNCH shot only generates about 2/3 the distance as a full shot.\n" + "You can use Irons & PitchingW.";
+                        if (init.rwapp == 1 || init.rwapp == 2)
+                        {
+                            init.teeschlagernr = 9;
+                            init.helpstr = "A tree in the way!!!\n" + "Hit a PUNCH shot to to keep the ball long and flat below the overhanging branches.\n" + "1.Take the 9 Iron.\n" + "2.Tap on FULL button until you see PUNCH.\n" + "The PUNCH shot only generates about 2/3 the distance as a full shot.\n" + "You can use Irons & PitchingW.";
+                        }
+                        init.helpx = (int)init.xu1action;
+                        init.helpy = (int)(init.devicehohe - init.smallbuttonhohe);
+                        int twx2 = 665;
+                        UnityEngine.Vector3 pos_tee3 = target_tee.position;
+                        float _3214 = pos_tee3.x = twx2;
+                        target_tee.position = pos_tee3;
+                        int twz2 = 1090;
+                        UnityEngine.Vector3 pos_tee4 = target_tee.position;
+                        float _3216 = pos_tee4.z = twz2;
+                        target_tee.position = pos_tee4;
+                    }
+                    int fhx1 = 789;
+                    UnityEngine.Vector3 pos_flag = target_flag.position;
+                    float _3218 = pos_flag.x = fhx1;
+                    target_flag.position = pos_flag;
+                    int fhz1 = 1229;
+                    UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                    float _3220 = pos_flag2.z = fhz1;
+                    target_flag.position = pos_flag2;
+                    zufallfahne = 1750f;
+                    teehy5 = 1172f;
+                    fhy5 = 1899f;
+                    teehy6 = 1279f;
+                    fhy6 = 1719f;
+                    teehy7 = 1028f;
+                    fhy7 = 1903f;
+                    teehy8 = 1006f;
+                    fhy8 = 1655f;
+                    teehy9 = 1707f;
+                    fhy9 = 1745f;
+                    teehy10 = 1875f;
+                }
+                else
+                {
+                    if (loch == 5)
+                    {
+                        init.teeschlagernr = 11;
+                        init.helpstr = "Higher Flag relative to the ball:\n" + "73 yards to flag!\nThe LobW has 73 yd with Roll and will fly 59 yd in AIR.\nBut attention! Height difference is 4.3 yd higher " + "(FH:+4.3), so that the flightrange is less!\nTake Sand Wedge here to avoid the bunker!";
+                        if (init.rwapp == 1) init.helpstr = "Higher Flag relative to the ball:\n" + "73 yards to flag!\nThe LobW has 73 yd with Roll and will fly 59 yd in AIR.\nBut attention! Height difference is 5.7 yd higher " + "(FH:+5.7), so that the flightrange is less!\nTake Sand Wedge here to reach the Green!";
+                         else if (init.rwapp == 2 || init.rwapp == 4) init.helpstr = "Higher Flag relative to the ball:\n" + "73 yards to flag!\nThe LobW has 73 yd with Roll and will fly 59 yd in AIR.\nBut attention! Height difference is 4.3 yd higher " + "(FH:+4.3), so that the flightrange is less!\nTake Sand Wedge here to avoid the bunker!";
+                        init.helpx = (int)init.x0schwungpannel;
+                        if (init.PP_lefthand == 1) init.helpx = (int)init.backspinpfeilbreite;
+                        init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
+                        int twx1 = 827;
+                        UnityEngine.Vector3 pos_tee = target_tee.position;
+                        float _3222 = pos_tee.x = twx1;
+                        target_tee.position = pos_tee;
+                        int twz1 = 1121;
+                        UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                        float _3224 = pos_tee2.z = twz1;
+                        target_tee.position = pos_tee2;
+                        int fhx1 = 763;
+                        UnityEngine.Vector3 pos_flag = target_flag.position;
+                        float _3226 = pos_flag.x = fhx1;
+                        target_flag.position = pos_flag;
+                        int fhz1 = 1003;
+                        UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                        float _3228 = pos_flag2.z = fhz1;
+                        target_flag.position = pos_flag2;
+                        zufallfahne = 1171f;
+                        teehy5 = 278f;
+                        fhy5 = 1041f;
+                        teehy6 = 250f;
+                        fhy6 = 822f;
+                        teehy7 = 1227f;
+                        fhy7 = 700f;
+                        teehy8 = 1173f;
+                        fhy8 = 1102.7f;
+                        teehy9 = 676f;
+                        fhy9 = 1187.4f;
+                        teehy10 = 571.8f;
+                    }
+                    else
+                    {
+                        if (loch == 6)
+                        {
+                            int twx1 = 817;
+                            UnityEngine.Vector3 pos_tee = target_tee.position;
+                            float _3230 = pos_tee.x = twx1;
+                            target_tee.position = pos_tee;
+                            int twz1 = 1007;
+                            UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                            float _3232 = pos_tee2.z = twz1;
+                            target_tee.position = pos_tee2;
+                            if (init.academymode == 1)
+                            {
+                                init.teeschlagernr = 8;
+                                init.helpstr = "Lying in the DEEP ROUGH will reduce Clubrange around 60% like buttom right displayed!\n" + "The 8 Iron (130 yd AIR) will be reduced to 40% range (52 yd AIR).\n" + "Thats why we take a 8 Iron here!\n" + "\nWoods & Long Irons are not for D.Rough!";
+                                int ltx = 857;
+                                UnityEngine.Vector3 pos_lt = target_tee.position;
+                                float _3234 = pos_lt.x = ltx;
+                                target_tee.position = pos_lt;
+                                int ltz = 1007;
+                                UnityEngine.Vector3 pos_lt2 = target_tee.position;
+                                float _3236 = pos_lt2.z = ltz;
+                                target_tee.position = pos_lt2;
+                            }
+                            init.helpx = (int)init.x0groundbild;
+                            init.helpy = (int)init.y0groundbild;
+                            int fhx1 = 792;
+                            UnityEngine.Vector3 pos_flag = target_flag.position;
+                            float _3238 = pos_flag.x = fhx1;
+                            target_flag.position = pos_flag;
+                            int fhz1 = 905;
+                            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                            float _3240 = pos_flag2.z = fhz1;
+                            target_flag.position = pos_flag2;
+                            zufallfahne = 1394f;
+                            teehy5 = 1930f;
+                            fhy5 = 1268f;
+                            teehy6 = 1901f;
+                            fhy6 = 93f;
+                            teehy7 = 141f;
+                            fhy7 = 62f;
+                            teehy8 = 258f;
+                            fhy8 = 1684f;
+                            teehy9 = 1760f;
+                            fhy9 = 1745f;
+                            teehy10 = 1875f;
+                        }
+                        else if (loch == 7)
+                        {
+                            init.helpstr = "Lying in the BUNKER here!\n" + "The only usefull Club is the\n Sand Wedge!\n" + "Although the Sand Wedge is listed as a 70 to 80 yd club you will only hit about 45 yd maximum from the Bunker!";
+                            init.teeschlagernr = 7;
+                            int twx1 = 823;
+                            UnityEngine.Vector3 pos_tee = target_tee.position;
+                            float _3242 = pos_tee.x = twx1;
+                            target_tee.position = pos_tee;
+                            int twz1 = 855;
+                            UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                            float _3244 = pos_tee2.z = twz1;
+                            target_tee.position = pos_tee2;
+                            int fhx1 = 792;
+                            UnityEngine.Vector3 pos_flag = target_flag.position;
+                            float _3246 = pos_flag.x = fhx1;
+                            target_flag.position = pos_flag;
+                            int fhz1 = 905;
+                            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                            float _3248 = pos_flag2.z = fhz1;
+                            target_flag.position = pos_flag2;
+                            zufallfahne = 1737f;
+                            teehy5 = 1532f;
+                            fhy5 = 1764f;
+                            teehy6 = 1580f;
+                            fhy6 = 944f;
+                            teehy7 = 80f;
+                            fhy7 = 887f;
+                            teehy8 = 96f;
+                            fhy8 = 1703f;
+                            teehy9 = 464f;
+                            fhy9 = 1778f;
+                            teehy10 = 461f;
+                        }
+                        else if (loch == 8)
+                        {
+                            init.teeschlagernr = 10;
+                            init.helpstr = "Try a 3/4 swing now!\n" + "A 75% Backswing will give only 50% AIR-Range!\n" + "1. Take the Pitching Wedge.\n" + "2. Use 50% Range (needs nearly 75% Backswing).\n" + "The 104 yd(Air) will be reduced to nearly 51 yd(Air)!";
+                            init.helpx = (int)init.x0schwungpannel + init.textrand;
+                            init.helpy = (int)init.y75ausholen;
+                            init.helpzahlblink = 50;
+                            int twx1 = 749;
+                            UnityEngine.Vector3 pos_tee = target_tee.position;
+                            float _3250 = pos_tee.x = twx1;
+                            target_tee.position = pos_tee;
+                            int twz1 = 877;
+                            UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                            float _3252 = pos_tee2.z = twz1;
+                            target_tee.position = pos_tee2;
+                            int fhx1 = 653;
+                            UnityEngine.Vector3 pos_flag = target_flag.position;
+                            float _3254 = pos_flag.x = fhx1;
+                            target_flag.position = pos_flag;
+                            int fhz1 = 837;
+                            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                            float _3256 = pos_flag2.z = fhz1;
+                            target_flag.position = pos_flag2;
+                            zufallfahne = 963f;
+                            teehy5 = 1944f;
+                            fhy5 = 859f;
+                            teehy6 = 1940f;
+                            fhy6 = 116.5f;
+                            teehy7 = 1051f;
+                            fhy7 = 52f;
+                            teehy8 = 969f;
+                            fhy8 = 1684.4f;
+                            teehy9 = 416f;
+                            fhy9 = 1778f;
+                            teehy10 = 461f;
+                        }
+                        else if (loch == 9)
+                        {
+                            init.teeschlagernr = 7;
+                            init.helpstr = "Lying close to Green!\n" + "Hit a CHIP to let the ball fly short to the Green and rolling to the pin.\n" + "1.Take the 7 Iron.\n" + "2.Tap on FULL button until you see CHIP.\n" + "Use 50% Range (needs nearly 75% Backswing)!\n" + "A CHIP flyes short and flat and rolls the rest. Recommended 6-9 Iron for it.";
+
+                            init.helpx = (int)init.xu1action;
+                            init.helpy = (int)(init.devicehohe - init.smallbuttonhohe);
+                            init.helpx2 = init.x0schwungpannel + init.textrand;
+                            init.helpy2 = (int)init.y75ausholen;
+                            init.helpzahlblink = 50;
+                            int twx1 = 792;
+                            UnityEngine.Vector3 pos_tee = target_tee.position;
+                            float _3258 = pos_tee.x = twx1;
+                            target_tee.position = pos_tee;
+                            int twz1 = 937;
+                            UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                            float _3260 = pos_tee2.z = twz1;
+                            target_tee.position = pos_tee2;
+                            int fhx1 = 792;
+                            UnityEngine.Vector3 pos_flag = target_flag.position;
+                            float _3262 = pos_flag.x = fhx1;
+                            target_flag.position = pos_flag;
+                            int fhz1 = 905;
+                            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                            float _3264 = pos_flag2.z = fhz1;
+                            target_flag.position = pos_flag2;
+                            zufallfahne = 1915f;
+                            teehy5 = 1863f;
+                            fhy5 = 1921f;
+                            teehy6 = 1894f;
+                            fhy6 = 192f;
+                            teehy7 = 420f;
+                            fhy7 = 172f;
+                            teehy8 = 395f;
+                            fhy8 = 1746f;
+                            teehy9 = 458f;
+                            fhy9 = 1778f;
+                            teehy10 = 461f;
+                        }
+                        else
+                        {
+                            init.teeschlagernr = 11;
+                            init.helpstr = "Flag is at the edge of the green with a bunker in front.\n" + "Hit a PITCH to let the ball fly high and short.\n" + "1.Take the Lob Wedge.\n" + "2.Tap on FULL button until you see PITCH.\n" + "3.Use BACKSPIN during flight.\n" + "A PITCH flyes short and high with less roll. Recommended LW and SW for it.";
+                            init.helpx = (int)init.xu1action;
+                            init.helpy = (int)(init.devicehohe - init.smallbuttonhohe);
+                            int twx1 = 691;
+                            UnityEngine.Vector3 pos_tee = target_tee.position;
+                            float _3266 = pos_tee.x = twx1;
+                            target_tee.position = pos_tee;
+                            int twz1 = 909;
+                            UnityEngine.Vector3 pos_tee2 = target_tee.position;
+                            float _3268 = pos_tee2.z = twz1;
+                            target_tee.position = pos_tee2;
+                            int fhx1 = 668;
+                            UnityEngine.Vector3 pos_flag = target_flag.position;
+                            float _3270 = pos_flag.x = fhx1;
+                            target_flag.position = pos_flag;
+                            int fhz1 = 852;
+                            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                            float _3272 = pos_flag2.z = fhz1;
+                            target_flag.position = pos_flag2;
+                            zufallfahne = 68f;
+                            teehy5 = 1875f;
+                            fhy5 = 56f;
+                            teehy6 = 1937f;
+                            fhy6 = 156f;
+                            teehy7 = 877f;
+                            fhy7 = 130f;
+                            teehy8 = 933f;
+                            fhy8 = 116f;
+                            teehy9 = 1522f;
+                            fhy9 = 59.3f;
+                            teehy10 = 1538f;
+                        }
+                    }
+                }
+            }
+        }
+        if (init.academymode == 0)
+        {
+            init.teeschlagernr = 7;
+            init.helpstr = string.Empty;
+            init.helpx = -1;
+            init.helpx2 = -1;
+            init.helpzahlblink = -1;
+        }
+        if (init.rwapp == 1)
+        {
+            teehx = zufallfahne;
+            UnityEngine.Vector3 pos_tee3 = target_tee.position;
+            float _3274 = pos_tee3.x = teehx;
+            target_tee.position = pos_tee3;
+            teehz = teehy5;
+            UnityEngine.Vector3 pos_tee4 = target_tee.position;
+            float _3276 = pos_tee4.z = teehz;
+            target_tee.position = pos_tee4;
+            flaghx = fhy5;
+            UnityEngine.Vector3 pos_flag3 = target_flag.position;
+            float _3278 = pos_flag3.x = flaghx;
+            target_flag.position = pos_flag3;
+            flaghz = teehy6;
+            UnityEngine.Vector3 pos_flag4 = target_flag.position;
+            float _3280 = pos_flag4.z = flaghz;
+            target_flag.position = pos_flag4;
+        }
+        else
+        {
+            if (init.rwapp == 2)
+            {
+                teehx = fhy6;
+                UnityEngine.Vector3 pos_tee3 = target_tee.position;
+                float _3282 = pos_tee3.x = teehx;
+                target_tee.position = pos_tee3;
+                teehz = teehy7;
+                UnityEngine.Vector3 pos_tee4 = target_tee.position;
+                float _3284 = pos_tee4.z = teehz;
+                target_tee.position = pos_tee4;
+                flaghx = fhy7;
+                UnityEngine.Vector3 pos_flag3 = target_flag.position;
+                float _3286 = pos_flag3.x = flaghx;
+                target_flag.position = pos_flag3;
+                flaghz = teehy8;
+                UnityEngine.Vector3 pos_flag4 = target_flag.position;
+                float _3288 = pos_flag4.z = flaghz;
+                target_flag.position = pos_flag4;
+            }
+            else
+            {
+                if (init.rwapp == 4)
+                {
+                    teehx = fhy8;
+                    UnityEngine.Vector3 pos_tee3 = target_tee.position;
+                    float _3290 = pos_tee3.x = teehx;
+                    target_tee.position = pos_tee3;
+                    teehz = teehy9;
+                    UnityEngine.Vector3 pos_tee4 = target_tee.position;
+                    float _3292 = pos_tee4.z = teehz;
+                    target_tee.position = pos_tee4;
+                    flaghx = fhy9;
+                    UnityEngine.Vector3 pos_flag3 = target_flag.position;
+                    float _3294 = pos_flag3.x = flaghx;
+                    target_flag.position = pos_flag3;
+                    flaghz = teehy10;
+                    UnityEngine.Vector3 pos_flag4 = target_flag.position;
+                    float _3296 = pos_flag4.z = flaghz;
+                    target_flag.position = pos_flag4;
+                }
+            }
+        }
+    }
+    public virtual void get_level_daten_chipput(int loch)
+    {
+        lochpar = 2;
+        if (init.PP_tournr == 8) lochpar = 3;
+        init.teeschlagernr = 7;
+        if (loch == 1)
+        {
+            lochname = "Uphill forever";
+            int fhx = 1948;
+            UnityEngine.Vector3 pos_flag = target_flag.position;
+            float _3298 = pos_flag.x = fhx;
+            target_flag.position = pos_flag;
+            int fhz = 56;
+            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+            float _3300 = pos_flag2.z = fhz;
+            target_flag.position = pos_flag2;
+        }
+        else
+        {
+            if (loch == 2)
+            {
+                lochname = "Stairway to Pin";
+                int fhx = 1156;
+                UnityEngine.Vector3 pos_flag = target_flag.position;
+                float _3302 = pos_flag.x = fhx;
+                target_flag.position = pos_flag;
+                int fhz = 551;
+                UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                float _3304 = pos_flag2.z = fhz;
+                target_flag.position = pos_flag2;
+            }
+            else
+            {
+                if (loch == 3)
+                {
+                    lochname = "The Pepple";
+                    int fhx = 172;
+                    UnityEngine.Vector3 pos_flag = target_flag.position;
+                    float _3306 = pos_flag.x = fhx;
+                    target_flag.position = pos_flag;
+                    int fhz = 395;
+                    UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                    float _3308 = pos_flag2.z = fhz;
+                    target_flag.position = pos_flag2;
+                    init.minimumlevelforout = 39;
+                }
+                else
+                {
+                    if (loch == 4)
+                    {
+                        lochname = "Eagles Chance";
+                        int fhx = 324;
+                        UnityEngine.Vector3 pos_flag = target_flag.position;
+                        float _3310 = pos_flag.x = fhx;
+                        target_flag.position = pos_flag;
+                        int fhz = 125;
+                        UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                        float _3312 = pos_flag2.z = fhz;
+                        target_flag.position = pos_flag2;
+                        init.minimumlevelforout = 56;
+                    }
+                    else
+                    {
+                        if (loch == 5)
+                        {
+                            lochname = "Backspin Paradise";
+                            int fhx = 1764;
+                            UnityEngine.Vector3 pos_flag = target_flag.position;
+                            float _3314 = pos_flag.x = fhx;
+                            target_flag.position = pos_flag;
+                            int fhz = 1580;
+                            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                            float _3316 = pos_flag2.z = fhz;
+                            target_flag.position = pos_flag2;
+                        }
+                        else
+                        {
+                            if (loch == 6)
+                            {
+                                lochname = "Stiff upper Lip";
+                                int fhx = 903;
+                                UnityEngine.Vector3 pos_flag = target_flag.position;
+                                float _3318 = pos_flag.x = fhx;
+                                target_flag.position = pos_flag;
+                                int fhz = 168;
+                                UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                                float _3320 = pos_flag2.z = fhz;
+                                target_flag.position = pos_flag2;
+                                init.minimumlevelforout = 42;
+                            }
+                            else
+                            {
+                                if (loch == 7)
+                                {
+                                    lochname = "Little Birdie";
+                                    int fhx = 1041;
+                                    UnityEngine.Vector3 pos_flag = target_flag.position;
+                                    float _3322 = pos_flag.x = fhx;
+                                    target_flag.position = pos_flag;
+                                    int fhz = 250;
+                                    UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                                    float _3324 = pos_flag2.z = fhz;
+                                    target_flag.position = pos_flag2;
+                                }
+                                else
+                                {
+                                    if (loch == 8)
+                                    {
+                                        lochname = "The Sandbox";
+                                        int fhx = 1900;
+                                        UnityEngine.Vector3 pos_flag = target_flag.position;
+                                        float _3326 = pos_flag.x = fhx;
+                                        target_flag.position = pos_flag;
+                                        int fhz = 440;
+                                        UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                                        float _3328 = pos_flag2.z = fhz;
+                                        target_flag.position = pos_flag2;
+                                    }
+                                    else
+                                    {
+                                        if (loch == 9)
+                                        {
+                                            lochname = "Relaxing Eagle";
+                                            int fhx = 1719;
+                                            UnityEngine.Vector3 pos_flag = target_flag.position;
+                                            float _3330 = pos_flag.x = fhx;
+                                            target_flag.position = pos_flag;
+                                            int fhz = 842;
+                                            UnityEngine.Vector3 pos_flag2 = target_flag.position;
+                                            float _3332 = pos_flag2.z = fhz;
+                                            target_flag.position = pos_flag2;
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+}
