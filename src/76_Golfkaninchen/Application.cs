@@ -2,18 +2,6 @@ using UnityEngine;
 
 public partial class Steuerung : MonoBehaviour
 {
-	private static void SetPositionX(Transform target, float x){
-		Vector3 position = target.position;
-		position.x = x;
-		target.position = position;
-	}
-	
-	private static void SetPositionZ(Transform target, float z){
-		Vector3 position = target.position;
-		position.z = z;
-		target.position = position;
-	}
-	
 	public virtual void get_app4_level_daten_1(int loch){
 		
 		if (loch == 0) {

@@ -480,4 +480,15 @@ public partial class Steuerung : MonoBehaviour
 		if(GUI.Button(new Rect(x0b,init.buttonhohe*6,init.buttonbreite*0.7f,init.buttonhohe),"BACK"))
 			init.menunr=init.MENU_INTRO;
 	}
+
+
+	public virtual void zeige_medal(int x, int y, int a)	// medaille der tour a: platz 1-3
+	{
+		if(tour.tourfinish[a]==1)
+			GUI. Label (new Rect(x,y,init.medalbildbreite,init.medalbildbreite), goldtexture);
+		else if(tour.tourfinish[a]==2)
+			GUI. Label (new Rect(x,y,init.medalbildbreite,init.medalbildbreite), silvertexture);
+		else if(tour.tourfinish[a]==3)
+			GUI. Label (new Rect(x,y,init.medalbildbreite,init.medalbildbreite), bronzetexture);
+	}
 }

@@ -1,4 +1,5 @@
 using Boo.Lang;
+using Runtime = Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 using UnityScript.Lang;

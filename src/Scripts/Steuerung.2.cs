@@ -363,9 +363,9 @@ public partial class Steuerung : MonoBehaviour
 	        if ( init.PP_totalrange==1 )
 			if (init.PP_yard == 1)
 				{
-				dummy = (float)init.schlagerrange105[init.schlagernr];
+				dummy = System.Convert.ToSingle(init.schlagerrange105[init.schlagernr]);
 				dummyint = (int)(dummy*init.yardf);
-				dummy = (float)init.schlagerrange105roll[init.schlagernr];
+				dummy = System.Convert.ToSingle(init.schlagerrange105roll[init.schlagernr]);
 				dummyint2 = (int)(dummy*init.yardf);				
 				if (init.schlagart == 1) dummystr += "\n chipping";
 				else
@@ -378,9 +378,9 @@ public partial class Steuerung : MonoBehaviour
 				}
 			else
 			  {
-			  dummy = (float)init.schlagerrange105[init.schlagernr];
+			  dummy = System.Convert.ToSingle(init.schlagerrange105[init.schlagernr]);
 			  dummyint = (int)dummy; 
-			  dummy = (float)init.schlagerrange105roll[init.schlagernr];
+			  dummy = System.Convert.ToSingle(init.schlagerrange105roll[init.schlagernr]);
 			  dummyint2 = (int)dummy;
 				if (init.schlagart == 1) dummystr += "\n chipping";
 				else
@@ -394,7 +394,7 @@ public partial class Steuerung : MonoBehaviour
 			else
 			  if (init.PP_yard == 1)
 				{
-				dummy = (float)init.schlagerrange105[init.schlagernr];
+				dummy = System.Convert.ToSingle(init.schlagerrange105[init.schlagernr]);
 				dummyint = (int)(dummy*init.yardf);				
 				if (init.schlagart == 1) dummystr += "\n chipping";
 				else
@@ -407,7 +407,7 @@ public partial class Steuerung : MonoBehaviour
 				}
 			else
 			  {
-			  dummy = (float)init.schlagerrange105[init.schlagernr];
+			  dummy = System.Convert.ToSingle(init.schlagerrange105[init.schlagernr]);
 			  dummyint = (int)dummy;
 				if (init.schlagart == 1) dummystr += "\n chipping";
 				else

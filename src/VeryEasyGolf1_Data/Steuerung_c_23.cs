@@ -59,8 +59,8 @@ public partial class Steuerung : MonoBehaviour
 				SetPositionZ(this.target_tee, 1836);
 			}
 			else {
-				init.fogmodeS = 50f;
-				init.fogmodeE = 500f;
+				init.fogmodeS = 50;
+				init.fogmodeE = 500;
 			}
 			SetPositionX(this.target_flag, 1776);
 			SetPositionZ(this.target_flag, 1937);
@@ -85,12 +85,12 @@ public partial class Steuerung : MonoBehaviour
 				this.topcamsize = 550.0f;
 				SetPositionX(this.target_tee, 1776);
 				SetPositionZ(this.target_tee, 817);
-				init.fogmodeS = 400f;
-				init.fogmodeE = 1000f;
+				init.fogmodeS = 400;
+				init.fogmodeE = 1000;
 			}
 			else {
-				init.fogmodeS = 0f;
-				init.fogmodeE = 600f;
+				init.fogmodeS = 0;
+				init.fogmodeE = 600;
 			}
 			SetPositionX(this.target_flag, 1880);
 			SetPositionZ(this.target_flag, 112);
@@ -116,8 +116,8 @@ public partial class Steuerung : MonoBehaviour
 				SetPositionZ(this.target_tee, 1715);
 				SetPositionX(this.target_flag, 1925);
 				SetPositionZ(this.target_flag, 1855);
-				init.fogmodeS = 100f;
-				init.fogmodeE = 300f;
+				init.fogmodeS = 100;
+				init.fogmodeE = 300;
 			}
 		else if (loch == 5 || loch == 5 + offset) {
 				this.am_200dist = 400;
@@ -278,8 +278,8 @@ public partial class Steuerung : MonoBehaviour
 			init.minimumlevelforout = 15;
 			SetPositionX(this.target_flag, 1925);
 			SetPositionZ(this.target_flag, 1855);
-			init.fogmodeS = 100f;
-			init.fogmodeE = 200f;
+			init.fogmodeS = 100;
+			init.fogmodeE = 200;
 		}
 		else if (loch == 9) {
 			this.lochname = @"Bogeys Ambush";

@@ -703,4 +703,36 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 
 
 
+
+
+	public virtual void set_hand_to_ball()
+	{	golferx=rigidbody.position.x;
+		golfery=rigidbody.position.y;
+		golferz=rigidbody.position.z;
+		h2bhohe=rwterrain.SampleHeight(new Vector3(golferx,500,golferz));
+		Vector3 handpos=target_hand.position;
+		handpos.x=golferx;
+		handpos.y=h2bhohe+init.schlagerdy*init.massstab;
+		handpos.z=golferz;
+		target_hand.position=handpos;
+		init.ballstartx=golferx;
+		init.ballstarty=h2bhohe;
+		init.ballstartz=golferz;
+		get_teeentfernung();
+		init.liegtauftee=(init.teeentfernung<5);
+	}
+
+
+	public virtual void DrawLine(Vector2 pointA, Vector2 pointB, Color color, float width)
+	{	Matrix4x4 matrix=GUI.matrix;
+		if(!lineTex)
+			lineTex=new Texture2D(1,1);
+		Color savedColor=GUI.color;
+		GUI.color=color;
+		float angle=Mathf.Atan2(pointB.y-pointA.y,pointB.x-pointA.x)*Mathf.Rad2Deg;
+		GUIUtility.RotateAroundPivot(angle,pointA);
+		GUI.DrawTexture(new Rect(pointA.x,pointA.y-width/2,(pointB-pointA).magnitude,width),lineTex);
+		GUI.matrix=matrix;
+		GUI.color=savedColor;
+	}
 }

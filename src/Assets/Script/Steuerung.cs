@@ -700,4 +700,178 @@ public partial class Steuerung : MonoBehaviour
       reset_topzeiger();
     }
   }
+
+  public virtual void set_playerlevel()
+  {
+    // hook/slice: -1 OFF, 0 LOW, 1 MEDIUM, 2 HIGH, 3 MAXIMUM
+    init.slicefactor = (init.PP_slice + 1) * 0.5f;
+    init.slicefactoreasy2 = init.slicefactor;
+    // putt: 0 LOW, 1 HIGH, 2 MAXIMUM = langsamer ball noetig zum einlochen
+    if (init.PP_put == 0)
+    {
+      init.putspeedmax = 8;
+    }
+    else if (init.PP_put == 1)
+    {
+      init.putspeedmax = 5;
+    }
+    else
+    {
+      init.putspeedmax = 3;
+    }
+    // gost: 1 bester bis 5 schwaechster
+    if (init.PP_gost == 1)
+    {
+      gostnameStr = "Old Morris Tomson";
+    }
+    else if (init.PP_gost == 2)
+    {
+      gostnameStr = "Stan Ballistics";
+    }
+    else if (init.PP_gost == 3)
+    {
+      gostnameStr = init.rwapp == 3 ? "Big Bounce Johnson" : "Tina T.";
+    }
+    else if (init.PP_gost == 4)
+    {
+      gostnameStr = init.rwapp == 3 ? "Magnus Young" : "Stevie Ray V.";
+    }
+    else if (init.PP_gost == 5)
+    {
+      gostnameStr = "Rookie Rolf";
+    }
+    gosttalentput = 11 - 2 * init.PP_gost;
+    gosttalentmaxrichtung = 1.5f * init.PP_gost;
+    // grafik details in prozent
+    rwterrain.detailObjectDensity = Mathf.Min(init.PP_grafikdetail / 100f, 1f);
+    rwterrain.treeMaximumFullLODCount = init.PP_grafikdetail / 2;
+    Camera.main.farClipPlane = 400 + init.PP_grafikdetail * 10;
+  }
+
+  public virtual void set_level_wind()
+  {
+    // ballawind = 2 * mph, wie angezeigt
+    if (init.PP_wind == 0)
+    {
+      ballawind = 0;
+    }
+    else if (init.PP_wind == 1)
+    {
+      ballawind = 20;
+    }
+    else if (init.PP_wind == 2)
+    {
+      ballawind = 40;
+    }
+    else if (init.PP_wind == 3)
+    {
+      ballawind = 70;
+    }
+    else if (init.PP_wind == 4)
+    {
+      ballawind = Random.Range(0f, 24f);
+    }
+    else if (init.PP_wind == 5)
+    {
+      ballawind = Random.Range(0f, 44f);
+    }
+    else
+    {
+      ballawind = Random.Range(0f, 80f);
+    }
+    init.zeigewind = init.PP_wind > 0;
+    target_wind.gameObject.SetActive(init.zeigewind);
+    target_wind.rotation = Quaternion.Euler(0, windwinkel, 0);
+  }
+
+  public virtual void set_lefthand()
+  {
+    // rechtshaender: knoepfe links, schwungpannel rechts; linkshaender gespiegelt
+    if (init.PP_lefthand == 0)
+    {
+      x0b = 1;
+      init.x0schwungpannel = init.x1action + 1;
+      init.x1schwungpannel = init.devicebreite - init.pannelrand;
+      init.x0backspin = init.x1action - init.buttonbreite;
+    }
+    else
+    {
+      x0b = init.x1action;
+      init.x0schwungpannel = (int)init.pannelrand;
+      init.x1schwungpannel = init.x0action - 1;
+      init.x0backspin = init.x0action;
+    }
+    x0b2 = x0b;
+    init.schwungpannelbreite = init.x1schwungpannel - init.x0schwungpannel;
+    init.x0schwung = init.x0schwungpannel + (init.buttonbreite / 5);
+    init.x0ausholen = init.x0schwungpannel + init.schwungpannelbreite / 7;
+    init.x1backspin = init.x0backspin + init.buttonbreite;
+    init.x0backspinball = init.x0backspin + init.buttonbreite / 5;
+    init.x0backspinpfeil = init.x0backspin + (init.buttonbreite - init.backspinpfeilbreite) / 2;
+    init.x0groundbild = init.x1schwungpannel - init.groundbildbreite - init.boardrand;
+    init.x0groundbildtext = init.x0schwungpannel + init.textrand;
+    Rect pixelInset = schwungpannelObject.GetComponent<GUITexture>().pixelInset;
+    pixelInset.x = init.x0schwungpannel;
+    pixelInset.width = init.schwungpannelbreite;
+    schwungpannelObject.GetComponent<GUITexture>().pixelInset = pixelInset;
+    pixelInset = schwungpannelinfoObject.GetComponent<GUITexture>().pixelInset;
+    pixelInset.x = init.x0schwungpannel;
+    pixelInset.width = init.schwungpannelbreite;
+    schwungpannelinfoObject.GetComponent<GUITexture>().pixelInset = pixelInset;
+  }
+
+  public virtual void set_testmode()
+  {
+    bool an = init.testmode == 1;
+    init.testbutton_100 = an;
+    init.testbutton_stop = an;
+    init.testbutton_move = an;
+    init.testbutton_penalty = an;
+    init.testbutton_flag = an;
+  }
+
+  public virtual void set_flagposition_random()
+  {
+    // 0 fest, 1 zufall, 2 leichter zufall (mitte), 3 schwerer zufall (rand); academy fest; nur auf dem gruen
+    float rmin = 0;
+    float rmax = 0;
+    flagx = flagxori;
+    flagz = flagzori;
+    if (init.academymode == 0)
+    {
+      if (init.PP_flag == 1)
+      {
+        rmax = 8;
+      }
+      else if (init.PP_flag == 2)
+      {
+        rmax = 4;
+      }
+      else if (init.PP_flag == 3)
+      {
+        rmin = 5;
+        rmax = 10;
+      }
+    }
+    for (int counter = 0; counter < 50 && rmax > 0; counter++)
+    {
+      float rndwinkel = Random.Range(0, 359);
+      float radius = Random.Range(rmin, rmax);
+      float x = flagxori + radius * Mathf.Sin(rndwinkel * Mathf.Deg2Rad);
+      float z = flagzori + radius * Mathf.Cos(rndwinkel * Mathf.Deg2Rad);
+      if (get_MainTexture(new Vector3(x, 300, z)) == init.ART_GREEN)
+      {
+        flagx = x;
+        flagz = z;
+        rmax = 0;
+      }
+    }
+    Vector3 pos = target_flag.position;
+    pos.x = flagx;
+    pos.z = flagz;
+    pos.y = rwterrain.SampleHeight(new Vector3(flagx, 300, flagz));
+    target_flag.position = pos;
+    pos.y = target_flagstange.position.y;
+    target_flagstange.position = pos;
+  }
 }

@@ -540,17 +540,17 @@ public class init_scoreboard : MonoBehaviour
                     xp += init.fontlange10;
                     if  ( init.PP_yard == 1 ) 
                     {
-                        dummy = (float)init.schlagerrange105[i];
+                        dummy = System.Convert.ToSingle(init.schlagerrange105[i]);
                         dummyint = (int)(dummy * init.yardf);
-                        dummy = (float)init.schlagerrange105roll[i];
+                        dummy = System.Convert.ToSingle(init.schlagerrange105roll[i]);
                         dummyint2 = (int)(dummy * init.yardf);
                         GUI.Label( new Rect(xp,yp,init.fontlange10*3,init.yzeilenabstand), dummyint2 + " (" + dummyint + ") yd");
                     }     
                     else  
                     {
-                        dummy = (float)init.schlagerrange105[i];
+                        dummy = System.Convert.ToSingle(init.schlagerrange105[i]);
                         dummyint = (int)dummy;
-                        dummy = (float)init.schlagerrange105roll[i];
+                        dummy = System.Convert.ToSingle(init.schlagerrange105roll[i]);
                         dummyint2 = (int)dummy;
                         GUI.Label( new Rect(xp,yp,init.fontlange10*3,init.yzeilenabstand), dummyint2 + " (" + dummyint + ") m");
                     }     

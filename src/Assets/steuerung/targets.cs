@@ -3,66 +3,10 @@ using System.Text;
 using UnityEngine;
 using Boo.Lang.Runtime;
 
-[Serializable]
 [RequireComponent(typeof(AudioSource))]
 [RequireComponent(typeof(Rigidbody))]
 public partial class Steuerung : MonoBehaviour
 {
-	public int x0;
-	public int y0;
-	public Font f;
-	public int surfaceIndex;
-	public float bodenbremse;
-	public float dummy;
-	public float dummy2;
-	public int dummyint;
-	public string dummystr;
-	public int lochpar;
-	public Transform target_tee;
-	public Transform target_flag;
-	public Transform target_topcam;
-	public Transform target_out1;
-	public Transform target_out2;
-	public Transform target_sonne;
-	public GameObject schwungpannelObject;
-	public GameObject scoreboardObject;
-	public GameObject schwungpannelinfoObject;
-	public GameObject winnerObject;
-	public GameObject waterObject;
-	public GUIStyle styleorange;
-	public GUIStyle stylerot;
-	public GUIStyle styledgrau;
-	public GUIStyle styleyellow;
-	[NonSerialized]
-	public static float schwung;
-	[NonSerialized]
-	public static float schwungmax;
-	[NonSerialized]
-	public static int ausholen;
-	[NonSerialized]
-	public static bool allowbackspinstart;
-	[NonSerialized]
-	public static float dreiclickslice;
-	[NonSerialized]
-	public static float schwungspeed;
-	public float x1centerschwung;
-	public float y1centerschwung;
-	public float x2centerschwung;
-	public float y2centerschwung;
-	[NonSerialized]
-	public static float ldrall;
-	[NonSerialized]
-	public static bool showslice;
-	public Texture2D slicetexture;
-	public Terrain rwterrain;
-	public TerrainData terrainData;
-	public Vector3 terrainPos;
-	public Material sunnyskymaterial;
-	public int gm;
-	public int GM_WAIT;
-	public int gost_holedinlochnr;
-	[NonSerialized]
-	public static string dreiclickStr;
 	public virtual void anzeige_schwungpannel()
 	{
 		bool blinken = true;
@@ -531,5 +475,18 @@ public partial class Steuerung : MonoBehaviour
 		GetComponent<Rigidbody>().angularDrag = 1;
 		GetComponent<Rigidbody>().drag = 0;
 		zt(2, "Info: restart all...");
+	}
+	public virtual void zielstange()
+	{
+		// zielstange steht in zielrichtung in flaggenentfernung, nur vor dem schlag
+		bool zeigen = (init.menunr == init.MENU_START);
+		target_zielstange.gameObject.SetActive(zeigen);
+		if (!zeigen) return;
+		float d = init.flagentfernung * init.massstab;
+		Vector3 pos = target_zielstange.position;
+		pos.x = rigidbody.position.x + d * Mathf.Sin(init.zielwinkel * Mathf.Deg2Rad);
+		pos.z = rigidbody.position.z + d * Mathf.Cos(init.zielwinkel * Mathf.Deg2Rad);
+		pos.y = rwterrain.SampleHeight(new Vector3(pos.x, 500, pos.z));
+		target_zielstange.position = pos;
 	}
 }

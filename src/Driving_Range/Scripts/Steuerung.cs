@@ -393,4 +393,11 @@ if (init.menunr == init.MENU_START && init.helpstr != String.Empty && init.teeen
 
 
 }
+
+	// zeittext: statuszeile unten fuer sekunden
+	public static void zt(int sekunden, string text)
+	{
+		zeittextstr = text;
+		zeittextendetime = currenttime + sekunden;
+	}
 }

@@ -5,7 +5,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
         if (loch == 0) {
             this.lochname = "Driving Range";
             this.lochpar = 3;
-            this.init.teeschlagernr = 7;
+            init.teeschlagernr = 7;
             this.target_tee.position = new UnityEngine.Vector3(711, this.target_tee.position.y, this.target_tee.position.z);
             this.target_tee.position = new UnityEngine.Vector3(this.target_tee.position.x, this.target_tee.position.y, 800);
             this.target_flag.position = new UnityEngine.Vector3(711, this.target_flag.position.y, this.target_flag.position.z);
@@ -15,7 +15,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.lochpar = 3;
             this.gosttw = 3;
             this.gostts = 10;
-            this.init.teeschlagernr = 7;
+            init.teeschlagernr = 7;
             this.target_tee.position = new UnityEngine.Vector3(57, this.target_tee.position.y, this.target_tee.position.z);
             this.target_tee.position = new UnityEngine.Vector3(this.target_tee.position.x, this.target_tee.position.y, 22);
             this.target_flag.position = new UnityEngine.Vector3(68, this.target_flag.position.y, this.target_flag.position.z);
@@ -51,7 +51,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.target_flag.position = new UnityEngine.Vector3(this.target_flag.position.x, this.target_flag.position.y, 303);
         } else if (loch == 5) {
             this.lochname = "Birdies Bay";
-            if (this.init.PP_gost < 2) {
+            if (init.PP_gost < 2) {
                 this.gost_forceprecise = true;
                 this.gost_forceprecise2 = true;
             }
@@ -63,13 +63,13 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.target_tee.position = new UnityEngine.Vector3(this.target_tee.position.x, this.target_tee.position.y, 23);
             this.target_flag.position = new UnityEngine.Vector3(195, this.target_flag.position.y, this.target_flag.position.z);
             this.target_flag.position = new UnityEngine.Vector3(this.target_flag.position.x, this.target_flag.position.y, 550);
-            this.init.sonnelinks = 60;
+            init.sonnelinks = 60;
         } else if (loch == 6) {
             this.lochname = "Little Rock";
             this.lochpar = 4;
             this.gosttw = 36;
             this.gostts = 8;
-            this.init.teeschlagernr = 7;
+            init.teeschlagernr = 7;
             this.target_tee.position = new UnityEngine.Vector3(189, this.target_tee.position.y, this.target_tee.position.z);
             this.target_tee.position = new UnityEngine.Vector3(this.target_tee.position.x, this.target_tee.position.y, 37);
             this.target_flag.position = new UnityEngine.Vector3(384, this.target_flag.position.y, this.target_flag.position.z);
@@ -79,13 +79,13 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.lochpar = 4;
             this.gosttw = 100;
             this.gostts = 1;
-            if (this.init.PP_gost < 2) {
+            if (init.PP_gost < 2) {
                 this.gost_forceprecise = true;
                 this.gost_forceprecise2 = true;
                 this.gost2x = 1779;
                 this.gost2z = 316;
             }
-            this.init.minimumlevelforout = 50;
+            init.minimumlevelforout = 50;
             this.topcamsize = 750f;
             this.topcamversatz = 100f;
             this.target_tee.position = new UnityEngine.Vector3(875, this.target_tee.position.y, this.target_tee.position.z);
@@ -97,7 +97,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.lochpar = 5;
             this.gosttw = 77;
             this.gostts = 3;
-            this.init.minimumlevelforout = 25;
+            init.minimumlevelforout = 25;
             this.topcamsize = 550f;
             this.topcamversatz = 30f;
             this.target_tee.position = new UnityEngine.Vector3(1012, this.target_tee.position.y, this.target_tee.position.z);
@@ -107,15 +107,15 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
         } else if (loch == 9) {
             this.lochname = "GR20 Golf Club";
             this.gostts = 10;
-            if (this.init.PP_gost < 3) {
+            if (init.PP_gost < 3) {
                 this.gostts = 10;
                 this.gost_forceprecise = true;
                 this.gost_forceprecise2 = true;
             }
             this.lochpar = 3;
             this.gosttw = -77.8f;
-            this.init.minimumlevelforout = 150;
-            this.init.teeschlagernr = 7;
+            init.minimumlevelforout = 150;
+            init.teeschlagernr = 7;
             this.target_tee.position = new UnityEngine.Vector3(1495, this.target_tee.position.y, this.target_tee.position.z);
             this.target_tee.position = new UnityEngine.Vector3(this.target_tee.position.x, this.target_tee.position.y, 215);
             this.target_flag.position = new UnityEngine.Vector3(1274, this.target_flag.position.y, this.target_flag.position.z);
@@ -142,7 +142,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.target_flag.position = new UnityEngine.Vector3(this.target_flag.position.x, this.target_flag.position.y, 385);
         } else if (loch == 12) {
             this.lochname = "Oh No!";
-            if (this.init.PP_gost < 2) {
+            if (init.PP_gost < 2) {
                 this.gost_forceprecise = true;
                 this.gost_forceprecise2 = true;
             }
@@ -159,18 +159,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.target_flag.position = new UnityEngine.Vector3(this.target_flag.position.x, this.target_flag.position.y, 1913);
         } else if (loch == 13) {
             this.lochname = "Hole in One?";
-            if (this.init.PP_gost < 2) this.gost_forceprecise = true;
+            if (init.PP_gost < 2) this.gost_forceprecise = true;
             this.lochpar = 3;
             this.gosttw = 180;
             this.gostts = 9;
-            this.init.teeschlagernr = 7;
+            init.teeschlagernr = 7;
             this.target_tee.position = new UnityEngine.Vector3(471, this.target_tee.position.y, this.target_tee.position.z);
             this.target_tee.position = new UnityEngine.Vector3(this.target_tee.position.x, this.target_tee.position.y, 348);
             this.target_flag.position = new UnityEngine.Vector3(471, this.target_flag.position.y, this.target_flag.position.z);
             this.target_flag.position = new UnityEngine.Vector3(this.target_flag.position.x, this.target_flag.position.y, 100);
         } else if (loch == 14) {
             this.lochname = "Hard to Port";
-            if (this.init.PP_gost < 2 && UnityEngine.Random.Range(0, 100) < 80) this.gost_forceprecise = true;
+            if (init.PP_gost < 2 && UnityEngine.Random.Range(0, 100) < 80) this.gost_forceprecise = true;
             this.lochpar = 5;
             this.gosttw = -121;
             this.gostts = 2;
@@ -181,7 +181,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             this.target_flag.position = new UnityEngine.Vector3(this.target_flag.position.x, this.target_flag.position.y, 82);
         } else if (loch == 15) {
             this.lochname = "Longhitter Beach";
-            if (this.init.PP_gost < 3) this.gost_forceprecise = true;
+            if (init.PP_gost < 3) this.gost_forceprecise = true;
             this.lochpar = 5;
             this.gosttw = 103;
             this.gostts = 0;

@@ -1045,4 +1045,25 @@ public partial class Steuerung : MonoBehaviour
 			gostplayer();
 		}
 	}
+
+	// staerkste terrain-textur (boden art) an der stelle, surfacestarke = ihr anteil
+	public virtual int get_MainTexture(Vector3 worldPos)
+	{
+		int mapX = (int)((worldPos.x - terrainPos.x) / terrainData.size.x * terrainData.alphamapWidth);
+		int mapZ = (int)((worldPos.z - terrainPos.z) / terrainData.size.z * terrainData.alphamapHeight);
+		mapX = (int)Mathf.Clamp(mapX, 0, terrainData.alphamapWidth - 1);
+		mapZ = (int)Mathf.Clamp(mapZ, 0, terrainData.alphamapHeight - 1);
+		float[,,] splatmapData = terrainData.GetAlphamaps(mapX, mapZ, 1, 1);
+		int maxIndex = 0;
+		surfacestarke = 0;
+		for (int n = 0; n < terrainData.alphamapLayers; n++)
+		{
+			if (splatmapData[0, 0, n] > surfacestarke)
+			{
+				maxIndex = n;
+				surfacestarke = splatmapData[0, 0, n];
+			}
+		}
+		return maxIndex;
+	}
 }

@@ -333,34 +333,34 @@ var t = true;
         }
 
 
-        dummystr = init.schlagerStr[i];
+        dummystr = (string)init.schlagerStr[i];
 
 
 
 		if (i < init.SCHLAGERMAX) {//normal Button
 			if (init.PP_totalrange != 0 && init.PP_yard != 2) {
 							if (init.PP_totalrange == 1) if (init.PP_yard == 1) {
-    dummy = ((float)init.schlagerrange105[i]);
+    dummy = (System.Convert.ToSingle(init.schlagerrange105[i]));
     dummyint = (int)(dummy * init.yardf);
-    dummy = ((float)init.schlagerrange105roll[i]);
+    dummy = (System.Convert.ToSingle(init.schlagerrange105roll[i]));
     dummyint2 = (int)(dummy * init.yardf);
     dummystr = dummystr + "\n" + dummyint2 + "(" + dummyint + ") y";
 }
 							else {
-    dummy = ((float)init.schlagerrange105[i]);
+    dummy = (System.Convert.ToSingle(init.schlagerrange105[i]));
     dummyint = (int)(dummy);
-    dummy = ((float)init.schlagerrange105roll[i]);
+    dummy = (System.Convert.ToSingle(init.schlagerrange105roll[i]));
     dummyint2 = (int)(dummy);
     dummystr = dummystr + "\n" + dummyint2 + "(" + dummyint+")" + " m";
 }
 							else 
 							if (init.PP_yard == 1) {
-    dummy = ((float)init.schlagerrange105[i]);
+    dummy = (System.Convert.ToSingle(init.schlagerrange105[i]));
     dummyint = (int)(dummy * init.yardf);
     dummystr = dummystr + "\n" + dummyint + " y air";
     }
 else {
-    dummy = ((float)init.schlagerrange105[i]);
+    dummy = (System.Convert.ToSingle(init.schlagerrange105[i]));
     dummyint = (int)(dummy);
     dummystr = dummystr + "\n" + dummyint + " m air";
 }
@@ -368,7 +368,7 @@ else {
 		} 
 			if (init.PP_playerlevel < 2) if (i < clubmin || i > clubmax) {dummystr = dummystr+"\nnot usefull"; GUI.contentColor=Color.red;}
 			else GUI.contentColor = Color.white;
-			if (init.tourpro == 1) {GUI.contentColor=Color.white;dummystr = init.schlagerStr[i];}
+			if (init.tourpro == 1) {GUI.contentColor=Color.white;dummystr = (string)init.schlagerStr[i];}
 			if (i==0) 
 				if (init.PP_itemdriver == 2) dummystr = init.schlagerStr[i]+"\n XL +";
 				else if (init.PP_itemdriver == 12) dummystr = init.schlagerStr[i]+"\n XXL +++";

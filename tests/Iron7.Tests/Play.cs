@@ -1,0 +1,50 @@
+// Test helper: starts the game as the start program does, with the game's statics fresh for each test.
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Play
+{
+    // The game keeps its state in statics, as Unity scripts do; each test starts from the values they are declared with.
+    public static Game Start(params string[] args)
+    {
+        Engine.Reset();
+        Scenes.MakeTerrain(null);
+        foreach (Type t in typeof(Steuerung).Assembly.GetTypes())
+            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+        if (!args.Contains("--prefs")) args = args.Concat(new[] { "--prefs", "none" }).ToArray();
+        if (!args.Contains("--seed")) args = args.Concat(new[] { "--seed", "1" }).ToArray();
+        return new Game(args);
+    }
+
+    public static string Run(this Game game, params string[] commands)
+    {
+        string output = "";
+        foreach (string c in commands) output += game.Command(c);
+        Assert.Empty(Engine.errors);
+        return output;
+    }
+
+    // The game started and its Read Me pages read: the intro menu.
+    public static Game AtIntro(params string[] args)
+    {
+        Game g = Start(args);
+        g.Run("click Start Game");
+        for (int i = 0; i < 12 && g.Run("screen").Contains("next info"); i++) g.Run("click next info");
+        g.Run("wait 1");
+        return g;
+    }
+
+    public static Steuerung Ball { get { return Engine.objects.Select(o => o.GetComponent<Steuerung>()).First(s => s != null); } }
+
+    public static string TempFile(string content = null)
+    {
+        string f = Path.GetTempFileName();
+        if (content != null) File.WriteAllText(f, content); else File.Delete(f);
+        return f;
+    }
+}
