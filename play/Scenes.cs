@@ -80,6 +80,7 @@ public static class Scenes
     static void Scene1(Game game)
     {
         Terrain terrain = MakeTerrain(game.TerrainFile);
+        Physics.gravity = new Vector3(0, -12, 0);   // the project's gravity, as the ghost's flight (y = vy t - 6 t^2) mirrors the ball's
         init.rwapp = game.Rwapp;
 
         new GameObject("init").AddComponent<init>();
