@@ -39,6 +39,22 @@ public static class Play
         return g;
     }
 
+    // NEW Game, hole 1 chosen, START, the flyby waited out: the ball on hole 1's tee.
+    public static Game OnTee(params string[] args)
+    {
+        Game g = AtIntro(args);
+        g.Run("click NEW Game", "click START", "wait 5");
+        return g;
+    }
+
+    // The Custom swipe (the default control) in the swing panel: back to POWER, then through.
+    public static string Swing(this Game g, int power)
+    {
+        float zoom = init.schwungzoom, y = 250;
+        return g.Run("press 1180 " + y, "drag 1180 " + (y + power * zoom / 2), "drag 1180 " + (y + power * zoom + 1),
+            "drag 1180 " + (y + power * zoom / 2), "drag 1180 " + (y - 10), "wait 14");
+    }
+
     public static Steuerung Ball { get { return Engine.objects.Select(o => o.GetComponent<Steuerung>()).First(s => s != null); } }
 
     public static string TempFile(string content = null)
