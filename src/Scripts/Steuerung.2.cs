@@ -1029,6 +1029,8 @@ public partial class Steuerung : MonoBehaviour
 			bigtext1.color	= init.f_orange;
 			bigtext1.text	= bigtext2.text = dummystr;
 			bigtextendetime =0;		//stays until ball start
+			init.showgridbutton = true;	// green reader on the green
+			if (init.PP_greengridauto == 1) init.showgrid = true;
 		     }
 		}
 	  }

@@ -119,7 +119,12 @@ namespace UnityEngine
             SendAll("FixedUpdate");
             SendAll("Update");
             SendAll("LateUpdate");
-            while (events.Count > 0) { Event.current = events.Dequeue(); SendAll("OnGUI"); }
+            while (events.Count > 0)
+            {
+                Event.current = events.Dequeue();
+                SendAll("OnGUI");
+                if (Event.current.type == EventType.MouseUp) GUI.hot = null;
+            }
             drawn.Clear();
             Event.current = new Event { type = EventType.Repaint };
             SendAll("OnGUI");

@@ -110,10 +110,15 @@ namespace UnityEngine
         public static void Box(Rect r, string text) { Draw("Box", r, text); }
         public static void Box(Rect r, string text, GUIStyle style) { Draw("Box", r, text); }
 
+        // The button pressed on MouseDown is the one that can be clicked by the MouseUp inside it (Unity's hot control).
+        internal static Rect? hot;
+        internal static string hotText;
         public static bool Button(Rect r, string text)
         {
             Draw("Button", r, text);
-            return Event.current != null && Event.current.type == EventType.MouseUp && r.Contains(Event.current.mousePosition);
+            if (Pressed(r)) { hot = r; hotText = text; }
+            return Event.current != null && Event.current.type == EventType.MouseUp && r.Contains(Event.current.mousePosition)
+                && hot.HasValue && hot.Value.Equals(r) && hotText == text;
         }
 
         // A press gives the field focus and selects its text; typed text then replaces the selection, or is added.

@@ -97,12 +97,12 @@ namespace UnityEngine
                     p.y = h + r;
                     if (velocity.y < 0)
                     {
-                        // the impact's friction (Unity's default 0.6) slows the ball along the ground, at most to rolling (2/7 for a sphere)
+                        // an impact's friction (Unity's default 0.6) slows the ball along the ground, at most to rolling (2/7 for a sphere)
                         Collider c = GetComponent<Collider>();
                         float e = c != null ? c.material.bounciness : 0;
                         Vector3 along = new Vector3(velocity.x, 0, velocity.z);
                         float slow = Math.Min(0.6f * (1 + e) * -velocity.y, along.magnitude * 2f / 7f);
-                        if (along.magnitude > 1e-5f) { along -= along.normalized * slow; velocity.x = along.x; velocity.z = along.z; }
+                        if (along.magnitude > 1e-5f && !onGround) { along -= along.normalized * slow; velocity.x = along.x; velocity.z = along.z; }
                         float bounce = -velocity.y * e;
                         velocity.y = bounce < 0.5f ? 0 : bounce;
                     }

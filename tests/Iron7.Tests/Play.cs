@@ -55,6 +55,23 @@ public static class Play
             "drag 1180 " + (y + power * zoom / 2), "drag 1180 " + (y - 10), "wait 14");
     }
 
+    // The ball laid on the green METRES before the flag with the putter chosen, as after an approach.
+    public static void OnGreen(this Game g, float metres)
+    {
+        Steuerung s = Ball;
+        Vector3 f = s.target_flag.position;
+        Steuerung.ballparkx = f.x;
+        Steuerung.ballparkz = f.z - metres * init.massstab;
+        s.transform.position = new Vector3(Steuerung.ballparkx, f.y + 0.2f, Steuerung.ballparkz);
+        s.get_flagwinkel();
+        s.get_flagentfernung();
+        init.zielwinkel = init.flagwinkel;
+        s.set_hand_to_ball();
+        g.Run("click Iron", "click Putter", "wait 1");
+    }
+
+    public static int Hits(int hole) { return Convert.ToInt32(init_scoreboard.hits[hole]); }
+
     public static Steuerung Ball { get { return Engine.objects.Select(o => o.GetComponent<Steuerung>()).First(s => s != null); } }
 
     public static string TempFile(string content = null)
