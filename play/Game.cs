@@ -59,7 +59,7 @@ public class Game
             case "press": return Mouse(EventType.MouseDown, rest);
             case "drag": return Mouse(EventType.MouseDrag, rest);
             case "release": return Mouse(EventType.MouseUp, rest);
-            case "type": Engine.Type(rest); Engine.Frame(); return "";
+            case "type": Engine.Type(rest); Engine.Frame(); Engine.Frame(); return "";
             case "wait": Engine.Run(float.Parse(rest, CultureInfo.InvariantCulture)); return "";
             case "quit": Engine.quit = true; return "";
             default: return "unknown command " + words[0] + "\n";
