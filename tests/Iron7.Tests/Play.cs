@@ -1,7 +1,10 @@
 // Test helper: starts the game as the start program does, with the game's statics fresh for each test.
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -9,16 +12,45 @@ using Xunit;
 
 public static class Play
 {
-    // The game keeps its state in statics, as Unity scripts do; each test starts from the values they are declared with.
+    // The game keeps its state in statics, as Unity scripts do; each test starts from the values they are declared with
+    // (taken once, after the class constructors ran, and put back before each start).
     public static Game Start(params string[] args)
     {
         Engine.Reset();
         Scenes.MakeTerrain(null);
-        foreach (Type t in typeof(Steuerung).Assembly.GetTypes())
-            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+        if (initial == null)
+        {
+            initial = new Dictionary<FieldInfo, object>();
+            foreach (Type t in typeof(Steuerung).Assembly.GetTypes())
+            {
+                RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (!f.IsLiteral && !f.IsInitOnly) initial[f] = Copy(f.GetValue(null));
+            }
+        }
+        foreach (KeyValuePair<FieldInfo, object> f in initial) f.Key.SetValue(null, Copy(f.Value));
         if (!args.Contains("--prefs")) args = args.Concat(new[] { "--prefs", "none" }).ToArray();
         if (!args.Contains("--seed")) args = args.Concat(new[] { "--seed", "1" }).ToArray();
         return new Game(args);
+    }
+
+    static Dictionary<FieldInfo, object> initial;
+
+    static object Copy(object v)
+    {
+        if (v is System.Array a)
+        {
+            System.Array c = (System.Array)a.Clone();
+            for (int i = 0; i < c.Length; i++) c.SetValue(Copy(a.GetValue(i)), i);
+            return c;
+        }
+        if (v is UnityScript.Lang.Array u)
+        {
+            UnityScript.Lang.Array c = new UnityScript.Lang.Array();
+            for (int i = 0; i < u.length; i++) c[i] = Copy(u[i]);
+            return c;
+        }
+        return v;
     }
 
     public static string Run(this Game game, params string[] commands)

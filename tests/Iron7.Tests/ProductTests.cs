@@ -1,0 +1,46 @@
+using System;
+using Xunit;
+
+public class ProductTests
+{
+    [Fact]
+    public void ProductTwoShowsItsCoursesAndPlaysItsFirstHole()
+    {
+        Game g = Play.AtIntro("--rwapp", "2");
+        Assert.Contains("THE RED STONES Course", g.Run("screen"));
+        g.Run("click NEXT Course");
+        Assert.Contains("THE COASTLINE Course", g.Run("screen"));
+        g.Run("click NEW Game", "click START", "wait 5");
+        Assert.Contains("Hole 1: Chilling Valley (Par 4)", g.Run("screen"));
+        Assert.Contains("LITE", init.versionstr);
+        g.Swing(60);
+        Assert.Contains("Power:60", g.Run("screen"));
+    }
+
+    [Fact]
+    public void LevelDataIsTakenByProductCourseTourAndTutorial()
+    {
+        Play.AtIntro();
+        Steuerung s = Play.Ball;
+        Func<Action<int>, string> name = f => { f(2); return s.lochname; };
+        Action<int, int, int, int, Action<int>> expect = (app, course, tournr, academy, direct) =>
+        {
+            init.rwapp = app; init.course = course; init.PP_tournr = tournr; init.academymode = academy;
+            string viaDispatch = name(l => s.get_level_daten(l, 1));
+            Assert.Equal(name(direct), viaDispatch);
+        };
+        expect(1, 0, 0, 0, s.get_level_daten_0);
+        expect(1, 1, 0, 0, s.get_level_daten_1);
+        expect(2, 0, 0, 0, s.get_app2_level_daten_0);
+        expect(2, 1, 0, 0, s.get_app2_level_daten_1);
+        expect(3, 0, 0, 0, s.get_app3_level_daten_0);
+        expect(3, 1, 0, 0, s.get_app3_level_daten_1);
+        expect(4, 0, 0, 0, s.get_app4_level_daten_0);
+        expect(4, 1, 0, 0, s.get_app4_level_daten_1);
+        expect(1, 0, 0, 1, s.get_level_daten_academy);
+        expect(1, 0, 9, 0, s.get_level_daten_crosscountry_marathon);
+        expect(1, 0, 6, 0, s.get_level_daten_chipput);
+        expect(4, 0, 6, 0, s.get_app4_level_daten_chipput);
+        Assert.NotEqual(name(s.get_level_daten_0), name(s.get_app2_level_daten_0));
+    }
+}
