@@ -55,4 +55,15 @@ public class RuleTests
         s.set_flagposition_random();
         Assert.Equal(1000f, s.flagx);
     }
+
+    [Fact]
+    public void OutCubeIsTheFarSideOfTheOutLine()
+    {
+        Play.OnTee();
+        Steuerung s = Play.Ball;   // hole 1: out line (30,330)-(68,328), flag (62,258)
+        s.transform.position = new Vector3(60, 10, 300);
+        Assert.False(s.check_outcube());
+        s.transform.position = new Vector3(50, 10, 360);
+        Assert.True(s.check_outcube());
+    }
 }
