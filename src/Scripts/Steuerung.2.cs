@@ -677,6 +677,7 @@ public partial class Steuerung : MonoBehaviour
 			if (dummyint2 > dummyint)						//nur schlechter einen
 			     init_scoreboard.set_gosthits(init.lochnr,dummyint2);
 		}
+		if (init.PP_tournr > 0) tour.tour_rechnen();		//the others play this hole too
 		hilf_letztes_loch();
 		}
 
