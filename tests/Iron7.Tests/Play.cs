@@ -103,6 +103,7 @@ public static class Play
     }
 
     public static int Hits(int hole) { return Convert.ToInt32(init_scoreboard.hits[hole]); }
+    public static int GhostHits(int hole) { return Convert.ToInt32(init_scoreboard.gosthits[hole]); }
 
     public static Steuerung Ball { get { return Engine.objects.Select(o => o.GetComponent<Steuerung>()).First(s => s != null); } }
 
