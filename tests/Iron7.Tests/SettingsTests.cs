@@ -105,4 +105,40 @@ public class SettingsTests
         Assert.Equal(0, init.testmode);
         Assert.DoesNotContain("nexthole penalty", g.Run("screen"));
     }
+
+    [Fact]
+    public void ExpertSettings()
+    {
+        Game g = Play.AtIntro("--terrain", Play.TempFile("7 30 200 100 300\n"));
+        g.Run("click SETTINGS", "click expert settings");
+        string expert = g.Run("screen");
+        Assert.Contains("graphicsDeviceName: Null Device", expert);
+        Assert.Contains("operatingSystem: ", expert);
+        g.Run("click bounce(recommend) is MEDIUM");
+        Assert.Contains("bounce is HIGH", g.Run("screen"));
+        g.Run("click cam rotation is ON", "click fps warning is ON", "click change sky");
+        Assert.Equal(0, init.PP_rotatecamview);
+        Assert.Equal(3, init.PP_fpstest);
+        Assert.Equal(1, init.PP_sky);
+        Assert.Null(RenderSettings.skybox);
+        g.Run("click green grid is MANUAL");
+        Assert.Contains("green grid is AUTO", g.Run("screen"));
+        g.Run("click BACK", "click NEW Game", "click START", "wait 5");
+        g.Swing(80);
+        g.Run("click CONTINUE", "wait 1");
+        Assert.Contains("Texture (", g.Run("screen"));   // the grid drawn by itself on the green
+    }
+
+    [Fact]
+    public void FlagSettingMovesThePinButNotInTheTutorial()
+    {
+        Game g = Play.OnTee("--terrain", Play.TempFile("7 30 200 100 300\n"));
+        Steuerung s = Play.Ball;
+        g.Run("click Menu", "click SETTINGS", "click Flagposition is easy random");
+        Assert.Contains("Flagposition is hard random", g.Run("screen"));
+        Assert.InRange(new Vector2(s.target_flag.position.x - s.flagxori, s.target_flag.position.z - s.flagzori).magnitude, 5, 10);
+        g = Play.AtIntro();
+        g.Run("click Little Challenges", "click Tutorial", "wait 1", "click Menu", "click SETTINGS");
+        Assert.DoesNotContain("Flagposition", g.Run("screen"));
+    }
 }
