@@ -104,4 +104,54 @@ public class ShotTests
         g.Swing(80);
         Assert.Contains("tap to turn to flag", g.Run("screen"));
     }
+
+    [Fact]
+    public void IntuitiveSwipeOnceUnlockedTakesItsPowerFromTheSpeed()
+    {
+        string prefs = Play.TempFile("PP_itemswing\t1\nPP_swingmode\t1\n");
+        Game g = Play.AtIntro("--prefs", prefs);
+        g.Run("click NEW Game", "click START", "wait 5");
+        string tee = g.Run("screen");
+        Assert.True(tee.Contains("Intuitive Swing"), tee);
+        g.Run("press 1180 250", "drag 1180 400", "drag 1180 508", "drag 1180 450", "drag 1180 300", "drag 1180 200", "wait 14");
+        string fast = g.Run("screen");
+        Assert.Contains("BSmax:80", fast);
+        Assert.Contains("DSSpeed:105", fast);
+        Assert.Contains("Shotpower:84", fast);   // a fast swipe: a little over the backswing
+        g.Run("click MULLIGAN", "wait 1");
+        g.Run("press 1180 250", "drag 1180 400", "drag 1180 508", "drag 1180 450", "drag 1180 400", "wait 0.3", "drag 1180 300", "drag 1180 200", "wait 14");
+        string slow = g.Run("screen");
+        int power = int.Parse(System.Text.RegularExpressions.Regex.Match(slow, "Shotpower:([0-9]+)").Groups[1].Value);
+        Assert.InRange(power, 1, 60);   // a slow one: less
+        System.IO.File.Delete(prefs);
+    }
+
+    [Fact]
+    public void BackspinTapsShortenTheShot()
+    {
+        Game g = Play.OnTee();
+        Steuerung s = Play.Ball;
+        Vector3 tee = s.transform.position;
+        g.Swing(80);
+        float plain = hilf_geo_functions.get_entfernung_to_target(tee.x, tee.z, s.transform.position.x, s.transform.position.z);
+        g.Run("click MULLIGAN", "wait 1");
+        g.Run("press 1180 250", "drag 1180 379", "drag 1180 508", "drag 1180 379", "drag 1180 240", "wait 1");
+        g.Run("press 990 250", "release 990 250", "press 990 250", "release 990 250");
+        Assert.Equal(1.5f, Steuerung.backspin);   // the 7 iron's most
+        g.Run("wait 14");
+        float spun = hilf_geo_functions.get_entfernung_to_target(tee.x, tee.z, s.transform.position.x, s.transform.position.z);
+        Assert.True(spun < plain - 2, spun + " vs " + plain);
+    }
+
+    [Fact]
+    public void WindMovesTheBall()
+    {
+        Game g = Play.OnTee();
+        Steuerung s = Play.Ball;
+        s.ballawind = 70;      // STRONG, from the settings
+        s.windwinkel = 90;     // towards +x
+        g.Swing(80);
+        float landed = hilf_geo_functions.get_worldwinkel_to_target(s.target_tee.position.x, s.target_tee.position.z, s.transform.position.x, s.transform.position.z);
+        Assert.True(landed > init.flagwinkel + 3, landed + " vs " + init.flagwinkel);
+    }
 }
