@@ -43,4 +43,25 @@ public class ProductTests
         expect(4, 0, 6, 0, s.get_app4_level_daten_chipput);
         Assert.NotEqual(name(s.get_level_daten_0), name(s.get_app2_level_daten_0));
     }
+
+    [Fact]
+    public void ProductFourToursChallengesAndTutorial()
+    {
+        Game g = Play.AtIntro("--rwapp", "4");
+        g.Run("click NEW Tournament");
+        Assert.Contains("LITTLE PEBBLE - LOCAL CLUB TOUR at THE OCEAN CLIFFS Course", g.Run("screen"));
+        g.Run("click BACK", "click Little Challenges", "click Chip & Putt", "wait 1");
+        Steuerung s = Play.Ball;
+        float flagx = s.flagxori, flagz = s.flagzori;
+        s.get_app4_level_daten_chipput(1);
+        Assert.Equal(s.target_flag.position.x, flagx);
+        Assert.Equal(s.target_flag.position.z, flagz);
+        Assert.Contains("(Par 2)", g.Run("screen"));
+
+        g.Run("click Menu", "click END GAME", "click YES", "click PLAY AGAIN", "click Little Challenges", "click Tutorial", "wait 1");
+        UnityEngine.Vector3 tee4 = s.target_tee.position;
+        init.rwapp = 1;
+        s.get_level_daten_academy(1);
+        Assert.NotEqual(tee4.x, s.target_tee.position.x);   // each product has its own academy
+    }
 }

@@ -62,4 +62,56 @@ public class SaveTests
         Assert.Equal(0, PlayerPrefs.GetInt("PP_holeinprogress"));
         File.Delete(prefs);
     }
+
+    [Fact]
+    public void BestListAndMedalsShowInTheNextRun()
+    {
+        string prefs = Play.TempFile();
+        Game g = Play.OnTee("--prefs", prefs, "--terrain", Play.TempFile("7 0 0 2048 2048\n"));
+        for (int hole = 1; hole <= 5; hole++)
+        {
+            g.OnGreen(3);
+            g.Swing(15);
+            g.Run("click CONTINUE", "wait 5");
+        }
+        Assert.Contains("A.B.", g.Run("screen"));
+        Assert.Equal(-15, init_bestlist.blscore[0][0]);
+        tour.tourfinish[0] = 2;   // silver at the first tour
+        g.Run("click EXIT Game");
+        g.End();
+
+        g = SecondStart(prefs);
+        g.Run("click OK", "wait 1");
+        string intro = g.Run("screen");
+        Assert.Contains("Label (364,223 298x43) A.B.", intro);   // first in the best list
+        Assert.Contains("Label (662,223 149x43) -15", intro);
+        g.Run("click NEW Tournament");
+        Assert.Contains("image silvertexture", g.Run("screen"));
+        File.Delete(prefs);
+    }
+
+    [Fact]
+    public void TourStandingsAndTheSecondCourseAreRestored()
+    {
+        string prefs = Play.TempFile();
+        Game g = Play.AtIntro("--prefs", prefs);
+        g.Run("click NEW Tournament", "click LH NEY", "wait 5");
+        g.Run("click Menu", "click give up", "wait 1", "click Menu", "click give up", "wait 1");
+        int[] standings = new int[7];
+        for (int p = 0; p <= 6; p++) standings[p] = tour.tour2par[p][2];
+        g.End();
+        g = SecondStart(prefs);
+        g.Run("click next info", "wait 1", "click CONTINUE HOLE 3", "wait 1");
+        Assert.Equal(1, init.PP_tournr);
+        for (int p = 0; p <= 6; p++) Assert.Equal(standings[p], tour.tour2par[p][2]);
+
+        g.Run("click Menu", "click END GAME", "click YES", "click PLAY AGAIN", "click NEXT Course", "click NEW Game", "click START", "wait 1");
+        g.Run("click Menu", "click give up", "wait 1");
+        Assert.Equal(2 + 18, PlayerPrefs.GetInt("PP_holeinprogress"));   // the second course's holes count from 19
+        g.End();
+        g = SecondStart(prefs);
+        g.Run("click next info", "wait 1");
+        Assert.Contains("CONTINUE HOLE 2 THE CHILLING Course", g.Run("screen"));
+        File.Delete(prefs);
+    }
 }
