@@ -50,7 +50,6 @@ namespace UnityEngine
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static void SetInt(string key, int value) { values[key] = value.ToString(); }
         public static string GetString(string key, string defaultValue) { string s; return values.TryGetValue(key, out s) ? s : defaultValue; }
-        public static string GetString(string key) { return GetString(key, ""); }
         public static void SetString(string key, string value) { values[key] = value ?? ""; }
     }
 

@@ -35,8 +35,6 @@ namespace UnityEngine
     public class GUIStyle
     {
         public int fontSize;
-        public GUIStyle() { }
-        public GUIStyle(int fontSize) { this.fontSize = fontSize; }
         // Measured from the font size: half of it a character, 1.5 of it a line, with the padding of Unity's skin.
         public Vector2 CalcSize(GUIContent content)
         {

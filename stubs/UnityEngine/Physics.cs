@@ -199,7 +199,6 @@ namespace UnityEngine
         public float heightmapPixelError = 5, basemapDistance = 1000, detailObjectDistance = 80, detailObjectDensity = 1, treeDistance = 2000, treeBillboardDistance = 50;
         public int treeMaximumFullLODCount = 50;
 
-        public Vector3 GetPosition() { return transform.position; }
         public float SampleHeight(Vector3 worldPosition)
         {
             Vector3 p = worldPosition - transform.position;
