@@ -97,4 +97,15 @@ public class HoleTests
         Assert.Equal(0, System.Convert.ToInt32(init_scoreboard.hits[1]));
         Assert.Equal(1, init_scoreboard.mulsumme);
     }
+
+    [Fact]
+    public void StartWithNoHoleChosenSaysSo()
+    {
+        Game g = Play.AtIntro();
+        g.Run("click NEW Game");
+        for (int h = 1; h <= 18; h++) init_scoreboard.playhole[h] = 0;   // LITE lets no hole be unchosen by hand
+        g.Run("click START");
+        Assert.Contains("no holes selected", g.Run("screen"));
+        Assert.Equal(init.MENU_INTRO_LOCHWAHL, init.menunr);
+    }
 }

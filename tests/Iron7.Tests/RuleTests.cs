@@ -66,4 +66,20 @@ public class RuleTests
         s.transform.position = new Vector3(50, 10, 360);
         Assert.True(s.check_outcube());
     }
+
+    [Fact]
+    public void HitSumsAndSkippedHoles()
+    {
+        Game g = Play.OnTee();
+        init_scoreboard.add_hits(1, 4);
+        init_scoreboard.add_hits(1, 1);
+        init_scoreboard.add_hits(2, 3);
+        Assert.Equal(8, init_scoreboard.hitsumme);
+        init_scoreboard.add_mulligan_remove_hit(1);
+        Assert.Equal(4, Play.Hits(1));
+        Assert.Equal(7, init_scoreboard.hitsumme);
+        init_scoreboard.playhole[2] = 0;   // hole 2 not chosen
+        Play.Ball.hilf_letztes_loch();
+        Assert.Equal(3, init.lochnr);
+    }
 }

@@ -141,4 +141,19 @@ public class SettingsTests
         g.Run("click Little Challenges", "click Tutorial", "wait 1", "click Menu", "click SETTINGS");
         Assert.DoesNotContain("Flagposition", g.Run("screen"));
     }
+
+    [Fact]
+    public void TogglesAreFeltInPlay()
+    {
+        Game g = Play.AtIntro();
+        g.Run("click SETTINGS", "click clubrangedisplay is TOTAL", "click Ambient Sound is ON", "click Details 75%", "click autocam");
+        Assert.Equal(400 + 50 * 10, Camera.main.farClipPlane);   // details 50%
+        Assert.Equal(init.SETTINGS_CAM_FOLLOW, init.PP_forcecamview);
+        g.Run("click BACK", "click NEW Game", "click START", "wait 5", "screen");
+        string tee = g.Run("wait 20", "screen");
+        Assert.Contains("Button (1,509 182x102) 7 Iron 142 y air", tee);
+        Assert.DoesNotContain("sound sound_am", tee);     // no ambient sound
+        g.Swing(80);
+        Assert.Equal(init.CAMVIEWMODE_FOLLOW, init.camview);
+    }
 }
