@@ -64,6 +64,20 @@ public class SaveTests
     }
 
     [Fact]
+    public void FinishedRoundIsNotOfferedAfterPlayAgain()
+    {
+        string prefs = Play.TempFile();
+        Game g = Play.OnTee("--prefs", prefs);
+        for (int hole = 1; hole <= 5; hole++) g.Run("click Menu", "click give up", "wait 1");
+        g.Run("click PLAY AGAIN", "wait 1", "click EXIT Game");
+        Assert.True(g.Ended);
+        g.End();
+
+        Assert.DoesNotContain("CONTINUE HOLE", SecondStart(prefs).Run("click OK", "wait 1", "screen"));
+        File.Delete(prefs);
+    }
+
+    [Fact]
     public void BestListAndMedalsShowInTheNextRun()
     {
         string prefs = Play.TempFile();

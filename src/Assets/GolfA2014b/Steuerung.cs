@@ -601,6 +601,7 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 				init_bestlist.check_bestlist_record();
 			init.menunr=init.MENU_FINISHED;
 			init.roundfinished=true;
+			savegame();
 		}
 	}
 
