@@ -86,7 +86,7 @@ public static class Scenes
         new GameObject("init").AddComponent<init>();
         GameObject ball = new GameObject("Ball");
         ball.transform.position = new Vector3(100, 20, 100);
-        ball.AddComponent<Rigidbody>();
+        ball.AddComponent<Rigidbody>().mass = 100;   // a full lob wedge backspin (6.5 * 150 Impulse) stops the ball where it lands and draws it back
         ball.AddComponent<SphereCollider>().radius = 0.1f;
         ball.GetComponent<SphereCollider>().material.bounciness = 0.4f;
         ball.AddComponent<AudioSource>();

@@ -140,7 +140,7 @@ public class ShotTests
         Assert.Equal(1.5f, Steuerung.backspin);   // the 7 iron's most
         g.Run("wait 14");
         float spun = hilf_geo_functions.get_entfernung_to_target(tee.x, tee.z, s.transform.position.x, s.transform.position.z);
-        Assert.True(spun < plain - 2, spun + " vs " + plain);
+        Assert.InRange(spun, plain - 10, plain - 2);   // a little short, still on the course
     }
 
     [Fact]
