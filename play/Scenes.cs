@@ -125,6 +125,7 @@ public static class Scenes
         s.target_out2 = Thing("Out 2", Vector3.zero);
         s.target_sonne = sun.transform;
         s.target_wind = Thing("Wind Arrow", Vector3.zero);
+        s.target_wind.gameObject.AddComponent<InFrontOfCamera>().cam = cam.transform;
         s.target_maincam = cam.transform;
         s.single_palm = Thing("Palm", Vector3.zero);
         s.single_palm2 = Thing("Palm 2", Vector3.zero);
@@ -173,4 +174,13 @@ public static class Scenes
             else if (f.FieldType == typeof(GUIStyle)) f.SetValue(script, new GUIStyle());
         }
     }
+}
+
+// The wind arrow is a child of the main camera in the game's scene: it stays in front of it, up and right, and moves with it;
+// its direction is the game's (set_level_wind, get_level_daten).
+public class InFrontOfCamera : MonoBehaviour
+{
+    public Transform cam;
+
+    void LateUpdate() { transform.position = cam.position + cam.rotation * new Vector3(2, 1.6f, 20); }
 }

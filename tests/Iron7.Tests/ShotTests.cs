@@ -154,4 +154,21 @@ public class ShotTests
         float landed = hilf_geo_functions.get_worldwinkel_to_target(s.target_tee.position.x, s.target_tee.position.z, s.transform.position.x, s.transform.position.z);
         Assert.True(landed > init.flagwinkel + 3, landed + " vs " + init.flagwinkel);
     }
+
+    [Fact]
+    public void WindArrowStaysInViewAndPointsTheHolesWind()
+    {
+        Game g = Play.AtIntro();
+        g.Run("click SETTINGS", "click wind", "click wind", "click wind", "click BACK", "click NEW Game", "click START", "wait 5");
+        Steuerung s = Play.Ball;
+        for (int hole = 1; hole <= 2; hole++)
+        {
+            g.Swing(80);
+            Assert.Contains("Label (767,252 298x43) 35 mph", g.Run("click CONTINUE", "wait 2", "screen"));   // under the arrow, each time
+            Vector3 arrow = s.target_wind.forward;
+            Assert.Equal(Mathf.Sin(s.windwinkel * Mathf.Deg2Rad), arrow.x, 3);   // the way the wind pushes the ball
+            Assert.Equal(Mathf.Cos(s.windwinkel * Mathf.Deg2Rad), arrow.z, 3);
+            g.Run("click Menu", "click give up", "wait 6");
+        }
+    }
 }

@@ -781,7 +781,6 @@ public partial class Steuerung : MonoBehaviour
     }
     init.zeigewind = init.PP_wind > 0;
     target_wind.gameObject.SetActive(init.zeigewind);
-    target_wind.rotation = Quaternion.Euler(0, windwinkel, 0);
   }
 
   public virtual void set_lefthand()

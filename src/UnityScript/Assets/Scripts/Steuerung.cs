@@ -75,6 +75,7 @@ public partial class Steuerung : MonoBehaviour
 		am_200dist = 200;
 		am_400dist = 400;
 		windwinkel = UnityEngine.Random.Range(0, 355);
+		target_wind.rotation = Quaternion.Euler(0, windwinkel, 0);
 		init.fogmodeS = 0;
 		init.fogmodeE = 0;
 		init.hohennebel = false;
