@@ -177,7 +177,7 @@ public static class Scenes
 }
 
 // The wind arrow is a child of the main camera in the game's scene: it stays in front of it, up and right, and moves with it;
-// its direction is the game's (set_level_wind, get_level_daten).
+// its direction is the game's (get_level_daten).
 public class InFrontOfCamera : MonoBehaviour
 {
     public Transform cam;
