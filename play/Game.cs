@@ -60,7 +60,9 @@ public class Game
             case "drag": return Mouse(EventType.MouseDrag, rest);
             case "release": return Mouse(EventType.MouseUp, rest);
             case "type": Engine.Type(rest); Engine.Frame(); Engine.Frame(); return "";
-            case "wait": Engine.Run(float.Parse(rest, CultureInfo.InvariantCulture)); return "";
+            case "wait":
+                if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) return "usage: wait SECONDS\n";
+                Engine.Run(seconds); return "";
             case "quit": Engine.quit = true; return "";
             default: return "unknown command " + words[0] + "\n";
         }

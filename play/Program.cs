@@ -7,7 +7,7 @@ public static class Program
     {
         Game game;
         try { game = new Game(args); }
-        catch (ArgumentException e) { Console.Error.WriteLine(e.Message); return 2; }
+        catch (Exception e) when (e is ArgumentException || e is FormatException) { Console.Error.WriteLine(e.Message); return 2; }
         string line;
         while (!game.Ended && (line = Console.ReadLine()) != null)
             Console.Write(game.Command(line));

@@ -12,6 +12,7 @@ public class StartTests
         g.Run("click Start Game");
         Assert.Contains("next info (1/9)", g.Run("screen"));
         Assert.NotNull(Play.Ball);
+        Assert.Equal("usage: wait SECONDS\n", g.Run("wait"));
     }
 
     [Fact]

@@ -228,6 +228,7 @@ public class init_scoreboard : MonoBehaviour
         mulsumme = 0;
         hitsumme = 0;
         hitsummesp1 = 0;
+        gosthitsumme = 0;
     }
 
     //=============================================================================== 
