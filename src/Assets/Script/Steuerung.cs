@@ -1,876 +1,484 @@
 using UnityEngine;
-using UnityScript.Lang;
-using Boo.Lang.Runtime;
 
-public partial class Steuerung : MonoBehaviour
-{
-  public virtual void  menusub_settings()
-  {
-    bool k = true;
-    int a = 0;
-    int h = 0;
-    if (init.cheatgra == 0)
-    {
-      if (init.expertsettings == 0)
-      {
-        x0 = init.buttonbreite * 2;
-        y0 = 0;
-        a = init.buttonbreite * 2 + 2 * init.boardrand;
-        h = (int)(init.buttonhohe * 4 + init.buttonhohe * 0.6f + init.boardrand);
-        GUI.Box(new Rect(x0, y0, a, h), "Difficulty:");
-        x0 = init.buttonbreite * 2 + init.boardrand;
-        y0 = (int)(init.buttonhohe * 0.6f);
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 2, init.buttonhohe), "BEGINNER"))
-        {
-          init.PP_playerlevel = 0;
-          init.PP_wind = 0;
-          init.PP_flag = 0;
-          init.PP_slice = 0;
-          init.PP_put = 0;
-          init.PP_rotatecamview = 0;
-          init.PP_forcecamview = 1;
-          init.PP_mulligan = 1;
-          set_playerlevel();
-          set_level_wind();
-        }
-        if (GUI.Button(new Rect(x0, y0 + init.buttonhohe * 1, init.buttonbreite * 2, init.buttonhohe), "AMATEUR"))
-        {
-          init.PP_playerlevel = 1;
-          init.PP_wind = 4;
-          init.PP_flag = 2;
-          init.PP_slice = 1;
-          init.PP_put = 0;
-          init.PP_rotatecamview = 1;
-          init.PP_forcecamview = 1;
-          init.PP_mulligan = 1;
-          set_playerlevel();
-          set_level_wind();
-        }
-        if (GUI.Button(new Rect(x0, y0 + init.buttonhohe * 2, init.buttonbreite * 2, init.buttonhohe), "AMATEUR+"))
-        {
-          init.PP_playerlevel = 2;
-          init.PP_wind = 5;
-          init.PP_flag = 1;
-          init.PP_slice = 2;
-          init.PP_put = 1;
-          init.PP_rotatecamview = 1;
-          init.PP_forcecamview = 1;
-          init.PP_mulligan = 0;
-          set_playerlevel();
-          set_level_wind();
-        }
-        if (GUI.Button(new Rect(x0, y0 + init.buttonhohe * 3, init.buttonbreite * 2, init.buttonhohe), "PRO"))
-        {
-          init.PP_playerlevel = 3;
-          init.PP_wind = 6;
-          init.PP_flag = 3;
-          init.PP_slice = 3;
-          init.PP_put = 1;
-          init.PP_rotatecamview = 1;
-          init.PP_forcecamview = 1;
-          init.PP_mulligan = 0;
-          set_playerlevel();
-          set_level_wind();
-        }
-        GUI.Label(new Rect(x0, y0 + init.buttonhohe * init.PP_playerlevel, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        x0 = init.devicebreite - init.buttonbreite;
-        y0 = 0;
-        GUI.Label(new Rect(x0, y0, init.buttonbreite, init.buttonbreite), "Your Name:");
-        y0 = init.yzeilenabstand;
-        init.PP_playername = GUI.TextField(new Rect(x0, y0, init.buttonbreite, init.yzeilenabstand), init.PP_playername, 12);
-        if (init.liteversion == 3)
-        {
-          int i = 0;
-          int.TryParse(init.PP_playername, out i);
-          dummystr = RuntimeServices.op_Addition(string.Empty, init.rwapp);
-          GUI.Label(new Rect(init.buttonbreite * 3 + init.boardrand * 2, init.devicehohe - init.yzeilenabstand, init.buttonbreite * 2, init.yzeilenabstand), RuntimeServices.op_Addition(RuntimeServices.op_Addition("BetaCode:", init.PP_password), dummystr));
-          GUI.Label(new Rect(init.buttonbreite * 3 + init.boardrand * 2, init.devicehohe - init.yzeilenabstand * 2, init.buttonbreite * 2, init.yzeilenabstand), RuntimeServices.op_Addition("PP:", i));
-          if (i == init.playerpasswordsoll)
-          {
-            init.PP_playername = "passed";
-            init.PP_password = -1;
-            alertnr = ALERT_PASSWORDENDE;
-          }
-        }
-        if (init.PP_playername == "kdwgra")
-        {
-          init.PP_playername = "cheatgra";
-          init.cheatgra = 1;
-        }
-        if (init.PP_playername == "kdwfai")
-        {
-          init.PP_playername = "cheafai";
-          init.cheatfai = 1;
-        }
-        if (init.PP_tournr > 0 && init.PP_playername == "kdwtou")
-        {
-          init.PP_playername = "cheatou";
-          init.cheattou = 1;
-          zt(10, "skip tourholes at scoreboard");
-        }
-        if (init.PP_playername == "kdwgos")
-        {
-          init.PP_playername = "gostnormal";
-          init.gosttest = 1;
-          init.gosttestspeed = 1.0f;
-          init.gostcam = 1;
-        }
-        if (init.PP_playername == "kdwgs1x")
-        {
-          init.PP_playername = "gostskip1x";
-          init.gosttest = 2;
-          init.gosttestspeed = 1.0f;
-          init.gostcam = 1;
-        }
-        if (init.PP_playername == "kdwg3x")
-        {
-          init.PP_playername = "gostskip3x";
-          init.gosttest = 2;
-          init.gosttestspeed = 3.0f;
-          init.gostcam = 1;
-        }
-        if (init.PP_playername == "kdwg9x")
-        {
-          init.PP_playername = "gostskip9x";
-          init.gosttest = 2;
-          init.gosttestspeed = 9.0f;
-          init.gostcam = 1;
-        }
-        x0 = (int)(init.devicebreite - init.buttonbreite * 1.5f);
-        y0 = init.buttonhohe * 3;
-        GUI.contentColor = Color.white;
-        if (init.PP_yard == 1)
-        {
-          dummystr = "yards & mph\n is ON";
-        }
-        else if (init.PP_yard == 2)
-        {
-          dummystr = "yards & mph\n are OFF";
-          GUI.contentColor = Color.red;
-        }
-        else
-        {
-          dummystr = "metric & km/h\n is ON";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_yard < 2)
-          {
-            init.PP_yard++;
-          }
-          else
-          {
-            init.PP_yard = 0;
-          }
-          set_playerlevel();
-        }
-        if (init.PP_yard == 2)
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lamperedtexture);
-        }
-        else
-        {
-          GUI.Label(new Rect(x0 + init.buttonhohe / 3 - init.PP_yard * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        if (init.PP_yard == 2)
-        {
-          GUI.contentColor = Color.grey;
-        }
-        else
-        {
-          GUI.contentColor = Color.white;
-        }
-        x0 = (int)(init.devicebreite - init.buttonbreite * 1.5f);
-        y0 = init.buttonhohe * 4;
-        if (init.PP_totalrange == 0)
-        {
-          dummystr = "clubrangedisplay\n is OFF";
-        }
-        else if (init.PP_totalrange == 1)
-        {
-          dummystr = "clubrangedisplay\n is TOTAL & (AIR)";
-        }
-        else
-        {
-          dummystr = "clubrangedisplay\n is AIR";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_totalrange < 2)
-          {
-            init.PP_totalrange++;
-          }
-          else
-          {
-            init.PP_totalrange = 0;
-          }
-        }
-        if (init.PP_totalrange == 0)
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lamperedtexture);
-        }
-        else if (init.PP_totalrange == 1)
-        {
-          GUI.Label(new Rect(x0 + init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        else
-        {
-          GUI.Label(new Rect(x0 + 2 * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        GUI.contentColor = Color.white;
-        x0 = 1;
-        y0 = 1;
-        if (init.PP_wind == 0)
-        {
-          dummystr = "wind\n is OFF";
-        }
-        else if (init.PP_wind == 1)
-        {
-          dummystr = "wind is allways\nLOW (10mph)";
-        }
-        else if (init.PP_wind == 2)
-        {
-          dummystr = "wind is allways\nMED (20mph)";
-        }
-        else if (init.PP_wind == 3)
-        {
-          dummystr = "wind is allways\nSTRONG (35mph)";
-        }
-        else if (init.PP_wind == 4)
-        {
-          dummystr = "wind is 0-12mph\nZERO-LOW";
-        }
-        else if (init.PP_wind == 5)
-        {
-          dummystr = "wind is 0-22mph\nZERO-MED";
-        }
-        else
-        {
-          dummystr = "wind is 0-40mph\nZERO-STRONG";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_wind < 6)
-          {
-            init.PP_wind++;
-          }
-          else
-          {
-            init.PP_wind = 0;
-          }
-          set_level_wind();
-        }
-        if (init.PP_wind == 0)
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lamperedtexture);
-        }
-        if (init.PP_wind > 3)
-        {
-          x0+= init.buttonbreite / 2;
-        }
-        if (init.PP_wind > 0)
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        if (init.PP_wind > 1 && init.PP_wind != 4)
-        {
-          GUI.Label(new Rect(x0 + init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        if (init.PP_wind == 3 || init.PP_wind == 6)
-        {
-          GUI.Label(new Rect(x0 + 2 * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        x0 = 1;
-        y0 = init.buttonhohe;
-        if (init.PP_flag == 0)
-        {
-          dummystr = "Flagposition\n is fixed default";
-        }
-        else if (init.PP_flag == 1)
-        {
-          dummystr = "Flagposition\n is random";
-        }
-        else if (init.PP_flag == 2)
-        {
-          dummystr = "Flagposition\n is easy random";
-        }
-        else
-        {
-          dummystr = "Flagposition\n is hard random";
-        }
-        if (init.academymode == 0)
-        {
-          if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-          {
-            if (init.PP_flag < 3)
-            {
-              init.PP_flag++;
-            }
-            else
-            {
-              init.PP_flag = 0;
-            }
-            set_flagposition_random();
-          }
-          GUI.Label(new Rect(x0 + init.PP_flag * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        x0 = 1;
-        y0 = init.buttonhohe * 2;
-        if (init.PP_mulligan == 0)
-        {
-          dummystr = "Mulligans\n are OFF";
-        }
-        else
-        {
-          dummystr = "Mulligans\n are ON";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_mulligan == 0)
-          {
-            init.PP_mulligan = 1;
-          }
-          else
-          {
-            init.PP_mulligan = 0;
-          }
-        }
-        if (init.PP_mulligan == 0)
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lamperedtexture);
-        }
-        else
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        x0 = (int)(init.devicebreite - init.buttonbreite * 1.5f);
-        y0 = init.buttonhohe * 6;
-        if (init.PP_ambient == 0)
-        {
-          dummystr = "Ambient Sound\n is OFF";
-        }
-        else
-        {
-          dummystr = "Ambient Sound\n is ON";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_ambient == 0)
-          {
-            init.PP_ambient = 1;
-          }
-          else
-          {
-            init.PP_ambient = 0;
-          }
-        }
-        if (init.PP_ambient == 0)
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lamperedtexture);
-        }
-        else
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        x0 = 1;
-        y0 = init.buttonhohe * 5;
-        if (init.PP_swingmode == 0)
-        {
-          dummystr = "Swing Control\n is original\nEASY SWIPE";
-        }
-        else if (init.PP_swingmode == -1)
-        {
-          dummystr = "Swing Control\n is 3 CLICK\n (classic)";
-        }
-        else if (init.PP_swingmode == 2)
-        {
-          dummystr = "Swing Control\n is CUSTOM SWIPE\n (recomended)";
-        }
-        else
-        {
-          if (init.blinken == k)
-          {
-            GUI.contentColor = Color.red;
-          }
-          dummystr = "SwingControl\n is INTUITIVE SWIPE\n (only fast devices)";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_swingmode == 0)
-          {
-            init.PP_swingmode = -1;
-          }
-          else if (init.PP_swingmode == -1)
-          {
-            init.PP_swingmode = 2;
-          }
-          else if (init.PP_swingmode == 1)
-          {
-            init.PP_swingmode = 0;
-          }
-          else if (init.PP_itemswing == 1)
-          {
-            init.PP_swingmode = 1;
-            init.blinken = k;
-          }
-          else
-          {
-            init.PP_swingmode = 0;
-          }
-          set_playerlevel();
-        }
-        GUI.contentColor = Color.white;
-        GUI.Label(new Rect(x0, y0 + (init.PP_swingmode + 1) * init.buttonhohe / 4, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        x0 = (int)(init.devicebreite - init.buttonbreite * 1.5f);
-        y0 = init.buttonhohe * 5;
-        if (init.PP_lefthand == 0)
-        {
-          dummystr = "Swing Control\n is RIGHT=>";
-        }
-        else
-        {
-          dummystr = "Swing Control\n is <=LEFT";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_lefthand == 0)
-          {
-            init.PP_lefthand = 1;
-          }
-          else
-          {
-            init.PP_lefthand = 0;
-          }
-          set_lefthand();
-        }
-        GUI.contentColor = Color.white;
-        x0 = init.buttonbreite * 2 + init.boardrand;
-        GUI.contentColor = Color.grey;
-        if (GUI.Button(new Rect(x0, init.buttonhohe * 6, init.buttonbreite, init.buttonhohe), "expert\nsettings"))
-        {
-          init.expertsettings = 1;
-        }
-        GUI.contentColor = Color.white;
-        x0 = 1;
-        y0 = init.buttonhohe * 3;
-        if (init.PP_slice == -1)
-        {
-          dummystr = "hook/slice\n is OFF";
-        }
-        else if (init.PP_slice == 0)
-        {
-          dummystr = "hook/slice\n is LOW";
-        }
-        else if (init.PP_slice == 1)
-        {
-          dummystr = "hook/slice\n is MEDIUM";
-        }
-        else if (init.PP_slice == 2)
-        {
-          dummystr = "hook/slice\n is HIGH";
-        }
-        else
-        {
-          dummystr = "hook/slice\n is MAXIMUM";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_slice < 3)
-          {
-            init.PP_slice++;
-          }
-          else
-          {
-            init.PP_slice = -1;
-          }
-          set_playerlevel();
-        }
-        if (init.PP_slice == -1)
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lamperedtexture);
-        }
-        else
-        {
-          GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-          if (init.PP_slice > 0)
-          {
-            GUI.Label(new Rect(x0 + init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-          }
-          if (init.PP_slice > 1)
-          {
-            GUI.Label(new Rect(x0 + 2 * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-          }
-          if (init.PP_slice > 2)
-          {
-            GUI.Label(new Rect(x0 + 3 * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-          }
-        }
-        x0 = 1;
-        y0 = init.buttonhohe * 4;
-        if (init.PP_put == 0)
-        {
-          dummystr = "Putt difficulty\nis LOW(default)";
-        }
-        else if (init.PP_put == 1)
-        {
-          dummystr = "Putt difficulty\nis HIGH";
-        }
-        else if (init.PP_put == 2)
-        {
-          dummystr = "Putt difficulty\nis MAXIMUM";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_put < 2)
-          {
-            init.PP_put++;
-          }
-          else
-          {
-            init.PP_put = 0;
-          }
-          set_playerlevel();
-        }
-        GUI.Label(new Rect(x0, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        if (init.PP_put > 0)
-        {
-          GUI.Label(new Rect(x0 + init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        if (init.PP_put > 1)
-        {
-          GUI.Label(new Rect(x0 + 2 * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-        }
-        x0 = (int)(init.devicebreite - init.buttonbreite * 1.5f);
-        y0 = init.buttonhohe * 2;
-        dummystr = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Details \n", init.PP_grafikdetail), "%");
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_grafikdetail == 120)
-          {
-            init.PP_grafikdetail = 100;
-          }
-          else if (init.PP_grafikdetail == 100)
-          {
-            init.PP_grafikdetail = 90;
-          }
-          else if (init.PP_grafikdetail == 90)
-          {
-            init.PP_grafikdetail = 75;
-          }
-          else if (init.PP_grafikdetail == 75)
-          {
-            init.PP_grafikdetail = 50;
-          }
-          else if (init.PP_grafikdetail == 50)
-          {
-            init.PP_grafikdetail = 25;
-          }
-          else if (init.PP_grafikdetail == 25)
-          {
-            init.PP_grafikdetail = 10;
-          }
-          else
-          {
-            init.PP_grafikdetail = 120;
-          }
-          set_playerlevel();
-        }
-        y0 = init.buttonhohe * 1;
-        if (init.PP_forcecamview == init.SETTINGS_CAM_AUTO)
-        {
-          dummystr = "autocam\n is ON";
-        }
-        else if (init.PP_forcecamview == init.SETTINGS_CAM_FOLLOW)
-        {
-          dummystr = "followcam\n is ON";
-        }
-        else
-        {
-          dummystr = "fixedcam\n is ON";
-        }
-        if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
-        {
-          if (init.PP_forcecamview == 0)
-          {
-            init.PP_forcecamview = 1;
-          }
-          else if (init.PP_forcecamview == 1)
-          {
-            init.PP_forcecamview = 2;
-          }
-          else
-          {
-            init.PP_forcecamview = 0;
-          }
-        }
-        GUI.Label(new Rect(x0 + init.PP_forcecamview * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
-      }
-      else
-      {
-        menusub_settings_expert();
-      }
-    }
-    else
-    {
-      int j = (int)(init.devicehohe / 9);
-      x0 = (int)(init.devicebreite * 0.05f);
-      y0 = 1;
-      x1 = (int)(init.devicebreite * 0.9f);
-      y1 = j;
-      dummystr = RuntimeServices.op_Addition("MapError: ", rwterrain.heightmapPixelError);
-      menusub_schattentext();
-      rwterrain.heightmapPixelError = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.heightmapPixelError, 50.0f, 1.0f);
-      y0 = (int)j * 1;
-      dummystr = RuntimeServices.op_Addition("MapDistance: ", rwterrain.basemapDistance);
-      menusub_schattentext();
-      rwterrain.basemapDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.basemapDistance, 300.0f, 1200.0f);
-      y0 = (int)j * 2;
-      dummystr = RuntimeServices.op_Addition("GrasDistance: ", rwterrain.detailObjectDistance);
-      menusub_schattentext();
-      rwterrain.detailObjectDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.detailObjectDistance, 0.0f, 250.0f);
-      y0 = (int)j * 3;
-      dummystr = RuntimeServices.op_Addition("GrasDensity: ", rwterrain.detailObjectDensity);
-      menusub_schattentext();
-      rwterrain.detailObjectDensity = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.detailObjectDensity, 0.0f, 1.0f);
-      y0 = (int)j * 4;
-      dummystr = RuntimeServices.op_Addition("TreeDistance: ", rwterrain.treeDistance);
-      menusub_schattentext();
-      rwterrain.treeDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.treeDistance, 200.0f, 1100.0f);
-      y0 = (int)j * 5;
-      dummystr = RuntimeServices.op_Addition("BillboardDistance: ", rwterrain.treeBillboardDistance);
-      menusub_schattentext();
-      rwterrain.treeBillboardDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.treeBillboardDistance, 0.0f, 200.0f);
-      y0 = (int)j * 6;
-      dummystr = RuntimeServices.op_Addition("3D Trees: ", rwterrain.treeMaximumFullLODCount);
-      menusub_schattentext();
-      rwterrain.treeMaximumFullLODCount = (int)GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.treeMaximumFullLODCount, 0.0f, 100.0f);
-      y0 = (int)j * 7;
-      y0 = (int)j * 7;
-      dummystr = RuntimeServices.op_Addition("farClipPlane: ", Camera.main.farClipPlane);
-      menusub_schattentext();
-      Camera.main.farClipPlane = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), Camera.main.farClipPlane, 400.0f, 2000f);
-      dummystr = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Details \n", init.PP_grafikdetail), "%");
-      if (GUI.Button(new Rect(init.buttonbreite * 3, init.buttonhohe * 6, init.buttonbreite, init.buttonhohe), dummystr))
-      {
-        if (init.PP_grafikdetail == 120)
-        {
-          init.PP_grafikdetail = 100;
-        }
-        else if (init.PP_grafikdetail == 100)
-        {
-          init.PP_grafikdetail = 90;
-        }
-        else if (init.PP_grafikdetail == 90)
-        {
-          init.PP_grafikdetail = 75;
-        }
-        else if (init.PP_grafikdetail == 75)
-        {
-          init.PP_grafikdetail = 50;
-        }
-        else if (init.PP_grafikdetail == 50)
-        {
-          init.PP_grafikdetail = 25;
-        }
-        else if (init.PP_grafikdetail == 25)
-        {
-          init.PP_grafikdetail = 10;
-        }
-        else
-        {
-          init.PP_grafikdetail = 120;
-        }
-        set_playerlevel();
-      }
-      if (GUI.Button(new Rect(init.buttonbreite * 5, init.buttonhohe * 6, init.buttonbreite, init.buttonhohe), "end\n cheatmode"))
-      {
-        init.PP_playername = "none";
-        init.cheatgra = 0;
-      }
-    }
-    GUI.contentColor = init.f_orange;
-    if (GUI.Button(new Rect(1, init.buttonhohe * 6, init.buttonbreite, init.buttonhohe), "BACK"))
-    {
-      init.zeigeschwungpannel = true;
-      init.expertsettings = 0;
-      schwungpannelObject.SetActive(init.zeigeschwungpannel);
-      init.menunr = init.gobacktomenunr;
-      testfpstime = currenttime + 2;
-      reset_topcam();
-      reset_topzeiger();
-    }
-  }
+[System.Serializable]
+[RequireComponent(typeof(AudioSource))] // brauchen wir für: ballaufschlag
+[RequireComponent(typeof(Rigidbody))]
 
-  public virtual void set_playerlevel()
-  {
-    // hook/slice: -1 OFF, 0 LOW, 1 MEDIUM, 2 HIGH, 3 MAXIMUM
-    init.slicefactor = (init.PP_slice + 1) * 0.5f;
-    init.slicefactoreasy2 = init.slicefactor;
-    // putt: 0 LOW, 1 HIGH, 2 MAXIMUM = langsamer ball noetig zum einlochen
-    if (init.PP_put == 0)
-    {
-      init.putspeedmax = 8;
-    }
-    else if (init.PP_put == 1)
-    {
-      init.putspeedmax = 5;
-    }
-    else
-    {
-      init.putspeedmax = 3;
-    }
-    // gost: 1 bester bis 5 schwaechster
-    if (init.PP_gost == 1)
-    {
-      gostnameStr = "Old Morris Tomson";
-    }
-    else if (init.PP_gost == 2)
-    {
-      gostnameStr = "Stan Ballistics";
-    }
-    else if (init.PP_gost == 3)
-    {
-      gostnameStr = init.rwapp == 3 ? "Big Bounce Johnson" : "Tina T.";
-    }
-    else if (init.PP_gost == 4)
-    {
-      gostnameStr = init.rwapp == 3 ? "Magnus Young" : "Stevie Ray V.";
-    }
-    else if (init.PP_gost == 5)
-    {
-      gostnameStr = "Rookie Rolf";
-    }
-    gosttalentput = 11 - 2 * init.PP_gost;
-    gosttalentmaxrichtung = 1.5f * init.PP_gost;
-    // grafik details in prozent
-    rwterrain.detailObjectDensity = Mathf.Min(init.PP_grafikdetail / 100f, 1f);
-    rwterrain.treeMaximumFullLODCount = init.PP_grafikdetail / 2;
-    Camera.main.farClipPlane = 400 + init.PP_grafikdetail * 10;
-  }
+public partial class Steuerung : MonoBehaviour {
+	private Rigidbody controller;
+	private float ballspeed;
+	private Vector3 v3_movementcollision;
+	public Vector3 v3_dummypos;
+	private int merkmove;
+	public int x0, y0, x1, y1, x0b = 1, x0b2 = 1;
+	public float ballspeedy, ballspeedvor, ballspeedx, ballspeedz, ballax, ballaz, ballawind, windwinkel, ballaxwind, ballazwind, ballgrosse = 0.1f, topballgrosse = 0.1f;
 
-  public virtual void set_level_wind()
-  {
-    // ballawind = 2 * mph, wie angezeigt
-    if (init.PP_wind == 0)
-    {
-      ballawind = 0;
-    }
-    else if (init.PP_wind == 1)
-    {
-      ballawind = 20;
-    }
-    else if (init.PP_wind == 2)
-    {
-      ballawind = 40;
-    }
-    else if (init.PP_wind == 3)
-    {
-      ballawind = 70;
-    }
-    else if (init.PP_wind == 4)
-    {
-      ballawind = Random.Range(0f, 24f);
-    }
-    else if (init.PP_wind == 5)
-    {
-      ballawind = Random.Range(0f, 44f);
-    }
-    else
-    {
-      ballawind = Random.Range(0f, 80f);
-    }
-    init.zeigewind = init.PP_wind > 0;
-    target_wind.gameObject.SetActive(init.zeigewind);
-  }
+  	//z-pos = nach oben, -z pos = nach unten ; x-pos = nach rechtslinks, -x pos = links rechts; y-pos vom boden nach oben;
+	[System.NonSerialized] public static float ballparkx, ballparky, ballparkz;
+	public float golferx, golfery, golferz, flagx, flagz, flagxori,flagzori, teex,teez;
+	public Font f;
 
-  public virtual void set_lefthand()
-  {
-    // rechtshaender: knoepfe links, schwungpannel rechts; linkshaender gespiegelt
-    if (init.PP_lefthand == 0)
-    {
-      x0b = 1;
-      init.x0schwungpannel = init.x1action + 1;
-      init.x1schwungpannel = init.devicebreite - init.pannelrand;
-      init.x0backspin = init.x1action - init.buttonbreite;
-    }
-    else
-    {
-      x0b = init.x1action;
-      init.x0schwungpannel = (int)init.pannelrand;
-      init.x1schwungpannel = init.x0action - 1;
-      init.x0backspin = init.x0action;
-    }
-    x0b2 = x0b;
-    init.schwungpannelbreite = init.x1schwungpannel - init.x0schwungpannel;
-    init.x0schwung = init.x0schwungpannel + (init.buttonbreite / 5);
-    init.x0ausholen = init.x0schwungpannel + init.schwungpannelbreite / 7;
-    init.x1backspin = init.x0backspin + init.buttonbreite;
-    init.x0backspinball = init.x0backspin + init.buttonbreite / 5;
-    init.x0backspinpfeil = init.x0backspin + (init.buttonbreite - init.backspinpfeilbreite) / 2;
-    init.x0groundbild = init.x1schwungpannel - init.groundbildbreite - init.boardrand;
-    init.x0groundbildtext = init.x0schwungpannel + init.textrand;
-    Rect pixelInset = schwungpannelObject.GetComponent<GUITexture>().pixelInset;
-    pixelInset.x = init.x0schwungpannel;
-    pixelInset.width = init.schwungpannelbreite;
-    schwungpannelObject.GetComponent<GUITexture>().pixelInset = pixelInset;
-    pixelInset = schwungpannelinfoObject.GetComponent<GUITexture>().pixelInset;
-    pixelInset.x = init.x0schwungpannel;
-    pixelInset.width = init.schwungpannelbreite;
-    schwungpannelinfoObject.GetComponent<GUITexture>().pixelInset = pixelInset;
-  }
+	public int groundtouches, surfaceIndex;
+	public float surfacestarke;
+	public float bodenbremse, dummy, dummy2, dummy3;
+	public int dummyint, dummyint2;
+	public string dummystr = "Hallo", dummystr2 = "Hallo2";
+	public float h2bhohe;
+	public int debugcounter;
 
-  public virtual void set_testmode()
-  {
-    bool an = init.testmode == 1;
-    init.testbutton_100 = an;
-    init.testbutton_stop = an;
-    init.testbutton_move = an;
-    init.testbutton_penalty = an;
-    init.testbutton_flag = an;
-  }
+	public string lochname = "noname";
+	public int lochpar;
 
-  public virtual void set_flagposition_random()
-  {
-    // 0 fest, 1 zufall, 2 leichter zufall (mitte), 3 schwerer zufall (rand); academy fest; nur auf dem gruen
-    float rmin = 0;
-    float rmax = 0;
-    flagx = flagxori;
-    flagz = flagzori;
-    if (init.academymode == 0)
-    {
-      if (init.PP_flag == 1)
-      {
-        rmax = 8;
-      }
-      else if (init.PP_flag == 2)
-      {
-        rmax = 4;
-      }
-      else if (init.PP_flag == 3)
-      {
-        rmin = 5;
-        rmax = 10;
-      }
-    }
-    for (int counter = 0; counter < 50 && rmax > 0; counter++)
-    {
-      float rndwinkel = Random.Range(0, 359);
-      float radius = Random.Range(rmin, rmax);
-      float x = flagxori + radius * Mathf.Sin(rndwinkel * Mathf.Deg2Rad);
-      float z = flagzori + radius * Mathf.Cos(rndwinkel * Mathf.Deg2Rad);
-      if (get_MainTexture(new Vector3(x, 300, z)) == init.ART_GREEN)
-      {
-        flagx = x;
-        flagz = z;
-        rmax = 0;
-      }
-    }
-    Vector3 pos = target_flag.position;
-    pos.x = flagx;
-    pos.z = flagz;
-    pos.y = rwterrain.SampleHeight(new Vector3(flagx, 300, flagz));
-    target_flag.position = pos;
-    pos.y = target_flagstange.position.y;
-    target_flagstange.position = pos;
-  }
+	public float topcamversatz;
+	public float topcamsize = 500, topcamwith = 0.11f, topcamheight = 0.8f;
+	public int topcamubertee = 300;
+
+	public Transform target_tee;
+	public Transform target_flag;
+	public Transform target_flagstange;
+	public Transform target_ballschatten;
+	public Transform target_hand;
+	public Transform target_zielstange;
+	public Transform target_topcam;
+	public Transform target_topzeiger;
+	public Transform target_topviewball;
+	public Transform target_ballbig;
+	public Transform target_out1, target_out2;
+	public Transform target_sonne;
+	public Transform target_wind, target_maincam, single_palm, single_palm2;
+	public GUIText bigtext1, bigtext2;
+	[System.NonSerialized] public static float currenttime;
+	public float startschwungtime, schwungtime;
+	[System.NonSerialized] public static float zeittextendetime;
+	[System.NonSerialized] public static string zeittextstr = ".";
+	public float testfpstime,bigtextendetime,autocontinue_zeit;
+	public float sandblinkendetime;
+
+	public GameObject schwungpannelObject, scoreboardObject, ballbigObject, schwungpannelinfoObject, winnerObject, waterObject;
+
+	public bool sandlandung;
+	public GUIStyle styleorange, stylerot, stylegrun, styledgrau, styleyellow;
+
+	public GameObject schlagerputterObject, schlagerironObject, schlagerdriverObject, schlagerwoodObject;
+	public Material blacktotalmaterial;
+	public Material schlagermaterial;
+
+	[System.NonSerialized] public static float schwung, anischwung;
+	public float grafikschwung, grafikschwungmax;
+	[System.NonSerialized] public static float schwungmax;
+	[System.NonSerialized] public static int ausholen;
+	[System.NonSerialized] public static float backspin;
+	[System.NonSerialized] public static bool allowbackspinlandung;
+	[System.NonSerialized] public static bool allowbackspinstart;
+
+	// 3 clicksteuerung
+	[System.NonSerialized] public static int dreiclick;
+	[System.NonSerialized] public static float dreiclickslice, dreiclickzeitpunkt;
+	[System.NonSerialized] public static float schwungspeed;
+	[System.NonSerialized] public static string dreiclickStr = " ";
+	[System.NonSerialized] public static string gostnameStr = "no name";
+	
+	public float x1centerschwung, y1centerschwung, x2centerschwung, y2centerschwung;
+
+	[System.NonSerialized] public static float ldrall;
+	[System.NonSerialized] public static bool showslice;
+
+	public bool maus_dragging_ziel;
+	public bool maus_dragging_swing;
+	public Vector2 maus_startXY;
+	public Vector2 maus_currentXY;
+	public int mdcounter;
+    public Event myevent;
+
+	// fpscounter // setfpstoalert
+	public int alertnr;
+	public int ALERT_ENDGAME  =  1;
+	public int ALERT_FINISHTOUR0  =  2;
+	public int ALERT_FPS  =  3;
+	public int ALERT_TIPOFDAY  =  4;
+	public int ALERT_WERBUNG  =  5;
+	public int ALERT_DEMOENDE  = 10;
+	public int ALERT_PASSWORDENDE  = 20;
+
+
+	public int alertantwort;
+	public int fpscounter;
+	public float fpsnextupdatetime;
+	public float fps;
+	public int fpstest = 0;	// 0/1 = schnell/ kein lod  2/3 high / lowlod, mobil schnell
+	public int fpstestinfo;
+	public float blinktime, blinktimespeed;
+
+
+	// FROM SOUNDCONTROL
+	//sound	
+	// earlybird
+	public AudioClip soundholedin;
+	public AudioClip soundiron, soundputter, sounddriver, soundwaterfall, soundablauskurz, soundfairway, soundrock, soundtreehit;
+	public AudioClip sound_b3, sound_b2, sound_b, sound_bir, sound_par, sound_eag;
+	
+	public AudioClip sound_am_bir001, sound_am_bir003, sound_am_bir004, sound_am_meer001, sound_am_meer003;
+	public AudioClip sound_am_move;
+
+	public float nextaudioplaytime;
+	public int nextaudioclipnr;
+	public float nextambientplaytime;
+	public int am_art,am_200dist = 200, am_400dist = 400;
+
+	public int SOUND_B3, SOUND_B2 = 1, SOUND_B = 2, SOUND_PAR = 3, SOUND_BIR = 4, SOUND_EAG = 5, SOUND_ABLAUS = 6;
+
+	//pictures
+	public Texture2D backspin0texture,pfeiltexture,pfeiltexturetopspin,pfeiltexturehelp315;
+	public Texture2D groundtexture, groundtexturefair, groundtexturerough, groundtexturelrough, groundtexturegreen, groundtexturebunker;
+	public Texture2D groundtexturewasser, groundtexturetee, groundtexturespace, groundtexturerock, groundtextureflatwater;
+
+	public Texture2D lamperedtexture,lampegreentexture,lampeblacktexture,pfeilgruntexture,enderottexture;
+	public Texture2D settingsbluetexture,closerottexture,infozielentexture,medaltexture, goldtexture, silvertexture, bronzetexture;
+	public Texture2D slicetexture;
+
+	//terrain
+	public Terrain rwterrain;
+	public TerrainData terrainData;    
+	public Vector3 terrainPos;
+	public Material sunnyskymaterial;
+
+
+	public int litetestdays;
+	
+	//gost
+	public Transform target_gost;
+	public int gosttalentput = 1;
+	public float gosttalentmaxrichtung = 1f;
+
+	public float  gostx, gosty, gostz, 
+		goststartx,goststarty, goststartz, goststartvx,goststartvy, goststartvz, 
+		gostvy, gostzielwinkel, gostschwungvorgabe = 1.1f, gostflagentf, goststreckemax, gostschwung;
+
+	public int gostschlager, gostschlagergrad;
+	public float goststartzeit, gosttime;
+	public string gostinfostr = "gostinfo";
+	public bool gost_forceprecise, gost_forceprecise2;
+	public float gostbodenhohe;
+
+
+	public int gm;
+	public int GM_OFF = 0, GM_WAIT = 1,	GM_START = 2, GM_TEE = 5, GM_FAIR = 6, GM_GREEN = 7,  GM_FLY = 10, GM_STOP = 11, GM_HOLEDIN = 12;
+
+
+	public float gosttw;
+	public int gostts;
+	public float gost2x, gost2z, xzielgost, zzielgost;
+
+	public int gostschlag;
+	[System.NonSerialized] public static float sp0_flagentf = 999;
+	public int gost_holedinlochnr;
+	public Texture2D gosttexture;
+	public GameObject renderballObject;
+	public GameObject rendertopballObject;
+	public Texture2D ballweisstexture;
+	
+	public GameObject gostballObject;
+	public GameObject gosttopballObject;
+	[System.NonSerialized] public static Texture2D lineTex;
+
+
+	public void Awake()
+	{	// find controller = rigidbody component
+		controller = (Rigidbody)GetComponent(typeof(Rigidbody));
+
+		// hole höhe vom water-parent = meereshöhe from init
+		float y = init.meereshohe;
+		Vector3 pos = waterObject.transform.position;
+		pos.y = y;
+		waterObject.transform.position = pos;
+		
+
+	}
+	
+	
+		
+	
+	
+
+	public void Start () {
+		bigtext1.text = " ";
+		bigtext2.text = bigtext1.text;
+
+		init.course = 0;
+		topcamubertee = 300;
+
+		//HL1, acade 3
+		if (init.rwapp == 1 && init.rwgl == 3)
+			{
+			init.versionstr = init.versionstrONE3;
+			init.versioninfo = init.versioninfoONE3;
+			init.sdkstr = init.sdkstr1;
+			}
+			
+		//BIG ISLANDS---------------------------
+		if (init.rwapp > 1)
+		  if (init.rwapp == 3)
+			{
+			// project 3
+			if (init.rwgl == 2)
+			  {
+			  // p3gl2
+				init.versionstr = init.versionstrTHREE2;
+				init.versioninfo = init.versioninfoTHREE2;
+				}
+			else
+				{
+				// p3gl3
+				init.versionstr = init.versionstrTHREE3;
+				init.versioninfo = init.versioninfoTHREE3;
+				init.sdkstr = init.sdkstr1;
+				}
+				
+				// common p3gl2,gl3
+			init.courseStr[0] = "THE HABOURS Course";
+			init.courseStr[1] = "THE WHITE DUNE Course";
+					
+			tour.tourstr[0] = "HABOUR - LOCAL CLUB TOUR" ;
+			tour.tourstr[1] = "BIG ISLANDS - SEMI PRO TOUR";
+			tour.tourstr[2] = "ATLANTIC 15 PRO - PRO TOUR\n Golf Pur (no rangehelp)";
+			tour.tourstr[3] = "EARLY SEAGULL - LOCAL CLUB TOUR" ;
+			tour.tourstr[8] = "Academy Course - Training";
+			
+			tour.tourstr2[0] = "THE HABOUR";
+			tour.tourstr2[1] = "BIG ISLANDS";
+			tour.tourstr2[2] = "ATLANTIC 15 PRO";
+			tour.tourstr2[3] = "EARLY SEAGULL";
+			tour.tourstr2[8] = "Academy Course";
+
+			//3HL2----------------------!!! 
+			init_bestlist.blname[0][0] = "IRON IKE" ;
+			init_bestlist.blscore[0][0] = 5;
+			init_bestlist.blname[0][1] = "ALBATROS ANNIKA" ;
+			init_bestlist.blscore[0][1] = -6;
+			init_bestlist.blname[0][2] = "MAC ROREY" ;
+			init_bestlist.blscore[0][2] = -3;
+			init_bestlist.blname[0][3] = "EDDI WOODY" ;
+			init_bestlist.blscore[0][3] = 1;
+			init_bestlist.blname[0][4] = "ROCKIE ROLF" ;
+			init_bestlist.blscore[0][4] = 14;
+			init_bestlist.blname[0][5] = "BIG BOUNCE JOHNSON" ;
+			init_bestlist.blscore[0][5] = 2;
+			init_bestlist.blname[0][6] = "G.HACKER" ;
+			init_bestlist.blscore[0][6] = -2;
+			
+			//-----------------------------------// bl
+
+			init_bestlist.blname[1][0] = "NOSPORTS NICK" ;
+			init_bestlist.blscore[1][0] = 8;
+			init_bestlist.blname[1][1] = "ALBATROS ANNIKA" ;
+			init_bestlist.blscore[1][1] = -4;
+			init_bestlist.blname[1][2] = "J.HENDRIX" ;
+			init_bestlist.blscore[1][2] = -5;
+			init_bestlist.blname[1][3] = "OLDBONE WERNER" ;
+			init_bestlist.blscore[1][3] = 12;
+			init_bestlist.blname[1][4] = "MAGNUS YOUNG" ;
+			init_bestlist.blscore[1][4] = 3;
+			init_bestlist.blname[1][5] = "BIG BOUNCE JOHNSON" ;
+			init_bestlist.blscore[1][5] = 2;
+			init_bestlist.blname[1][6] = "G.HACKER" ;
+			init_bestlist.blscore[1][6] = -3;
+			}		//project 3
+		else
+		if (init.rwapp == 4)
+			{
+			
+			// project 4 --------------------------------
+			if (init.rwgl == 2)
+				{
+				// p4gl2
+				init.versionstr = init.versionstrFOUR2;
+				init.versioninfo = init.versioninfoFOUR2;
+				}
+			else
+				{
+				// p4gl3
+				init.versionstr = init.versionstrFOUR3;
+				init.versioninfo = init.versioninfoFOUR3;
+				init.sdkstr = init.sdkstr1;
+				}
+				
+				// common p4gl2,gl3
+			init.courseStr[0] = "THE OCEAN CLIFFS Course";
+			init.courseStr[1] = "THE TURTLE BAY Course";
+					
+			tour.tourstr[0] = "LITTLE PEBBLE - LOCAL CLUB TOUR" ;
+			tour.tourstr[1] = "SOLID ROCK- SEMI PRO TOUR";
+			tour.tourstr[2] = "ATLANTIC 16 PRO - PRO TOUR\n Golf Pur (no rangehelp)";
+			tour.tourstr[3] = "EARLY TURTLE - LOCAL CLUB TOUR" ;
+			tour.tourstr[4] = "THE DOLPHIN- SEMI PRO TOUR";
+			tour.tourstr[8] = "Academy Course - Training";
+			
+			tour.tourstr2[0] = "LITTLE PEBBLE";
+			tour.tourstr2[1] = "SOLID ROCK";
+			tour.tourstr2[2] = "ATLANTIC 16";
+			tour.tourstr2[3] = "EARLY TURTLE";
+			tour.tourstr2[4] = "THE DOLPHIN";
+			tour.tourstr2[8] = "Academy Course";
+			
+			//4HL2,3
+
+			init_bestlist.blname[0][0] = "IRON LUKE" ;
+			init_bestlist.blscore[0][0] = 5;
+			init_bestlist.blname[0][1] = "ALBATROS ANNIKA" ;
+			init_bestlist.blscore[0][1] = -6;
+			init_bestlist.blname[0][2] = "MAC ROREY" ;
+			init_bestlist.blscore[0][2] = -3;
+			init_bestlist.blname[0][3] = "EDDI WOODY" ;
+			init_bestlist.blscore[0][3] = 1;
+			init_bestlist.blname[0][4] = "ROCKIE ROLF" ;
+			init_bestlist.blscore[0][4] = 14;
+			init_bestlist.blname[0][5] = "BIG BOUNCE JOHNSON" ;
+			init_bestlist.blscore[0][5] = 2;
+			init_bestlist.blname[0][6] = "G.HACKER" ;
+			init_bestlist.blscore[0][6] = -2;
+
+			init_bestlist.blname[1][0] = "PLUMBUM PETE" ;
+			init_bestlist.blscore[1][0] = 8;
+			init_bestlist.blname[1][1] = "ALBATROS ANNIKA" ;
+			init_bestlist.blscore[1][1] = -4;
+			init_bestlist.blname[1][2] = "J.HENDRIX" ;
+			init_bestlist.blscore[1][2] = -5;
+			init_bestlist.blname[1][3] = "OLDBONE WERNER" ;
+			init_bestlist.blscore[1][3] = 12;
+			init_bestlist.blname[1][4] = "MAGNUS YOUNG" ;
+			init_bestlist.blscore[1][4] = 3;
+			init_bestlist.blname[1][5] = "BIG BOUNCE JOHNSON" ;
+			init_bestlist.blscore[1][5] = 2;
+			init_bestlist.blname[1][6] = "G.HACKER" ;
+			init_bestlist.blscore[1][6] = -3;
+			}		//project 4
+		else
+			{
+			//REDSTONES-------------------------------
+			if (init.rwgl == 2)
+				{
+				init.versionstr = init.versionstrTWO2;
+				init.versioninfo = init.versioninfoTWO2;
+				}
+			else
+				{
+				init.versionstr = init.versionstrTWO3;
+				init.versioninfo = init.versioninfoTWO3;
+				init.sdkstr = init.sdkstr1;
+				}
+				
+				// common gl2,gl3
+			init.courseStr[0] = "3THE RED STONES Course";
+			init.courseStr[1] = "THE COASTLINE Course";
+					
+			tour.tourstr[0] = "RED PEBBLE - LOCAL CLUB TOUR" ;
+			tour.tourstr[1] = "RED ROCK ISLANDS - SEMI PRO TOUR";
+			tour.tourstr[2] = "ATLANTIC 14 PRO - PRO TOUR\n Golf Pur (no rangehelp)";
+			tour.tourstr[3] = "EARLY BIRD - LOCAL CLUB TOUR" ;
+			
+			tour.tourstr2[0] = "RED PEBBLE";
+			tour.tourstr2[1] = "RED ROCK ISLANDS";
+			tour.tourstr2[2] = "ATLANTIC 14 PRO";
+			tour.tourstr2[3] = "EARLY BIRD";
+			
+			//2HL2,3
+			init_bestlist.blname[0][2] = "EAGLE ELLY" ;
+			init_bestlist.blscore[0][0] = 23;
+			init_bestlist.blname[0][5] = "STAN BALLISTICS" ;
+			init_bestlist.blscore[0][5] = -7;
+			init_bestlist.blname[0][6] = "G.HACKER" ;
+			init_bestlist.blscore[0][6] = -9;
+			init_bestlist.blscore[0][1] = -1;
+			init_bestlist.blname[1][1] = "EAGLE ELLY" ;
+			init_bestlist.blscore[1][0] = 15;
+			init_bestlist.blname[1][5] = "G.HACKER" ;
+			init_bestlist.blscore[1][5] = -7;
+			init_bestlist.blscore[1][3] = 0;
+			} //project1
+
+		//check range
+		if (init.rwapp < 1 || init.rwapp > 4 
+			|| init.rwgl < 2 || init.rwgl > 3)
+			init.fehlerstr = "rwapp not 1,2,3,4 or GL not 2,3";
+
+		daten_laden_gameinfo();
+
+		
+		if (init.liteversion == 3)
+		{ // sp44lite
+		if (init.PP_password == -1)
+		 	{ // vollversion ohne passwort --> genehmigen SOLLWERT = 3*code + code / 100
+			init.liteversion = 0;
+			init.versionstr += " SP44_Full";
+			}
+		if (init.PP_password == 0)  init.PP_password = UnityEngine.Random.Range(12345, 56789);
+		init.playerpasswordsoll = init.PP_password * 3;
+		dummyint = init.PP_password / 100;
+		init.playerpasswordsoll = init.playerpasswordsoll + dummyint;
+		}
+
+	
+		
+		change_course();
+		set_lefthand(); 
+		set_playerlevel();
+		set_level_wind();
+		set_testmode();
+
+		if (init.liteversion == 0)  init.versionstr += " FULL";
+		else
+			if (init.liteversion == 1)  init.versionstr += " LITE";
+			else
+				if (init.liteversion == 2)  init.versionstr += " BETATEST";
+				else
+					if (init.liteversion == 3)  init.versionstr += " SP44_Lite";
+
+
+		init_schlagerrange();  // need daten_laden_gameinfo()
+
+		check_android();
+
+
+		game_reset_neustart();
+
+		
+		if (init.PP_versioninforeaded != init.versioninfo)
+			{ //vers merker init.versioninfo
+			init.menunr = init.MENU_INFO;
+			init.zeigeinfonr = 1; 
+			} //versionstr zuletzt gelesen
+
+		if (init.PP_run > 0) // 1= auto positions
+			{ //vers merker init.versioninfo
+			init.menunr = init.MENU_INFO;
+			init.zeigeinfonr = 51; 
+			} //
+
+		// merker besuch Startschirm
+		UnityEngine.PlayerPrefs.SetInt("PP_run", 1);
+
+
+		//alert
+		if (init.menunr == init.MENU_INTRO)
+			{
+			// werbung
+			init.PP_werbung = 3;
+			if (init.PP_werbung < 3)  alertnr = ALERT_WERBUNG;
+  			else  alertnr = ALERT_TIPOFDAY;
+
+			}
+
+		//test version zeitabhängig
+		if (init.liteversion == 2) // BETATEST
+			{
+			System.DateTime now2 = System.DateTime.Now;
+			dummyint = now2.DayOfYear;
+			UnityEngine.Debug.Log(" "+dummyint);
+			litetestdays = 112 - dummyint;
+			if (litetestdays < 0 || litetestdays > 30)	alertnr = ALERT_DEMOENDE;
+			}
+
+	}
+		
+	
 }
