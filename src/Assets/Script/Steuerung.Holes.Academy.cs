@@ -3,22 +3,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
 {
     public virtual void get_level_daten_academy(int loch)
     {
-        float zufallfahne;
-        float teehx;
-        float teehz;
-        float flaghx;
-        float flaghz;
-        float teehy5;
-        float fhy5;
-        float teehy6;
-        float fhy6;
-        float teehy7;
-        float fhy7;
-        float teehy8;
-        float fhy8;
-        float teehy9;
-        float fhy9;
-        float teehy10;
+        float tee1x;
+        float tee1z;
+        float flag1x;
+        float flag1z;
+        float tee2x;
+        float tee2z;
+        float flag2x;
+        float flag2z;
+        float tee4x;
+        float tee4z;
+        float flag4x;
+        float flag4z;
         lochpar = 3;
         init.teeschlagernr = 9;
         lochname = string.Empty;
@@ -26,7 +22,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
         {
             init.teeschlagernr = 9;
             init.helpstr = "Welcome!\n" + "The flag is 127 yards away here and at the same level as the tee (FH:0). Choose between 9 Iron 136 " + "yd (118 in Air) and PitchingW 111 yd (104 in Air).\n" + "- PitchingW distance will be too short.\n- 9 Iron distance will be too long.\nTry a bit less swingpower with 9 Iron.";
-            init.helpx = (int)init.x0schwungpannel;
+            init.helpx = init.x0schwungpannel;
             if (init.PP_lefthand == 1) init.helpx = (int)init.backspinpfeilbreite;
             init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
             init.helpx2 = init.helpx;
@@ -47,18 +43,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             UnityEngine.Vector3 pos_flag2 = target_flag.position;
             float _3192 = pos_flag2.z = fhz1;
             target_flag.position = pos_flag2;
-            zufallfahne = 101f;
-            teehy5 = 38.5f;
-            fhy5 = 65f;
-            teehy6 = 268f;
-            fhy6 = 679.6f;
-            teehy7 = 78f;
-            fhy7 = 911f;
-            teehy8 = 99f;
-            fhy8 = 1655.3f;
-            teehy9 = 263.6f;
-            fhy9 = 1778f;
-            teehy10 = 461f;
+            tee1x = 101f;
+            tee1z = 38.5f;
+            flag1x = 65f;
+            flag1z = 268f;
+            tee2x = 679.6f;
+            tee2z = 78f;
+            flag2x = 911f;
+            flag2z = 99f;
+            tee4x = 1655.3f;
+            tee4z = 263.6f;
+            flag4x = 1778f;
+            flag4z = 461f;
         }
         else
         {
@@ -83,18 +79,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                 UnityEngine.Vector3 pos_flag2 = target_flag.position;
                 float _3200 = pos_flag2.z = fhz1;
                 target_flag.position = pos_flag2;
-                zufallfahne = 963f;
-                teehy5 = 1944f;
-                fhy5 = 859f;
-                teehy6 = 1940f;
-                fhy6 = 116.5f;
-                teehy7 = 1051f;
-                fhy7 = 52f;
-                teehy8 = 969f;
-                fhy8 = 1693.9f;
-                teehy9 = 399.34f;
-                fhy9 = 1778f;
-                teehy10 = 461f;
+                tee1x = 963f;
+                tee1z = 1944f;
+                flag1x = 859f;
+                flag1z = 1940f;
+                tee2x = 116.5f;
+                tee2z = 1051f;
+                flag2x = 52f;
+                flag2z = 969f;
+                tee4x = 1693.9f;
+                tee4z = 399.34f;
+                flag4x = 1778f;
+                flag4z = 461f;
             }
             else
             {
@@ -102,7 +98,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                 {
                     init.teeschlagernr = 12;
                     init.helpstr = "Lower Flag relative to the ball:\nFlag height difference is recalculated after every shot " + "relative to you ball.\n85 yards to flag!\nThe SandW has 85 yd with Roll, but Flag height is 3.2 yd lower " + "(FH:-3,2)!\nSo the ball will fly 2 yards longer!\nUse the good old BACKSPIN!";
-                    init.helpx = (int)init.x0schwungpannel;
+                    init.helpx = init.x0schwungpannel;
                     if (init.PP_lefthand == 1) init.helpx = (int)init.backspinpfeilbreite;
                     init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
                     int twx1 = 615;
@@ -121,18 +117,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                     UnityEngine.Vector3 pos_flag2 = target_flag.position;
                     float _3208 = pos_flag2.z = fhz1;
                     target_flag.position = pos_flag2;
-                    zufallfahne = 240.3f;
-                    teehy5 = 1104.1f;
-                    fhy5 = 88f;
-                    teehy6 = 1073f;
-                    fhy6 = 476f;
-                    teehy7 = 91f;
-                    fhy7 = 325f;
-                    teehy8 = 128f;
-                    fhy8 = 1764.3f;
-                    teehy9 = 1292.68f;
-                    fhy9 = 1912f;
-                    teehy10 = 1244f;
+                    tee1x = 240.3f;
+                    tee1z = 1104.1f;
+                    flag1x = 88f;
+                    flag1z = 1073f;
+                    tee2x = 476f;
+                    tee2z = 91f;
+                    flag2x = 325f;
+                    flag2z = 128f;
+                    tee4x = 1764.3f;
+                    tee4z = 1292.68f;
+                    flag4x = 1912f;
+                    flag4z = 1244f;
                 }
                 else if (loch == 4)
                 {
@@ -172,18 +168,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                     UnityEngine.Vector3 pos_flag2 = target_flag.position;
                     float _3220 = pos_flag2.z = fhz1;
                     target_flag.position = pos_flag2;
-                    zufallfahne = 1750f;
-                    teehy5 = 1172f;
-                    fhy5 = 1899f;
-                    teehy6 = 1279f;
-                    fhy6 = 1719f;
-                    teehy7 = 1028f;
-                    fhy7 = 1903f;
-                    teehy8 = 1006f;
-                    fhy8 = 1655f;
-                    teehy9 = 1707f;
-                    fhy9 = 1745f;
-                    teehy10 = 1875f;
+                    tee1x = 1750f;
+                    tee1z = 1172f;
+                    flag1x = 1899f;
+                    flag1z = 1279f;
+                    tee2x = 1719f;
+                    tee2z = 1028f;
+                    flag2x = 1903f;
+                    flag2z = 1006f;
+                    tee4x = 1655f;
+                    tee4z = 1707f;
+                    flag4x = 1745f;
+                    flag4z = 1875f;
                 }
                 else
                 {
@@ -193,7 +189,7 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                         init.helpstr = "Higher Flag relative to the ball:\n" + "73 yards to flag!\nThe LobW has 73 yd with Roll and will fly 59 yd in AIR.\nBut attention! Height difference is 4.3 yd higher " + "(FH:+4.3), so that the flightrange is less!\nTake Sand Wedge here to avoid the bunker!";
                         if (init.rwapp == 1) init.helpstr = "Higher Flag relative to the ball:\n" + "73 yards to flag!\nThe LobW has 73 yd with Roll and will fly 59 yd in AIR.\nBut attention! Height difference is 5.7 yd higher " + "(FH:+5.7), so that the flightrange is less!\nTake Sand Wedge here to reach the Green!";
                          else if (init.rwapp == 2 || init.rwapp == 4) init.helpstr = "Higher Flag relative to the ball:\n" + "73 yards to flag!\nThe LobW has 73 yd with Roll and will fly 59 yd in AIR.\nBut attention! Height difference is 4.3 yd higher " + "(FH:+4.3), so that the flightrange is less!\nTake Sand Wedge here to avoid the bunker!";
-                        init.helpx = (int)init.x0schwungpannel;
+                        init.helpx = init.x0schwungpannel;
                         if (init.PP_lefthand == 1) init.helpx = (int)init.backspinpfeilbreite;
                         init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
                         int twx1 = 827;
@@ -212,18 +208,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                         UnityEngine.Vector3 pos_flag2 = target_flag.position;
                         float _3228 = pos_flag2.z = fhz1;
                         target_flag.position = pos_flag2;
-                        zufallfahne = 1171f;
-                        teehy5 = 278f;
-                        fhy5 = 1041f;
-                        teehy6 = 250f;
-                        fhy6 = 822f;
-                        teehy7 = 1227f;
-                        fhy7 = 700f;
-                        teehy8 = 1173f;
-                        fhy8 = 1102.7f;
-                        teehy9 = 676f;
-                        fhy9 = 1187.4f;
-                        teehy10 = 571.8f;
+                        tee1x = 1171f;
+                        tee1z = 278f;
+                        flag1x = 1041f;
+                        flag1z = 250f;
+                        tee2x = 822f;
+                        tee2z = 1227f;
+                        flag2x = 700f;
+                        flag2z = 1173f;
+                        tee4x = 1102.7f;
+                        tee4z = 676f;
+                        flag4x = 1187.4f;
+                        flag4z = 571.8f;
                     }
                     else
                     {
@@ -260,18 +256,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
                             float _3240 = pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
-                            zufallfahne = 1394f;
-                            teehy5 = 1930f;
-                            fhy5 = 1268f;
-                            teehy6 = 1901f;
-                            fhy6 = 93f;
-                            teehy7 = 141f;
-                            fhy7 = 62f;
-                            teehy8 = 258f;
-                            fhy8 = 1684f;
-                            teehy9 = 1760f;
-                            fhy9 = 1745f;
-                            teehy10 = 1875f;
+                            tee1x = 1394f;
+                            tee1z = 1930f;
+                            flag1x = 1268f;
+                            flag1z = 1901f;
+                            tee2x = 93f;
+                            tee2z = 141f;
+                            flag2x = 62f;
+                            flag2z = 258f;
+                            tee4x = 1684f;
+                            tee4z = 1760f;
+                            flag4x = 1745f;
+                            flag4z = 1875f;
                         }
                         else if (loch == 7)
                         {
@@ -293,24 +289,24 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
                             float _3248 = pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
-                            zufallfahne = 1737f;
-                            teehy5 = 1532f;
-                            fhy5 = 1764f;
-                            teehy6 = 1580f;
-                            fhy6 = 944f;
-                            teehy7 = 80f;
-                            fhy7 = 887f;
-                            teehy8 = 96f;
-                            fhy8 = 1703f;
-                            teehy9 = 464f;
-                            fhy9 = 1778f;
-                            teehy10 = 461f;
+                            tee1x = 1737f;
+                            tee1z = 1532f;
+                            flag1x = 1764f;
+                            flag1z = 1580f;
+                            tee2x = 944f;
+                            tee2z = 80f;
+                            flag2x = 887f;
+                            flag2z = 96f;
+                            tee4x = 1703f;
+                            tee4z = 464f;
+                            flag4x = 1778f;
+                            flag4z = 461f;
                         }
                         else if (loch == 8)
                         {
                             init.teeschlagernr = 10;
                             init.helpstr = "Try a 3/4 swing now!\n" + "A 75% Backswing will give only 50% AIR-Range!\n" + "1. Take the Pitching Wedge.\n" + "2. Use 50% Range (needs nearly 75% Backswing).\n" + "The 104 yd(Air) will be reduced to nearly 51 yd(Air)!";
-                            init.helpx = (int)init.x0schwungpannel + init.textrand;
+                            init.helpx = init.x0schwungpannel + init.textrand;
                             init.helpy = (int)init.y75ausholen;
                             init.helpzahlblink = 50;
                             int twx1 = 749;
@@ -329,18 +325,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
                             float _3256 = pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
-                            zufallfahne = 963f;
-                            teehy5 = 1944f;
-                            fhy5 = 859f;
-                            teehy6 = 1940f;
-                            fhy6 = 116.5f;
-                            teehy7 = 1051f;
-                            fhy7 = 52f;
-                            teehy8 = 969f;
-                            fhy8 = 1684.4f;
-                            teehy9 = 416f;
-                            fhy9 = 1778f;
-                            teehy10 = 461f;
+                            tee1x = 963f;
+                            tee1z = 1944f;
+                            flag1x = 859f;
+                            flag1z = 1940f;
+                            tee2x = 116.5f;
+                            tee2z = 1051f;
+                            flag2x = 52f;
+                            flag2z = 969f;
+                            tee4x = 1684.4f;
+                            tee4z = 416f;
+                            flag4x = 1778f;
+                            flag4z = 461f;
                         }
                         else if (loch == 9)
                         {
@@ -368,18 +364,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
                             float _3264 = pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
-                            zufallfahne = 1915f;
-                            teehy5 = 1863f;
-                            fhy5 = 1921f;
-                            teehy6 = 1894f;
-                            fhy6 = 192f;
-                            teehy7 = 420f;
-                            fhy7 = 172f;
-                            teehy8 = 395f;
-                            fhy8 = 1746f;
-                            teehy9 = 458f;
-                            fhy9 = 1778f;
-                            teehy10 = 461f;
+                            tee1x = 1915f;
+                            tee1z = 1863f;
+                            flag1x = 1921f;
+                            flag1z = 1894f;
+                            tee2x = 192f;
+                            tee2z = 420f;
+                            flag2x = 172f;
+                            flag2z = 395f;
+                            tee4x = 1746f;
+                            tee4z = 458f;
+                            flag4x = 1778f;
+                            flag4z = 461f;
                         }
                         else
                         {
@@ -403,18 +399,18 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
                             float _3272 = pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
-                            zufallfahne = 68f;
-                            teehy5 = 1875f;
-                            fhy5 = 56f;
-                            teehy6 = 1937f;
-                            fhy6 = 156f;
-                            teehy7 = 877f;
-                            fhy7 = 130f;
-                            teehy8 = 933f;
-                            fhy8 = 116f;
-                            teehy9 = 1522f;
-                            fhy9 = 59.3f;
-                            teehy10 = 1538f;
+                            tee1x = 68f;
+                            tee1z = 1875f;
+                            flag1x = 56f;
+                            flag1z = 1937f;
+                            tee2x = 156f;
+                            tee2z = 877f;
+                            flag2x = 130f;
+                            flag2z = 933f;
+                            tee4x = 116f;
+                            tee4z = 1522f;
+                            flag4x = 59.3f;
+                            flag4z = 1538f;
                         }
                     }
                 }
@@ -430,64 +426,28 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
         }
         if (init.rwapp == 1)
         {
-            teehx = zufallfahne;
-            UnityEngine.Vector3 pos_tee3 = target_tee.position;
-            float _3274 = pos_tee3.x = teehx;
-            target_tee.position = pos_tee3;
-            teehz = teehy5;
-            UnityEngine.Vector3 pos_tee4 = target_tee.position;
-            float _3276 = pos_tee4.z = teehz;
-            target_tee.position = pos_tee4;
-            flaghx = fhy5;
-            UnityEngine.Vector3 pos_flag3 = target_flag.position;
-            float _3278 = pos_flag3.x = flaghx;
-            target_flag.position = pos_flag3;
-            flaghz = teehy6;
-            UnityEngine.Vector3 pos_flag4 = target_flag.position;
-            float _3280 = pos_flag4.z = flaghz;
-            target_flag.position = pos_flag4;
+            SetPositionX(target_tee, tee1x);
+            SetPositionZ(target_tee, tee1z);
+            SetPositionX(target_flag, flag1x);
+            SetPositionZ(target_flag, flag1z);
         }
         else
         {
             if (init.rwapp == 2)
             {
-                teehx = fhy6;
-                UnityEngine.Vector3 pos_tee3 = target_tee.position;
-                float _3282 = pos_tee3.x = teehx;
-                target_tee.position = pos_tee3;
-                teehz = teehy7;
-                UnityEngine.Vector3 pos_tee4 = target_tee.position;
-                float _3284 = pos_tee4.z = teehz;
-                target_tee.position = pos_tee4;
-                flaghx = fhy7;
-                UnityEngine.Vector3 pos_flag3 = target_flag.position;
-                float _3286 = pos_flag3.x = flaghx;
-                target_flag.position = pos_flag3;
-                flaghz = teehy8;
-                UnityEngine.Vector3 pos_flag4 = target_flag.position;
-                float _3288 = pos_flag4.z = flaghz;
-                target_flag.position = pos_flag4;
+                SetPositionX(target_tee, tee2x);
+                SetPositionZ(target_tee, tee2z);
+                SetPositionX(target_flag, flag2x);
+                SetPositionZ(target_flag, flag2z);
             }
             else
             {
                 if (init.rwapp == 4)
                 {
-                    teehx = fhy8;
-                    UnityEngine.Vector3 pos_tee3 = target_tee.position;
-                    float _3290 = pos_tee3.x = teehx;
-                    target_tee.position = pos_tee3;
-                    teehz = teehy9;
-                    UnityEngine.Vector3 pos_tee4 = target_tee.position;
-                    float _3292 = pos_tee4.z = teehz;
-                    target_tee.position = pos_tee4;
-                    flaghx = fhy9;
-                    UnityEngine.Vector3 pos_flag3 = target_flag.position;
-                    float _3294 = pos_flag3.x = flaghx;
-                    target_flag.position = pos_flag3;
-                    flaghz = teehy10;
-                    UnityEngine.Vector3 pos_flag4 = target_flag.position;
-                    float _3296 = pos_flag4.z = flaghz;
-                    target_flag.position = pos_flag4;
+                    SetPositionX(target_tee, tee4x);
+                    SetPositionZ(target_tee, tee4z);
+                    SetPositionX(target_flag, flag4x);
+                    SetPositionZ(target_flag, flag4z);
                 }
             }
         }

@@ -44,11 +44,11 @@ public partial class Steuerung : MonoBehaviour
 			
 			SetPositionX(single_palm, 50);
 			SetPositionZ(single_palm, 30);
-			single_palm.rotation = Quaternion.Euler((float)45, (float)(-90), (float)0);
+			single_palm.rotation = Quaternion.Euler(45, -90, 0);
 			
 			SetPositionX(single_palm2, 55);
 			SetPositionZ(single_palm2, 32);
-			single_palm2.rotation = Quaternion.Euler((float)30, (float)248, (float)0);
+			single_palm2.rotation = Quaternion.Euler(30, 248, 0);
 		} else if (loch == 3) {
 			lochname = "The Grove";
 			lochpar = 4;
@@ -88,11 +88,11 @@ public partial class Steuerung : MonoBehaviour
 			
 			SetPositionX(single_palm, 50);
 			SetPositionZ(single_palm, 30);
-			single_palm.rotation = Quaternion.Euler((float)45, (float)(-90), (float)0);
+			single_palm.rotation = Quaternion.Euler(45, -90, 0);
 			
 			SetPositionX(single_palm2, 55);
 			SetPositionZ(single_palm2, 32);
-			single_palm2.rotation = Quaternion.Euler((float)30, (float)248, (float)0);
+			single_palm2.rotation = Quaternion.Euler(30, 248, 0);
 		} else if (loch == 6) {
 			lochname = "Memmert Sand";
 			lochpar = 4;
@@ -119,11 +119,11 @@ public partial class Steuerung : MonoBehaviour
 			
 			SetPositionX(single_palm, 50);
 			SetPositionZ(single_palm, 30);
-			single_palm.rotation = Quaternion.Euler((float)45, (float)(-90), (float)0);
+			single_palm.rotation = Quaternion.Euler(45, -90, 0);
 			
 			SetPositionX(single_palm2, 55);
 			SetPositionZ(single_palm2, 32);
-			single_palm2.rotation = Quaternion.Euler((float)30, (float)248, (float)0);
+			single_palm2.rotation = Quaternion.Euler(30, 248, 0);
 		} else if (loch == 8) {
 			lochname = "Oasis";
 			lochpar = 5;
@@ -292,11 +292,11 @@ public partial class Steuerung : MonoBehaviour
 			
 			SetPositionX(single_palm, 548);
 			SetPositionZ(single_palm, 135);
-			single_palm.rotation = Quaternion.Euler((float)35, (float)270, (float)0);
+			single_palm.rotation = Quaternion.Euler(35, 270, 0);
 			
 			SetPositionX(single_palm2, 696);
 			SetPositionZ(single_palm2, 614);
-			single_palm2.rotation = Quaternion.Euler((float)30, (float)248, (float)0);
+			single_palm2.rotation = Quaternion.Euler(30, 248, 0);
 		}
 		
 	}
