@@ -6,12 +6,8 @@ public class Menue : MonoBehaviour
 
     void OnGUI()
     {    
-        bool wait;
-
-        wait = true;
-
         
-        if (showwait == wait)
+        if (showwait)
         {           
             GUI.Label(new Rect(Screen.width / 2 - 100, Screen.height / 1.2f - 50, 200, 100), "loading... please wait...");
         }

@@ -55,11 +55,9 @@ public class init_bestlist : MonoBehaviour
 
     public static void check_bestlist_record()
     {
-        int platz = 0;
-        int diff = 0;
-        platz = blscore[blcourse][blmax];
-        diff = init_scoreboard.hitsumme - init_scoreboard.parsumme;
-        if (diff < platz)
+        int lastscore = blscore[blcourse][blmax];
+        int diff = init_scoreboard.hitsumme - init_scoreboard.parsumme;
+        if (diff < lastscore)
         {
             blscore[blcourse][blmax] = diff;
             blname[blcourse][blmax] = init.PP_playername;
@@ -120,7 +118,7 @@ public class init_bestlist : MonoBehaviour
 
     public static void sortiere_bestlist()
     {
-        string saveps = string.Empty;
+        string savepj = string.Empty;
         string savepn = string.Empty;
         int psn = 0;
         int psj = 0;
@@ -130,23 +128,23 @@ public class init_bestlist : MonoBehaviour
 
             for (int j = n; j <= blmax; j++)
             {
-                psn = blscore[blcourse][j];
-                psj = blscore[blcourse][n];
+                psj = blscore[blcourse][j];
+                psn = blscore[blcourse][n];
 
-                if (psn < psj)
+                if (psj < psn)
                 {
-                    blscore[blcourse][n] = psn;
-                    blscore[blcourse][j] = psj;
+                    blscore[blcourse][n] = psj;
+                    blscore[blcourse][j] = psn;
 
                     savepn = blname[blcourse][n];
-                    saveps = blname[blcourse][j];
+                    savepj = blname[blcourse][j];
                     blname[blcourse][j] = savepn;
-                    blname[blcourse][n] = saveps;
+                    blname[blcourse][n] = savepj;
 
-                    psj = blid[blcourse][n];
-                    psn = blid[blcourse][j];
-                    blid[blcourse][n] = psn;
-                    blid[blcourse][j] = psj;
+                    psn = blid[blcourse][n];
+                    psj = blid[blcourse][j];
+                    blid[blcourse][n] = psj;
+                    blid[blcourse][j] = psn;
                 }
             }
         }
@@ -157,8 +155,6 @@ public class init_bestlist : MonoBehaviour
         int n = 0;
         int X = 0;
         int Y = 0;
-
-        int score = 0;
 
         string str = string.Empty;
         int diff = 0;
@@ -195,7 +191,7 @@ public class init_bestlist : MonoBehaviour
 
         for (n = 0; n <= blmax; n++)
         {
-            X = init.x0bestlist + score;
+            X = init.x0bestlist;
             str = blname[blcourse][n];
 
 

@@ -12,26 +12,22 @@ public class init_winner : MonoBehaviour
 
 	public virtual void Start()
 	{
-		int z = 1;
 		Vector3 position = transform.position;
-		position.z = z;
+		position.z = 1;
 		transform.position = position;
-		int num = init.x0board + init.boardrand;
 		Rect pixelInset = transform.guiTexture.pixelInset;
-		float single = pixelInset.x = (float)num;
-		Rect rect = transform.guiTexture.pixelInset = pixelInset;
-		int num1 = init.y0board + init.boardrand;
-		Rect rect1 = transform.guiTexture.pixelInset;
-		float single1 = rect1.y = (float)num1;
-		Rect rect2 = transform.guiTexture.pixelInset = rect1;
-		int num2 = (init.y1board - init.y0board) - (init.boardrand * 2);
-		Rect rect3 = transform.guiTexture.pixelInset;
-		float single2 = rect3.height = (float)num2;
-		Rect rect4 = transform.guiTexture.pixelInset = rect3;
-		float pixelInset1 = transform.guiTexture.pixelInset.height / 4f;
-		Rect rect5 = transform.guiTexture.pixelInset;
-		float single3 = rect5.width = pixelInset1;
-		Rect rect6 = transform.guiTexture.pixelInset = rect5;
+		pixelInset.x = init.x0board + init.boardrand;
+		transform.guiTexture.pixelInset = pixelInset;
+		pixelInset = transform.guiTexture.pixelInset;
+		pixelInset.y = init.y0board + init.boardrand;
+		transform.guiTexture.pixelInset = pixelInset;
+		pixelInset = transform.guiTexture.pixelInset;
+		pixelInset.height = (init.y1board - init.y0board) - (init.boardrand * 2);
+		transform.guiTexture.pixelInset = pixelInset;
+		float breite = transform.guiTexture.pixelInset.height / 4f;
+		pixelInset = transform.guiTexture.pixelInset;
+		pixelInset.width = breite;
+		transform.guiTexture.pixelInset = pixelInset;
 	}
 
 	public virtual void Main()

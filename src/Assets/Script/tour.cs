@@ -59,15 +59,14 @@ public class tour : MonoBehaviour
 		tour.zielwar = new int[7];
 		tour.tourplatz = new int[7];
 		tour.tourfinish = new int[10];
-		object[] objArray = new int[7][];
-		objArray[0] = new int[19];
-		objArray[1] = new int[19];
-		objArray[2] = new int[19];
-		objArray[3] = new int[19];
-		objArray[4] = new int[19];
-		objArray[5] = new int[19];
-		objArray[6] = new int[19];
-		tour.tour2par = (int[][])objArray;
+		tour.tour2par = new int[7][];
+		tour.tour2par[0] = new int[19];
+		tour.tour2par[1] = new int[19];
+		tour.tour2par[2] = new int[19];
+		tour.tour2par[3] = new int[19];
+		tour.tour2par[4] = new int[19];
+		tour.tour2par[5] = new int[19];
+		tour.tour2par[6] = new int[19];
 	}
 
 	public tour()
@@ -78,9 +77,7 @@ public class tour : MonoBehaviour
 	{
 		for (int i = 0; i <= tour.TOURMAX; i++)
 		{
-			string str = Runtime.RuntimeServices.op_Addition("PP_TOURFINISH", i);
-			int i1 = PlayerPrefs.GetInt(str, 0);
-			tour.tourfinish[i] = i1;
+			tour.tourfinish[i] = PlayerPrefs.GetInt("PP_TOURFINISH" + i, 0);
 		}
 	}
 
@@ -88,9 +85,7 @@ public class tour : MonoBehaviour
 	{
 		for (int i = 0; i <= tour.TOURSPIELERMAX; i++)
 		{
-			string str = Runtime.RuntimeServices.op_Addition("PP_TOUR2PAR", i);
-			int i1 = PlayerPrefs.GetInt(str, 999);
-			tour.tour2par[i][loch] = i1;
+			tour.tour2par[i][loch] = PlayerPrefs.GetInt("PP_TOUR2PAR" + i, 999);
 		}
 	}
 
@@ -98,9 +93,7 @@ public class tour : MonoBehaviour
 	{
 		for (int i = 0; i <= tour.TOURMAX; i++)
 		{
-			string str = Runtime.RuntimeServices.op_Addition("PP_TOURFINISH", i);
-			int item = tour.tourfinish[i];
-			PlayerPrefs.SetInt(str, item);
+			PlayerPrefs.SetInt("PP_TOURFINISH" + i, tour.tourfinish[i]);
 		}
 	}
 
@@ -108,9 +101,7 @@ public class tour : MonoBehaviour
 	{
 		for (int i = 0; i <= tour.TOURSPIELERMAX; i++)
 		{
-			string str = Runtime.RuntimeServices.op_Addition("PP_TOUR2PAR", i);
-			int item = tour.tour2par[i][loch];
-			PlayerPrefs.SetInt(str, item);
+			PlayerPrefs.SetInt("PP_TOUR2PAR" + i, tour.tour2par[i][loch]);
 		}
 	}
 
@@ -122,17 +113,15 @@ public class tour : MonoBehaviour
 	{
 		init.course = 0;
 		init.tourpro = 0;
-		int num = 1;
-		num = 1;
-		for (int i = 18; num <= i; num++)
+		int num;
+		for (num = 1; num <= 18; num++)
 		{
 			init_scoreboard.playhole[num] = 1;
 		}
 		if ((init.PP_tournr == 6 || init.PP_tournr == 7 || init.PP_tournr == 8 || init.PP_tournr == 9 ? true : init.PP_tournr == 10))
 		{
 			num = 10;
-			int num1 = 18;
-			while (num <= num1)
+			while (num <= 18)
 			{
 				init_scoreboard.playhole[num] = 0;
 				num++;
@@ -529,155 +518,146 @@ public class tour : MonoBehaviour
 	{
 		for (int i = 0; i <= tour.TOURSPIELERMAX; i++)
 		{
-			int num = 1;
-			int num1 = 18;
-			while (num <= num1)
+			int loch = 1;
+			while (loch <= 18)
 			{
-				tour.tour2par[i][num] = 0;
-				num++;
+				tour.tour2par[i][loch] = 0;
+				loch++;
 			}
 		}
 	}
 
 	public static void tour_rechnen()
 	{
-		int num = 0;
-		int num1 = 0;
-		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
-		int num5 = 0;
-		int num6 = 0;
-		int num7 = 0;
-		int num8 = 0;
-		int num9 = 0;
-		int num10 = 0;
-		num2 = Runtime.RuntimeServices.UnboxInt32(init_scoreboard.hits[init.lochnr]);
-		num3 = Runtime.RuntimeServices.UnboxInt32(init_scoreboard.par[init.lochnr]);
+		int zieldiff = 0;
+		int lochhits = 0;
+		int lochpar = 0;
+		int ziellochnr = 0;
+		int zufall = 0;
+		int neu2par = 0;
+		int alt2par = 0;
+		int restloecher = 0;
+		int hitsumme = 0;
+		int parsumme = 0;
+		lochhits = Runtime.RuntimeServices.UnboxInt32(init_scoreboard.hits[init.lochnr]);
+		lochpar = Runtime.RuntimeServices.UnboxInt32(init_scoreboard.par[init.lochnr]);
 		for (int i = 1; i <= init.lochnr; i++)
 		{
-			num = Runtime.RuntimeServices.UnboxInt32(init_scoreboard.hits[init.lochnr]);
-			if (num > 0)
+			if (Runtime.RuntimeServices.UnboxInt32(init_scoreboard.hits[init.lochnr]) > 0)
 			{
-				num = Runtime.RuntimeServices.UnboxInt32(init_scoreboard.hits[i]);
-				num9 = num9 + num;
-				num = Runtime.RuntimeServices.UnboxInt32(init_scoreboard.par[i]);
-				num10 = num10 + num;
+				hitsumme = hitsumme + Runtime.RuntimeServices.UnboxInt32(init_scoreboard.hits[i]);
+				parsumme = parsumme + Runtime.RuntimeServices.UnboxInt32(init_scoreboard.par[i]);
 			}
 		}
-		num = num9 - num10;
-		tour.tour2par[0][init.lochnr] = num;
+		tour.tour2par[0][init.lochnr] = hitsumme - parsumme;
 		int player = 1;
-		while (player <= 6)
+		while (player <= tour.TOURSPIELERMAX)
 		{
 			if (init.lochnr != 1)
 			{
-				num7 = tour.tour2par[player][init.lochnr - 1];
+				alt2par = tour.tour2par[player][init.lochnr - 1];
 			}
 			else
 			{
-				num7 = 0;
+				alt2par = 0;
 			}
 			if (UnityEngine.Random.Range(0, 100) < tour.zielwar[player])
 			{
-				num4 = Runtime.RuntimeServices.UnboxInt32(tour.zielloch[player]);
-				if (num4 <= init.lochnr)
+				ziellochnr = Runtime.RuntimeServices.UnboxInt32(tour.zielloch[player]);
+				if (ziellochnr <= init.lochnr)
 				{
-					num = Runtime.RuntimeServices.UnboxInt32(tour.ziel18[player]);
-					num1 = num - num7;
-					num8 = 18 - init.lochnr;
+					zieldiff = Runtime.RuntimeServices.UnboxInt32(tour.ziel18[player]) - alt2par;
+					restloecher = 18 - init.lochnr;
 				}
 				else
 				{
-					num = Runtime.RuntimeServices.UnboxInt32(tour.zielmitte[player]);
-					num1 = num - num7;
-					num8 = num4 - init.lochnr;
+					zieldiff = Runtime.RuntimeServices.UnboxInt32(tour.zielmitte[player]) - alt2par;
+					restloecher = ziellochnr - init.lochnr;
 				}
-				if (num1 >= 0)
+				if (zieldiff >= 0)
 				{
-					num6 = num7 + 1;
+					neu2par = alt2par + 1;
 					if (UnityEngine.Random.Range(0, 100) > 50)
 					{
-						num6 = num7 + 2;
+						neu2par = alt2par + 2;
 					}
-					if (UnityEngine.Random.Range(0, 100) > 30 && num8 > 0)
+					if (UnityEngine.Random.Range(0, 100) > 30 && restloecher > 0)
 					{
-						num6 = num7 + num1 / num8;
+						neu2par = alt2par + zieldiff / restloecher;
 					}
 				}
 				else
 				{
-					num6 = num7 - 1;
-					num = UnityEngine.Random.Range(0, 100);
-					if (num3 > 4 && num > 50)
+					neu2par = alt2par - 1;
+					zufall = UnityEngine.Random.Range(0, 100);
+					if (lochpar > 4 && zufall > 50)
 					{
-						num6 = num7 - 2;
+						neu2par = alt2par - 2;
 					}
 				}
 			}
 			else
 			{
-				num5 = UnityEngine.Random.Range(0, 100);
-				if (num5 <= 70)
+				zufall = UnityEngine.Random.Range(0, 100);
+				if (zufall <= 70)
 				{
-					if (num5 <= 30)
+					if (zufall <= 30)
 					{
-						num6 = num7 + 1;
+						neu2par = alt2par + 1;
 					}
 					else
 					{
-						num6 = num7;
+						neu2par = alt2par;
 					}
 				}
 				else
 				{
-					num6 = num7 - 1;
+					neu2par = alt2par - 1;
 				}
 			}
-			tour.tour2par[player][init.lochnr] = num6;
+			tour.tour2par[player][init.lochnr] = neu2par;
 			player++;
 		}
 		tour.tour_sortieren(init.lochnr);
 	}
 
-	public static void tour_sortieren(int lo)
+	public static void tour_sortieren(int loch)
 	{
-		int num = -1;
-		int num1 = 0;
-		int num2 = 0;
-		int num3 = 0;
-		num2 = 0;
-		while (num2 <= 6)
+		int gefunden = -1;
+		int bestwert = 0;
+		int spieler = 0;
+		int wert = 0;
+		while (spieler <= tour.TOURSPIELERMAX)
 		{
-			tour.tourplatz[num2] = 99;
-			num2++;
+			tour.tourplatz[spieler] = 99;
+			spieler++;
 		}
-		for (int i = 0; i <= 6; i++)
+		for (int i = 0; i <= tour.TOURSPIELERMAX; i++)
 		{
-			num1 = 99999;
-			num2 = 0;
-			while (num2 <= 6)
+			bestwert = 99999;
+			spieler = 0;
+			while (spieler <= tour.TOURSPIELERMAX)
 			{
-				if (lo <= 0)
+				if (loch <= 0)
 				{
-					num3 = 0;
+					wert = 0;
 				}
 				else
 				{
-					num3 = tour.tour2par[num2][lo];
+					wert = tour.tour2par[spieler][loch];
 				}
-				if (num3 < num1 && tour.tourplatz[num2] == 99)
+				if (wert < bestwert && tour.tourplatz[spieler] == 99)
 				{
-					num = num2;
-					num1 = num3;
+					gefunden = spieler;
+					bestwert = wert;
 				}
-				num2++;
+				spieler++;
 			}
-			if (num < 0)
+			if (gefunden < 0)
 			{
 				init.fehlerstr = "SHOULD NEVER HAPPEN tour_sortieren: gefunden<0";
 			}
-			tour.tourplatz[num] = i;
+			tour.tourplatz[gefunden] = i;
 		}
 	}
 }
