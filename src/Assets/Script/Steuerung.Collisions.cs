@@ -36,8 +36,8 @@ public partial class Steuerung : MonoBehaviour
                 ballbigObject.SetActive(init.zeigeballbig);
                 init.bremszeitpunkt = 0;
                 init.rockbremszeitpunkt = 0;
-                rigidbody.angularDrag = (float)1;
-                rigidbody.drag = (float)0;
+                rigidbody.angularDrag = 1;
+                rigidbody.drag = 0;
                 init.menunr = init.MENU_GESTOPPT;
             }
         }
@@ -48,7 +48,7 @@ public partial class Steuerung : MonoBehaviour
             else if (surfaceIndex == init.ART_ROCK) audio.clip = soundrock;
             else
             {
-                if (surfaceIndex == 2)
+                if (surfaceIndex == init.ART_FLATWATER)
                 {
                     audio.clip = soundwaterfall;
                     if (surfacestarke > 0.8f && init.menunr != init.MENU_GESTOPPT)
@@ -70,7 +70,6 @@ public partial class Steuerung : MonoBehaviour
 
     public virtual void OnCollisionExit()
     {
-        var br = true;
         if (init.ballentfernung > 2)
         {
             if (groundtouches < 100)
@@ -97,11 +96,11 @@ public partial class Steuerung : MonoBehaviour
                 ballazwind = 0;
             }
         }
-        var y3 = Mathf.Abs(rigidbody.velocity.y);
-        var x3 = Mathf.Abs(rigidbody.velocity.x);
-        var z3 = Mathf.Abs(rigidbody.velocity.z);
+        var vy = Mathf.Abs(rigidbody.velocity.y);
+        var vx = Mathf.Abs(rigidbody.velocity.x);
+        var vz = Mathf.Abs(rigidbody.velocity.z);
         var yesback = false;
-        if (y3 > x3 * 5f && y3 > z3 * 5f)
+        if (vy > vx * 5f && vy > vz * 5f)
         {
             init.korrekturnotig++;
             init.contactcounter++;
@@ -113,17 +112,14 @@ public partial class Steuerung : MonoBehaviour
                     v3_movementcollision.x = v3_movementcollision.x * 0.5f;
                     v3_movementcollision.y = v3_movementcollision.y * 0.5f;
                     v3_movementcollision.z = v3_movementcollision.z * 0.5f;
-                    var x = -v3_movementcollision.x * init.ballbounce;
                     var newVel = rigidbody.velocity;
-                    newVel.x = x;
+                    newVel.x = -v3_movementcollision.x * init.ballbounce;
                     rigidbody.velocity = newVel;
-                    var z = -v3_movementcollision.z * init.ballbounce;
                     newVel = rigidbody.velocity;
-                    newVel.z = z;
+                    newVel.z = -v3_movementcollision.z * init.ballbounce;
                     rigidbody.velocity = newVel;
-                    var y = -v3_movementcollision.y * init.ballbounce;
                     newVel = rigidbody.velocity;
-                    newVel.y = y;
+                    newVel.y = -v3_movementcollision.y * init.ballbounce;
                     rigidbody.velocity = newVel;
                 }
                 else
@@ -131,23 +127,20 @@ public partial class Steuerung : MonoBehaviour
                     v3_movementcollision.x = v3_movementcollision.x * init.ballbounce;
                     v3_movementcollision.y = v3_movementcollision.y * init.ballbounce;
                     v3_movementcollision.z = v3_movementcollision.z * init.ballbounce;
-                    var x = v3_movementcollision.x;
                     var newVel = rigidbody.velocity;
-                    newVel.x = x;
+                    newVel.x = v3_movementcollision.x;
                     rigidbody.velocity = newVel;
-                    var z = v3_movementcollision.z;
                     newVel = rigidbody.velocity;
-                    newVel.z = z;
+                    newVel.z = v3_movementcollision.z;
                     rigidbody.velocity = newVel;
-                    var y = v3_movementcollision.y * -1f;
                     newVel = rigidbody.velocity;
-                    newVel.y = y;
+                    newVel.y = v3_movementcollision.y * -1f;
                     rigidbody.velocity = newVel;
-                    if (init.ballmode == init.BALLMODE_FLIEG && allowbackspinlandung == br)
+                    if (init.ballmode == init.BALLMODE_FLIEG && allowbackspinlandung)
                     {
-                        var spinx = -backspin * Mathf.Sin(init.zielwinkel * 0.017453292f);
-                        var spinz = -backspin * Mathf.Cos(init.zielwinkel * 0.017453292f);
-                        rigidbody.AddForce(spinx * 150f, (float)0, spinz * 150f, ForceMode.Impulse);
+                        var spinx = -backspin * Mathf.Sin(init.zielwinkel * Mathf.Deg2Rad);
+                        var spinz = -backspin * Mathf.Cos(init.zielwinkel * Mathf.Deg2Rad);
+                        rigidbody.AddForce(spinx * 150f, 0, spinz * 150f, ForceMode.Impulse);
                         backspin /= 2f;
                         yesback = true;
                     }
@@ -155,11 +148,11 @@ public partial class Steuerung : MonoBehaviour
                 merkmove = 0;
             }
         }
-        if (init.ballmode == init.BALLMODE_FLIEG && !yesback && allowbackspinlandung == br)
+        if (init.ballmode == init.BALLMODE_FLIEG && !yesback && allowbackspinlandung)
         {
-            var spinx = -backspin * Mathf.Sin(init.zielwinkel * 0.017453292f);
-            var spinz = -backspin * Mathf.Cos(init.zielwinkel * 0.017453292f);
-            rigidbody.AddForce(spinx * 150f, (float)0, spinz * 150f, ForceMode.Impulse);
+            var spinx = -backspin * Mathf.Sin(init.zielwinkel * Mathf.Deg2Rad);
+            var spinz = -backspin * Mathf.Cos(init.zielwinkel * Mathf.Deg2Rad);
+            rigidbody.AddForce(spinx * 150f, 0, spinz * 150f, ForceMode.Impulse);
             backspin /= 2f;
         }
         init.grounded = false;

@@ -7,10 +7,10 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 	// ########              MAIN  IF                            #########
 	// ###################################################################
 	public virtual void gostplayer()
-	{bool tmpbool=true;
+	{
 		int art=0;
 
-		if(gost_forceprecise2==tmpbool && gostschlag==1) // changes before second shot
+		if(gost_forceprecise2 && gostschlag==1) // changes before second shot
 			gost_forceprecise=true; /// need a bit to go back to the right direction if after hit flyzeit ist lang
 
 
@@ -126,19 +126,19 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 					if(gostschwungvorgabe<1.1f)
 						gostschwung=gostschwungvorgabe;
 				}
-				float i=0;
-				float j=0;
+				float vxz=0;
+				float v=0;
 				//berechnen winkel v's, schwung schon in anischwung
-				j=System.Convert.ToSingle(init.schlagerv[gostschlager]);
+				v=System.Convert.ToSingle(init.schlagerv[gostschlager]);
 				gostschlagergrad=System.Convert.ToInt32(init.schlagergrad[gostschlager]); // hoch winkel schlag
-				j=gostschwung*j*init.speedmassstab;
+				v=gostschwung*v*init.speedmassstab;
 				goststartx=gostx;
 				goststarty=gosty;
 				goststartz=gostz;
-				goststartvy=j*Mathf.Sin(gostschlagergrad*0.017453292f);
-				i=j*Mathf.Cos(gostschlagergrad*0.017453292f);
-				goststartvx=i*Mathf.Sin(gostzielwinkel*0.017453292f);
-				goststartvz=i*Mathf.Cos(gostzielwinkel*0.017453292f);
+				goststartvy=v*Mathf.Sin(gostschlagergrad*Mathf.Deg2Rad);
+				vxz=v*Mathf.Cos(gostschlagergrad*Mathf.Deg2Rad);
+				goststartvx=vxz*Mathf.Sin(gostzielwinkel*Mathf.Deg2Rad);
+				goststartvz=vxz*Mathf.Cos(gostzielwinkel*Mathf.Deg2Rad);
 				gm=GM_FLY;
 				if(gostschlager==init.SCHLAGERMAX)
 					gm=GM_GREEN;
@@ -174,27 +174,27 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 			{	gosty=gostbodenhohe; //boingkeit
 				float abkoeff=0;
 				float dummyvxz=0;
-				if(art==0 || art==2 || art==5)
+				if(art==init.ART_BEACH || art==init.ART_FLATWATER || art==init.ART_BUNKER)
 				{	abkoeff=0.05f;
 					dummyvxz=0.2f;
-					if(art==2)
+					if(art==init.ART_FLATWATER)
 					{	abkoeff=0.02f;
 						dummyvxz=0.02f;
 					}
 				}
-				else if(art==9)
+				else if(art==init.ART_DEEPROUGH)
 				{	abkoeff=0.1f;
 					dummyvxz=0.1f;
 				}
-				else if(art==11)
+				else if(art==init.ART_ROCK)
 				{	abkoeff=0.5f;
 					dummyvxz=0.5f;
 				}
-				else if(art==1)
+				else if(art==init.ART_LIGHTROUGH)
 				{	abkoeff=0.2f;
 					dummyvxz=0.3f;
 				}
-				else if(art==7)
+				else if(art==init.ART_GREEN)
 				{	abkoeff=0.35f;
 					dummyvxz=0.5f;
 				}
@@ -222,11 +222,11 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 				{	gm=GM_STOP; // gurkwasser from stop
 					gost_forceprecise=false; //falloff
 					//from stop  no mistake because real player rolls anywayh down and will always be in water even in repeathitgostplayer;
-					if(art==11)
+					if(art==init.ART_ROCK)
 					{	zt(2,"ghost rock...");
 						gostplayer_repeat_hit();
 					}
-					if(art==2)
+					if(art==init.ART_FLATWATER)
 					{	zt(2,"ghost water...");
 						gostplayer_repeat_hit();
 					}
@@ -277,7 +277,7 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 			gostbodenhohe=rwterrain.SampleHeight (new Vector3 (gostx,gosty,gostz)); // zustopdie abprallhohen
 			art=get_MainTexture(new Vector3(gostx,gosty,gostz));
 			gosty=gostbodenhohe; //boingkeit
-			if(art!=7)
+			if(art!=init.ART_GREEN)
 			{	gm=GM_STOP;	gost_forceprecise=false;	}
 			}
 		} //gm_green
@@ -356,9 +356,9 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 
 
 	public virtual void golfer()
-	{float winkelzw=0;
-	float winkelzerg=0;
-	float winkelzwerg=0;
+	{float handwinkely=0;
+	float handwinkelz=0;
+	float handwinkelx=0;
 
 	float pfeilhoch=0;
 
@@ -448,16 +448,16 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 		}
 	} //neue schlaeger..........
 
-	winkelzw=init.zielwinkel;// hier wird eien default von 90 fuer di richutung gesetzt...is aber ok
-	winkelzwerg=pfeilhoch*init.schlagerbahnx;
+	handwinkely=init.zielwinkel;// hier wird eien default von 90 fuer di richutung gesetzt...is aber ok
+	handwinkelx=pfeilhoch*init.schlagerbahnx;
 	if(anischwung<0)
-		winkelzerg=init.schlagerlie+pfeilhoch/init.schlagerbahnz;
+		handwinkelz=init.schlagerlie+pfeilhoch/init.schlagerbahnz;
 	else
-		winkelzerg=init.schlagerlie-pfeilhoch/init.schlagerbahnz;
-	float zielrad=init.zielwinkel*0.017453292f; //winkelz in rad
+		handwinkelz=init.schlagerlie-pfeilhoch/init.schlagerbahnz;
+	float zielrad=init.zielwinkel*Mathf.Deg2Rad; //winkelz in rad
 	float dx=init.schlagerdx*init.massstab; //oder 2.2695
 	float h;
-	float vrzw;
+	float zversatz;
 	float zxextra;
 	float zzextra;
 
@@ -482,31 +482,31 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 
 	// armeinfluss zum schlaeger
 	dy=0.8f*init.massstab;
-	h=init.schlagerarmeinfluss*(dy*Mathf.Cos(pfeilhoch*0.017453292f)); //dx, dy berechnet fix 0.8 *cos aus aufwaertswinkel von arm schlag
-	zxextra=init.schlagerarmeinfluss*(dy*Mathf.Sin(pfeilhoch*0.017453292f));//dy*sin einfluss armaufwaets
+	h=init.schlagerarmeinfluss*(dy*Mathf.Cos(pfeilhoch*Mathf.Deg2Rad)); //dx, dy berechnet fix 0.8 *cos aus aufwaertswinkel von arm schlag
+	zxextra=init.schlagerarmeinfluss*(dy*Mathf.Sin(pfeilhoch*Mathf.Deg2Rad));//dy*sin einfluss armaufwaets
 	if(anischwung<0) //winkelrueck
 		zzextra= dy*init.schlagerhinterrucken*(-1.0f*anischwung/100.0f);
 	else
 		zzextra= dy*init.schlagerhinterrucken*(anischwung/100.0f);
 
-	vrzw=zxextra*Mathf.Cos(zielrad); // zxextra noch in richtung von winkelz z drehen
+	zversatz=zxextra*Mathf.Cos(zielrad); // zxextra noch in richtung von winkelz z drehen
 	zxextra=zxextra*Mathf.Sin(zielrad);
-	vrzw=vrzw-zzextra*Mathf.Sin(zielrad);
+	zversatz=zversatz-zzextra*Mathf.Sin(zielrad);
 	zxextra=zxextra+zzextra*Mathf.Cos(zielrad);
 	handpos=target_hand.position;
-	handpos.z=handpos.z-vrzw; //schlaeger ueberholt bewegung ball
+	handpos.z=handpos.z-zversatz; //schlaeger ueberholt bewegung ball
 	handpos.y=handpos.y-h+dy*init.schlagerarmeinfluss;
 	handpos.x=handpos.x-zxextra;
 	target_hand.position=handpos;
 
-		target_hand.rotation=Quaternion.Euler(winkelzwerg,winkelzw,winkelzerg);
+		target_hand.rotation=Quaternion.Euler(handwinkelx,handwinkely,handwinkelz);
 	}
 
 
 
 	public virtual void greengrid()
-	{	bool vorzeig=true;
-		float rundlauf=1.0f; //mal auf gruen 2.5m x 2.5 -> laenge = = 25cm
+	{
+		float linienbreite=1.0f; //mal auf gruen 2.5m x 2.5 -> laenge = = 25cm
 		Color gridcolor=Color.black;
 		int x0dummy=0;
 		int y0dummy=0;
@@ -519,7 +519,7 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 
 		if(fps<10)
 			init.showgridsmall=true;
-		if(init.showgridsmall==vorzeig)
+		if(init.showgridsmall)
 		{	gridanzahl=5;
 			dummy=2.5f;
 		}
@@ -565,7 +565,7 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 			if(Mathf.Abs(p0.x-p1.x)<1 && Mathf.Abs(p0.y-p1.y)<1) // zu klein, bild flackert
 				dummyint=0;
 			if(dummyint==1 && dummyint2==1)
-				DrawLine(p0,p1,gridcolor,rundlauf);
+				DrawLine(p0,p1,gridcolor,linienbreite);
 			p0=p1;
 			dummyint=dummyint2;
 			}
@@ -634,7 +634,7 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 		dummy=1;
 		ball_get_bodenbremse();
 		v=1.1f*v*bodenbremse;
-		init.schlagerrange105light[i]=v*v*Mathf.Sin(0.017453292f*w*2.0f)/10;
+		init.schlagerrange105light[i]=v*v*Mathf.Sin(Mathf.Deg2Rad*w*2.0f)/10;
 
 		v=System.Convert.ToSingle(init.schlagerv[i]);
 		init.schlagernr=i;
@@ -643,7 +643,7 @@ public partial class Steuerung : MonoBehaviour // was geschieht im spiel, what h
 		dummy=1;
 		ball_get_bodenbremse();
 		v=1.1f*v*bodenbremse;
-		init.schlagerrange105rough[i]=v*v*Mathf.Sin(0.017453292f*w*2.0f)/10;
+		init.schlagerrange105rough[i]=v*v*Mathf.Sin(Mathf.Deg2Rad*w*2.0f)/10;
 	}
 	init.schlagerrange105light[init.SCHLAGERMAX]=7; // putter max wert
 	init.schlagerrange105rough[init.SCHLAGERMAX]=2; // hinterherrollen

@@ -76,7 +76,7 @@ public partial class Steuerung : MonoBehaviour
 			}
 			else
 			{
-				int num = UnityEngine.Random.Range(0, 100);
+				int zufall = UnityEngine.Random.Range(0, 100);
 				if (transform.position.x < init.terrainminx + am_200dist || transform.position.z < init.terrainminz + am_200dist || transform.position.x > init.terrainmaxx - am_200dist || !(transform.position.z <= init.terrainmaxz - am_200dist))
 				{
 					am_art = 0;
@@ -91,11 +91,11 @@ public partial class Steuerung : MonoBehaviour
 				}
 				if (am_art == 0)
 				{
-					if (num < 60)
+					if (zufall < 60)
 					{
 						audio.clip = sound_am_meer001;
 					}
-					else if (num < 90)
+					else if (zufall < 90)
 					{
 						audio.clip = sound_am_meer003;
 					}
@@ -107,27 +107,27 @@ public partial class Steuerung : MonoBehaviour
 				}
 				else if (am_art == 1)
 				{
-					if (num < 10)
+					if (zufall < 10)
 					{
 						audio.clip = sound_am_meer001;
 						audio.volume = 0.5f;
 					}
-					else if (num < 20)
+					else if (zufall < 20)
 					{
 						audio.clip = sound_am_meer003;
 						audio.volume = 0.5f;
 					}
-					else if (num < 30)
+					else if (zufall < 30)
 					{
 						audio.clip = sound_am_move;
 						audio.volume = 1f;
 					}
-					else if (num < 60)
+					else if (zufall < 60)
 					{
 						audio.clip = sound_am_bir001;
 						audio.volume = 1f;
 					}
-					else if (num < 90)
+					else if (zufall < 90)
 					{
 						audio.clip = sound_am_bir003;
 						audio.volume = 1f;
@@ -138,17 +138,17 @@ public partial class Steuerung : MonoBehaviour
 						audio.volume = 1f;
 					}
 				}
-				else if (num < 10)
+				else if (zufall < 10)
 				{
 					audio.clip = sound_am_meer001;
 					audio.volume = 0.3f;
 				}
-				else if (num < 30)
+				else if (zufall < 30)
 				{
 					audio.clip = sound_am_bir001;
 					audio.volume = 1f;
 				}
-				else if (num < 60)
+				else if (zufall < 60)
 				{
 					audio.clip = sound_am_bir003;
 					audio.volume = 1f;
@@ -164,21 +164,18 @@ public partial class Steuerung : MonoBehaviour
 		}
 		if (bigtext1.text == " ")
 		{
-			float num2 = 1f;
-			Vector3 position = bigtext2.transform.position;
-			position.y = num2;
-			bigtext2.transform.position = position;
-			Vector3 position2 = bigtext1.transform.position;
-			position2.y = num2;
-			bigtext1.transform.position = position2;
-			float num3 = 0.5f;
-			Vector3 position3 = bigtext1.transform.position;
-			position3.x = num3;
-			bigtext1.transform.position = position3;
-			float num4 = 0.503f;
-			Vector3 position4 = bigtext2.transform.position;
-			position4.x = num4;
-			bigtext2.transform.position = position4;
+			Vector3 pos = bigtext2.transform.position;
+			pos.y = 1f;
+			bigtext2.transform.position = pos;
+			pos = bigtext1.transform.position;
+			pos.y = 1f;
+			bigtext1.transform.position = pos;
+			pos = bigtext1.transform.position;
+			pos.x = 0.5f;
+			bigtext1.transform.position = pos;
+			pos = bigtext2.transform.position;
+			pos.x = 0.503f;
+			bigtext2.transform.position = pos;
 			bigtextendetime = 0;
 		}
 		else if (bigtextendetime > 0.01f)
@@ -188,19 +185,19 @@ public partial class Steuerung : MonoBehaviour
 				if (bigtext1.transform.position.x > 0)
 				{
 					float y = bigtext1.transform.position.y + Time.deltaTime;
-					Vector3 position5 = bigtext2.transform.position;
-					position5.y = y;
-					bigtext2.transform.position = position5;
-					Vector3 position6 = bigtext1.transform.position;
-					position6.y = y;
-					bigtext1.transform.position = position6;
+					Vector3 pos = bigtext2.transform.position;
+					pos.y = y;
+					bigtext2.transform.position = pos;
+					pos = bigtext1.transform.position;
+					pos.y = y;
+					bigtext1.transform.position = pos;
 					float x = bigtext1.transform.position.x - Time.deltaTime * 2f;
-					Vector3 position7 = bigtext2.transform.position;
-					position7.x = x;
-					bigtext2.transform.position = position7;
-					Vector3 position8 = bigtext1.transform.position;
-					position8.x = x;
-					bigtext1.transform.position = position8;
+					pos = bigtext2.transform.position;
+					pos.x = x;
+					bigtext2.transform.position = pos;
+					pos = bigtext1.transform.position;
+					pos.x = x;
+					bigtext1.transform.position = pos;
 				}
 				else
 				{
@@ -210,24 +207,24 @@ public partial class Steuerung : MonoBehaviour
 			}
 			else
 			{
-				float y2 = init.yuberboden + 0.3f;
-				Vector3 position9 = bigtext2.transform.position;
-				position9.y = y2;
-				bigtext2.transform.position = position9;
-				Vector3 position10 = bigtext1.transform.position;
-				position10.y = y2;
-				bigtext1.transform.position = position10;
+				float y = init.yuberboden + 0.3f;
+				Vector3 pos = bigtext2.transform.position;
+				pos.y = y;
+				bigtext2.transform.position = pos;
+				pos = bigtext1.transform.position;
+				pos.y = y;
+				bigtext1.transform.position = pos;
 			}
 		}
 		else if (bigtext1.transform.position.y > 0.4f)
 		{
-			float y3 = bigtext1.transform.position.y - Time.deltaTime * 2f;
-			Vector3 position11 = bigtext2.transform.position;
-			position11.y = y3;
-			bigtext2.transform.position = position11;
-			Vector3 position12 = bigtext1.transform.position;
-			position12.y = y3;
-			bigtext1.transform.position = position12;
+			float y = bigtext1.transform.position.y - Time.deltaTime * 2f;
+			Vector3 pos = bigtext2.transform.position;
+			pos.y = y;
+			bigtext2.transform.position = pos;
+			pos = bigtext1.transform.position;
+			pos.y = y;
+			bigtext1.transform.position = pos;
 		}
 		surfaceIndex = 0;
 		if (transform.position.x < init.terrainminx || transform.position.z < init.terrainminz || transform.position.x > init.terrainmaxx || transform.position.z > init.terrainmaxz)
@@ -245,9 +242,9 @@ public partial class Steuerung : MonoBehaviour
 			surfaceIndex = get_MainTexture(transform.position);
 		}
 		allowbackspinlandung = false;
-		if (surfaceIndex == 0 || surfaceIndex == 2 || surfaceIndex == 5)
+		if (surfaceIndex == init.ART_BEACH || surfaceIndex == init.ART_FLATWATER || surfaceIndex == init.ART_BUNKER)
 		{
-			if (surfaceIndex == 2)
+			if (surfaceIndex == init.ART_FLATWATER)
 			{
 				if (surfacestarke > 0.8f)
 				{
@@ -285,7 +282,7 @@ public partial class Steuerung : MonoBehaviour
 				init.ballbounce = 0.03f;
 			}
 		}
-		else if (surfaceIndex == 9)
+		else if (surfaceIndex == init.ART_DEEPROUGH)
 		{
 			groundtexture = groundtexturerough;
 			init.ballbounce = 0.12f;
@@ -296,7 +293,7 @@ public partial class Steuerung : MonoBehaviour
 			init.bodenabschlagbremse = 35f;
 			init.rangelost = 60;
 		}
-		else if (surfaceIndex == 11)
+		else if (surfaceIndex == init.ART_ROCK)
 		{
 			groundtexture = groundtexturerock;
 			init.ballrotationdampfung = 1;
@@ -307,7 +304,7 @@ public partial class Steuerung : MonoBehaviour
 			init.rangelost = 60;
 			init.ballbounce = 0.8f;
 		}
-		else if (surfaceIndex == 1)
+		else if (surfaceIndex == init.ART_LIGHTROUGH)
 		{
 			groundtexture = groundtexturelrough;
 			init.ballrotationdampfung = 6;
@@ -333,7 +330,7 @@ public partial class Steuerung : MonoBehaviour
 				init.ballbounce = 0.1f;
 			}
 		}
-		else if (surfaceIndex == 7)
+		else if (surfaceIndex == init.ART_GREEN)
 		{
 			allowbackspinlandung = true;
 			groundtexture = groundtexturegreen;
@@ -601,15 +598,15 @@ public partial class Steuerung : MonoBehaviour
 					dummy *= 1.5f;
 				}
 			}
-			if (init.schlagart == 0)
+			if (init.schlagart == init.SCHLAGART_FULL)
 			{
 				ballspeed = dummy * schwung * init.speedmassstab / 100;
 			}
-			else if (init.schlagart == 2)
+			else if (init.schlagart == init.SCHLAGART_PITCH)
 			{
 				ballspeed = dummy * schwung * init.speedmassstab / 120;
 			}
-			else if (init.schlagart == 3)
+			else if (init.schlagart == init.SCHLAGART_PUNCH)
 			{
 				ballspeed = dummy * schwung * init.speedmassstab / 100;
 			}
@@ -624,17 +621,17 @@ public partial class Steuerung : MonoBehaviour
 			{
 				ballspeed *= bodenbremse;
 			}
-			if (init.schlagart == 0)
+			if (init.schlagart == init.SCHLAGART_FULL)
 			{
 				ballspeedy = ballspeed * Mathf.Sin(dummy * Mathf.Deg2Rad);
 				ballspeedvor = ballspeed * Mathf.Cos(dummy * Mathf.Deg2Rad);
 			}
-			else if (init.schlagart == 2)
+			else if (init.schlagart == init.SCHLAGART_PITCH)
 			{
 				ballspeedy = ballspeed * Mathf.Sin(dummy * Mathf.Deg2Rad) * 1.1f;
 				ballspeedvor = ballspeed * Mathf.Cos(dummy * Mathf.Deg2Rad) / 1.3f;
 			}
-			else if (init.schlagart == 3)
+			else if (init.schlagart == init.SCHLAGART_PUNCH)
 			{
 				allowbackspinstart = false;
 				ballspeedy = ballspeed * Mathf.Sin(dummy * Mathf.Deg2Rad) / 2f;
@@ -649,15 +646,15 @@ public partial class Steuerung : MonoBehaviour
 			ballspeedx = ballspeedvor * Mathf.Sin(init.zielwinkel * Mathf.Deg2Rad);
 			ballspeedz = ballspeedvor * Mathf.Cos(init.zielwinkel * Mathf.Deg2Rad);
 			float drallkraft = 0;
-			if (init.schlagart == 0)
+			if (init.schlagart == init.SCHLAGART_FULL)
 			{
 				drallkraft = 30f * ldrall * (ballspeedvor / 88f) * ((100f - dummy) / 100f);
 			}
-			else if (init.schlagart == 2)
+			else if (init.schlagart == init.SCHLAGART_PITCH)
 			{
 				drallkraft = 30f * ldrall * (ballspeedvor / 88f) * ((100f - dummy) / 130f);
 			}
-			else if (init.schlagart == 3)
+			else if (init.schlagart == init.SCHLAGART_PUNCH)
 			{
 				drallkraft = 30f * ldrall * (ballspeedvor / 88f) * ((100f - dummy) / 200f);
 			}
@@ -669,7 +666,7 @@ public partial class Steuerung : MonoBehaviour
 			ballaz = drallkraft * Mathf.Sin(init.zielwinkel * Mathf.Deg2Rad);
 			ballaxwind = ballawind * Mathf.Sin(windwinkel * Mathf.Deg2Rad);
 			ballazwind = ballawind * Mathf.Cos(windwinkel * Mathf.Deg2Rad);
-			if (init.schlagart == 0 || init.schlagart == 2 || init.schlagart == 3)
+			if (init.schlagart == init.SCHLAGART_FULL || init.schlagart == init.SCHLAGART_PITCH || init.schlagart == init.SCHLAGART_PUNCH)
 			{
 				if (init.schlagernr == init.SCHLAGERMAX)
 				{
@@ -837,10 +834,9 @@ public partial class Steuerung : MonoBehaviour
 			if (dummy > 0)
 			{
 				init.ballmode = init.BALLMODE_FLIEG;
-				float y4 = target_topcam.position.y + 20;
-				Vector3 position13 = target_topzeiger.position;
-				position13.y = y4;
-				target_topzeiger.position = position13;
+				Vector3 pos = target_topzeiger.position;
+				pos.y = target_topcam.position.y + 20;
+				target_topzeiger.position = pos;
 			}
 		}
 		if (init.ballmode == init.BALLMODE_FLIEG)
@@ -876,17 +872,17 @@ public partial class Steuerung : MonoBehaviour
 				init.ballmode = init.BALLMODE_GESTOPPT;
 				ballparkx = rigidbody.position.x;
 				ballparkz = rigidbody.position.z;
-				dummystr = (string)RuntimeServices.Coerce(init.bodenStr2[surfaceIndex], typeof(string));
+				dummystr = (string)init.bodenStr2[surfaceIndex];
 				bigtext1.text = (bigtext2.text = dummystr);
 				bigtext1.color = Color.white;
 				bigtextendetime = currenttime + 3f;
 				dummyint = RuntimeServices.UnboxInt32(init_scoreboard.hits[init.lochnr]);
 				dummyint2 = 0;
-				if (dummyint == 1 && init.ballentfernung > 70f && (surfaceIndex == 3 || surfaceIndex == 7))
+				if (dummyint == 1 && init.ballentfernung > 70f && (surfaceIndex == init.ART_FAIR || surfaceIndex == init.ART_GREEN))
 				{
 					dummyint2 = 1;
 				}
-				if (dummyint == 2 && init.ballentfernung > 50f && surfaceIndex == 7)
+				if (dummyint == 2 && init.ballentfernung > 50f && surfaceIndex == init.ART_GREEN)
 				{
 					dummyint2 = 1;
 				}
@@ -911,18 +907,15 @@ public partial class Steuerung : MonoBehaviour
 				ballparkx = init.ballstartx;
 				ballparkz = init.ballstartz;
 				ballparky = init.ballstarty + 3.2f;
-				float x2 = ballparkx;
-				Vector3 position14 = rigidbody.position;
-				position14.x = x2;
-				rigidbody.position = position14;
-				float y5 = ballparky;
-				Vector3 position15 = rigidbody.position;
-				position15.y = y5;
-				rigidbody.position = position15;
-				float z = ballparkz;
-				Vector3 position16 = rigidbody.position;
-				position16.z = z;
-				rigidbody.position = position16;
+				Vector3 pos = rigidbody.position;
+				pos.x = ballparkx;
+				rigidbody.position = pos;
+				pos = rigidbody.position;
+				pos.y = ballparky;
+				rigidbody.position = pos;
+				pos = rigidbody.position;
+				pos.z = ballparkz;
+				rigidbody.position = pos;
 				Vector3 velocity = rigidbody.velocity;
 				velocity.y = 0f;
 				rigidbody.velocity = velocity;
@@ -936,20 +929,18 @@ public partial class Steuerung : MonoBehaviour
 		}
 		if (init.ballmode == init.BALLMODE_GESTOPPT || init.ballmode == init.BALLMODE_OUT || init.ballmode == init.BALLMODE_HOLEDIN || init.ballmode == init.BALLMODE_TEE)
 		{
-			Vector3 velocity2 = rigidbody.velocity;
-			velocity2.x = 0f;
-			rigidbody.velocity = velocity2;
-			Vector3 velocity3 = rigidbody.velocity;
-			velocity3.z = 0f;
-			rigidbody.velocity = velocity3;
-			float x3 = ballparkx;
-			Vector3 position17 = rigidbody.position;
-			position17.x = x3;
-			rigidbody.position = position17;
-			float z2 = ballparkz;
-			Vector3 position18 = rigidbody.position;
-			position18.z = z2;
-			rigidbody.position = position18;
+			Vector3 velocity = rigidbody.velocity;
+			velocity.x = 0f;
+			rigidbody.velocity = velocity;
+			velocity = rigidbody.velocity;
+			velocity.z = 0f;
+			rigidbody.velocity = velocity;
+			Vector3 pos = rigidbody.position;
+			pos.x = ballparkx;
+			rigidbody.position = pos;
+			pos = rigidbody.position;
+			pos.z = ballparkz;
+			rigidbody.position = pos;
 		}
 		dummyint = 0;
 		if (init.followstartzeitpunkt > 0)
@@ -976,69 +967,67 @@ public partial class Steuerung : MonoBehaviour
 		{
 			ballgrosse = 1f;
 		}
-		Vector3 localScale = target_ballbig.localScale;
-		localScale.x = ballgrosse;
-		target_ballbig.localScale = localScale;
-		Vector3 localScale2 = target_ballbig.localScale;
-		localScale2.y = ballgrosse;
-		target_ballbig.localScale = localScale2;
-		Vector3 localScale3 = target_ballbig.localScale;
-		localScale3.z = ballgrosse;
-		target_ballbig.localScale = localScale3;
+		Vector3 scale = target_ballbig.localScale;
+		scale.x = ballgrosse;
+		target_ballbig.localScale = scale;
+		scale = target_ballbig.localScale;
+		scale.y = ballgrosse;
+		target_ballbig.localScale = scale;
+		scale = target_ballbig.localScale;
+		scale.z = ballgrosse;
+		target_ballbig.localScale = scale;
 		topballgrosse = 80 + init.yuberstart * 2f;
 		if (!(topballgrosse >= 60f))
 		{
 			topballgrosse = 60f;
 		}
-		Vector3 localScale4 = target_topviewball.localScale;
-		localScale4.x = topballgrosse;
-		target_topviewball.localScale = localScale4;
-		Vector3 localScale5 = target_topviewball.localScale;
-		localScale5.y = topballgrosse;
-		target_topviewball.localScale = localScale5;
-		Vector3 localScale6 = target_topviewball.localScale;
-		localScale6.z = topballgrosse;
-		target_topviewball.localScale = localScale6;
-		float x6 = transform.position.x;
-		Vector3 position19 = target_ballschatten.position;
-		position19.x = x6;
-		target_ballschatten.position = position19;
-		float z5 = transform.position.z;
-		Vector3 position20 = target_ballschatten.position;
-		position20.z = z5;
-		target_ballschatten.position = position20;
+		scale = target_topviewball.localScale;
+		scale.x = topballgrosse;
+		target_topviewball.localScale = scale;
+		scale = target_topviewball.localScale;
+		scale.y = topballgrosse;
+		target_topviewball.localScale = scale;
+		scale = target_topviewball.localScale;
+		scale.z = topballgrosse;
+		target_topviewball.localScale = scale;
+		Vector3 schattenpos = target_ballschatten.position;
+		schattenpos.x = transform.position.x;
+		target_ballschatten.position = schattenpos;
+		schattenpos = target_ballschatten.position;
+		schattenpos.z = transform.position.z;
+		target_ballschatten.position = schattenpos;
 		if (init.ballmode != init.BALLMODE_HOLEDIN)
 		{
 			if (init.bodenhohe > init.meereshohe)
 			{
-				Vector3 position21 = target_ballschatten.position;
-				position21.y = init.bodenhohe;
-				target_ballschatten.position = position21;
+				schattenpos = target_ballschatten.position;
+				schattenpos.y = init.bodenhohe;
+				target_ballschatten.position = schattenpos;
 			}
 			else
 			{
-				Vector3 position22 = target_ballschatten.position;
-				position22.y = init.meereshohe;
-				target_ballschatten.position = position22;
+				schattenpos = target_ballschatten.position;
+				schattenpos.y = init.meereshohe;
+				target_ballschatten.position = schattenpos;
 			}
 		}
 		else
 		{
-			Vector3 position23 = target_ballschatten.position;
-			position23.y = init.bodenhohe - 1f;
-			target_ballschatten.position = position23;
+			schattenpos = target_ballschatten.position;
+			schattenpos.y = init.bodenhohe - 1f;
+			target_ballschatten.position = schattenpos;
 		}
 		if (init.schlagernr == init.SCHLAGERMAX && init.flagentfernung < 5)
 		{
-			Vector3 position24 = target_flagstange.position;
-			position24.y = target_flag.position.y + 22.4f;
-			target_flagstange.position = position24;
+			Vector3 pos = target_flagstange.position;
+			pos.y = target_flag.position.y + 22.4f;
+			target_flagstange.position = pos;
 		}
 		else
 		{
-			Vector3 position25 = target_flagstange.position;
-			position25.y = target_flag.position.y + 2f;
-			target_flagstange.position = position25;
+			Vector3 pos = target_flagstange.position;
+			pos.y = target_flag.position.y + 2f;
+			target_flagstange.position = pos;
 		}
 		if (init.academymode == 0 && init.PP_tournr == 0 && init.PP_gost > 0)
 		{
