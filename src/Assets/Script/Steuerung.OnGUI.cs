@@ -4,13 +4,11 @@ public partial class Steuerung : MonoBehaviour
 {
 	public virtual void OnGUI()
 	{
-	bool GUI_Button;
-	bool JA = true;
 	bool weiter;
 	int zeilenoffset;
 	x0 = 0;
 	y0 = 0;
-	Vector2 v2;
+	Vector2 textgrosse;
 
 	if (init.fontsize_setted == 0)
         {
@@ -19,9 +17,9 @@ public partial class Steuerung : MonoBehaviour
 		GUI.skin.font = f;
 		GUI.skin.font.RequestCharactersInTexture("ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz1234567890",20);
 		GUI.skin.label.fontSize = GUI.skin.box.fontSize = GUI.skin.button.fontSize = GUI.skin.textField.fontSize = init.wantedfontsize;
-		v2 = GUI.skin.GetStyle("Button").CalcSize(new GUIContent("1234QWErtzX"));
-		init.fontlange10	= (int)v2.x;
-		init.fonthohe		= (int)Mathf.Max(v2.y);
+		textgrosse = GUI.skin.GetStyle("Button").CalcSize(new GUIContent("1234QWErtzX"));
+		init.fontlange10	= (int)textgrosse.x;
+		init.fonthohe		= (int)textgrosse.y;
 		init.yzeilenabstand	=  init.fonthohe;
 		init.tschatten		= Mathf.Max(init.fonthohe/30,1);
 		bigtext1.fontSize	= init.wantedfontsize;
@@ -266,7 +264,7 @@ public partial class Steuerung : MonoBehaviour
 	maus_currentXY = Event.current.mousePosition;
 
 
-	if (maus_dragging_swing == JA) // swingen
+	if (maus_dragging_swing) // swingen
 		{
 		init.deltaflagwinkelalt = init.deltaflagwinkel;
 		Kamera.viewheightalt = Kamera.viewheight;
@@ -280,9 +278,9 @@ public partial class Steuerung : MonoBehaviour
 			schwingeneasy2();
 		}
 	else
-	if (maus_dragging_ziel == JA)					// ziel oder winkel setzen
+	if (maus_dragging_ziel)					// ziel oder winkel setzen
 	   {
-		if(init.moveplayer == JA)
+		if(init.moveplayer)
 		{
 		float hilf=0;
 		float dzielx=0,dzielz=0,absx=0,absz=0,neux=0,neuz=0;
@@ -367,11 +365,11 @@ public partial class Steuerung : MonoBehaviour
 				dummyint = (int)(dummy*init.yardf);
 				dummy = System.Convert.ToSingle(init.schlagerrange105roll[init.schlagernr]);
 				dummyint2 = (int)(dummy*init.yardf);				
-				if (init.schlagart == 1) dummystr += "\n chipping";
+				if (init.schlagart == init.SCHLAGART_CHIP) dummystr += "\n chipping";
 				else
-				if (init.schlagart == 3) dummystr += "\n punch";
+				if (init.schlagart == init.SCHLAGART_PUNCH) dummystr += "\n punch";
 				else
-				if (init.schlagart == 2)
+				if (init.schlagart == init.SCHLAGART_PITCH)
 					if (init.schlagernr == 11) dummystr += "\n pitching\n 35 y air ";
 					else dummystr += "\n pitching\n 42 y air ";
 						else dummystr += "\n"+dummyint2+"("+dummyint+") y";
@@ -382,11 +380,11 @@ public partial class Steuerung : MonoBehaviour
 			  dummyint = (int)dummy; 
 			  dummy = System.Convert.ToSingle(init.schlagerrange105roll[init.schlagernr]);
 			  dummyint2 = (int)dummy;
-				if (init.schlagart == 1) dummystr += "\n chipping";
+				if (init.schlagart == init.SCHLAGART_CHIP) dummystr += "\n chipping";
 				else
-				  if (init.schlagart == 3) dummystr += "\n punch";
+				  if (init.schlagart == init.SCHLAGART_PUNCH) dummystr += "\n punch";
 				else
-			  	 if (init.schlagart == 2)
+			  	 if (init.schlagart == init.SCHLAGART_PITCH)
 					if (init.schlagernr == 11) dummystr += "\n pitching\n 32 m air ";
 					else dummystr += "\n pitching\n 38 m air ";
 						else dummystr += "\n"+dummyint2+"("+dummyint+") m";
@@ -396,11 +394,11 @@ public partial class Steuerung : MonoBehaviour
 				{
 				dummy = System.Convert.ToSingle(init.schlagerrange105[init.schlagernr]);
 				dummyint = (int)(dummy*init.yardf);				
-				if (init.schlagart == 1) dummystr += "\n chipping";
+				if (init.schlagart == init.SCHLAGART_CHIP) dummystr += "\n chipping";
 				else
-				if (init.schlagart == 3) dummystr += "\n punch";
+				if (init.schlagart == init.SCHLAGART_PUNCH) dummystr += "\n punch";
 				else
-				if (init.schlagart == 2)
+				if (init.schlagart == init.SCHLAGART_PITCH)
 					if (init.schlagernr == 11) dummystr += "\n pitching\n 35 y air ";
 					else dummystr += "\n pitching\n 42 y air ";
 						else dummystr += "\n"+dummyint+" y air";
@@ -409,11 +407,11 @@ public partial class Steuerung : MonoBehaviour
 			  {
 			  dummy = System.Convert.ToSingle(init.schlagerrange105[init.schlagernr]);
 			  dummyint = (int)dummy;
-				if (init.schlagart == 1) dummystr += "\n chipping";
+				if (init.schlagart == init.SCHLAGART_CHIP) dummystr += "\n chipping";
 				else
-				  if (init.schlagart == 3) dummystr += "\n punch";
+				  if (init.schlagart == init.SCHLAGART_PUNCH) dummystr += "\n punch";
 				else
-			  	 if (init.schlagart == 2)
+			  	 if (init.schlagart == init.SCHLAGART_PITCH)
 					if (init.schlagernr == 11) dummystr += "\n pitching\n 32 m air ";
 					else dummystr += "\n pitching\n 38 m air ";
 						else dummystr += "\n"+dummyint+" m air";
@@ -436,14 +434,12 @@ public partial class Steuerung : MonoBehaviour
 		else
 			GUI.contentColor = Color.white;
 
-	GUI_Button = GUI.Button( new Rect	(x0b,(init.buttonhohe*5)-1,init.buttonbreite,init.buttonhohe)
-						,dummystr );
-	if (GUI_Button)	init.menunr = init.MENU_SCHLAGERWAHL;
+	if (GUI.Button( new Rect	(x0b,(init.buttonhohe*5)-1,init.buttonbreite,init.buttonhohe)
+						,dummystr ))	init.menunr = init.MENU_SCHLAGERWAHL;
 
 	GUI.contentColor = Color.white;
-	GUI_Button = GUI.Button( new Rect	(x0b,init.buttonhohe*6,init.buttonbreite,init.buttonhohe)
-						,"Menu" );
-	if (GUI_Button)
+	if (GUI.Button( new Rect	(x0b,init.buttonhohe*6,init.buttonbreite,init.buttonhohe)
+						,"Menu" ))
 		{
 			init.menunr = init.MENU_MAIN;
 			debugcounter = 0;
@@ -469,11 +465,9 @@ public partial class Steuerung : MonoBehaviour
 		}
 	}    
 	else
-	if (init.showgridbutton == JA)			// job mit green reader
+	if (init.showgridbutton)			// job mit green reader
 	{
-	GUI_Button = GUI.Button(new Rect(x0b,init.buttonhohe*4,init.buttonbreite,init.buttonhohe), "Green\nReader" );
-
-	if (GUI_Button)
+	if (GUI.Button(new Rect(x0b,init.buttonhohe*4,init.buttonbreite,init.buttonhohe), "Green\nReader" ))
 		{
 		if (init.showgrid == false) init.showgrid = true;
 		else init.showgrid = false;
@@ -483,8 +477,7 @@ public partial class Steuerung : MonoBehaviour
 	if (init.gosttest > 0)
 	{if (init.gostcam == 0) dummystr = "Ghost Cam\n is OFF"; else dummystr = "Ghost Cam\n is ON";
 
-	GUI_Button = GUI.Button(new Rect(x0b,init.buttonhohe*3,init.buttonbreite,init.buttonhohe), dummystr );
-	if (GUI_Button)
+	if (GUI.Button(new Rect(x0b,init.buttonhohe*3,init.buttonbreite,init.buttonhohe), dummystr ))
 		{
 		if (init.gostcam == 0) init.gostcam = 1; else init.gostcam = 0;
 		}
@@ -494,9 +487,7 @@ public partial class Steuerung : MonoBehaviour
 	if (init.camerazoom < 1.3f) dummystr = "1 x";
 	else dummystr = "1.5 x";
 
-	GUI_Button = GUI.Button( new Rect(init.buttonbreite+2,init.buttonhohe*7-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe) , dummystr );
-
-	if (GUI_Button)
+	if (GUI.Button( new Rect(init.buttonbreite+2,init.buttonhohe*7-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe) , dummystr ))
 		{
 		if (init.camerazoom < 1.3f) init.camerazoom = 1.5f;
 		else init.camerazoom = 1;
@@ -509,8 +500,7 @@ public partial class Steuerung : MonoBehaviour
 		GUI.backgroundColor = Color.red;
 		GUI.contentColor = Color.red;
 
-		GUI_Button = GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "chip");
-		if (GUI_Button)
+		if (GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "chip"))
 		   if ( init.schlagernr > 10 && init.schlagernr != init.SCHLAGERMAX) 
 			{
 			init.schlagart			= init.SCHLAGART_PITCH;
@@ -524,7 +514,7 @@ public partial class Steuerung : MonoBehaviour
 			}
 		   else		
 			{
-			init.schlagart			= 0;
+			init.schlagart			= init.SCHLAGART_FULL;
 			init.schlagerdata		= -1;
 			}
 
@@ -538,10 +528,9 @@ public partial class Steuerung : MonoBehaviour
 		GUI.backgroundColor = Color.yellow;
 		GUI.contentColor = Color.yellow;
 
-		GUI_Button = GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "pitch");
-		if (GUI_Button)
+		if (GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "pitch"))
 			{
-			init.schlagart			= 0;
+			init.schlagart			= init.SCHLAGART_FULL;
 			init.schlagerdata		= -2;
 			}
 		GUI.Label(new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.lampebildbreite,init.lampebildbreite), lampegreentexture);
@@ -552,18 +541,16 @@ public partial class Steuerung : MonoBehaviour
 		GUI.backgroundColor = Color.cyan;
 		GUI.contentColor = Color.cyan;
 
-		GUI_Button = GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "punch");
-		if (GUI_Button)
+		if (GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "punch"))
 			{
-			init.schlagart			= 0;
+			init.schlagart			= init.SCHLAGART_FULL;
 			init.schlagerdata		= -1;
 			}
 		GUI.Label(new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.lampebildbreite,init.lampebildbreite), lampegreentexture);
 		}
 		else
 		{
-		GUI_Button = GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "full");
-		if	(GUI_Button)
+		if (GUI.Button( new Rect(init.xu1action,init.devicehohe-init.pannelrand-init.smallbuttonhohe,init.smallbuttonbreite,init.smallbuttonhohe), "full"))
 			{
 			init.schlagart			= init.SCHLAGART_CHIP;
 			init.schlagerdata		= -3;
@@ -572,7 +559,7 @@ public partial class Steuerung : MonoBehaviour
 		GUI.backgroundColor = Color.white;
 		GUI.contentColor = Color.white;
 
-		if ( init.testbutton_move == JA )
+		if ( init.testbutton_move )
 		{
 		x0 = x0b;
 		y0 = init.buttonhohe;
@@ -587,7 +574,7 @@ public partial class Steuerung : MonoBehaviour
 		else GUI.Label(new Rect(x0,y0,init.lampebildbreite,init.lampebildbreite), lampegreentexture );
 		}
 
-		if ( init.testbutton_penalty == JA )
+		if ( init.testbutton_penalty )
 		{
 		x0 = x0b;
 		y0 = init.buttonhohe*3;
@@ -601,15 +588,14 @@ public partial class Steuerung : MonoBehaviour
 		else GUI.Label(new Rect(x0,y0,init.lampebildbreite,init.lampebildbreite), lampegreentexture );
 		}
 
-		if ( init.testbutton_100 == JA )
+		if ( init.testbutton_100 )
 		{
-		GUI_Button = GUI.Button( new Rect(x0b,init.buttonhohe*2 ,init.buttonbreite,init.buttonhohe/2) , "??");
-		if (GUI_Button)
+		if (GUI.Button( new Rect(x0b,init.buttonhohe*2 ,init.buttonbreite,init.buttonhohe/2) , "??"))
 			{
 			}
 		} 
 
-		if ( init.testbutton_flag == JA )
+		if ( init.testbutton_flag )
 		{
 		if (GUI.Button( new Rect(x0b,init.buttonhohe*2.5f ,init.buttonbreite,init.buttonhohe/2) , "goto 18"))
 			{
@@ -782,7 +768,7 @@ public partial class Steuerung : MonoBehaviour
 		{
 	    if (Event.current.type == EventType.MouseDown)
 		{
-		if (allowbackspinstart == JA)
+		if (allowbackspinstart)
 			{
 			maus_currentXY = Event.current.mousePosition;
 			dummy2 = (float)init.schlagerbackspinmax[init.schlagernr];
@@ -826,7 +812,7 @@ public partial class Steuerung : MonoBehaviour
 		   }
 		}
 
-	if (init.ballmode == init.BALLMODE_FLIEG && init.testbutton_stop == JA)
+	if (init.ballmode == init.BALLMODE_FLIEG && init.testbutton_stop)
 	{ //physikButton
      if (	GUI.Button(  new Rect(init.buttonbreite*1.5f,init.buttonhohe*6.5f,init.buttonbreite,init.buttonhohe/2) , "t_STOP") )
 		{
@@ -841,7 +827,7 @@ public partial class Steuerung : MonoBehaviour
 	  if (init.menunr == init.MENU_GESTOPPT)
 	  {
 	    weiter = false;
-	    init.schlagart = 0;
+	    init.schlagart = init.SCHLAGART_FULL;
 	    init.schlagerdata = -1;
 
 	    if (init.ballmode == init.BALLMODE_HOLEDIN)
@@ -997,7 +983,7 @@ public partial class Steuerung : MonoBehaviour
 		}
 		}
 
-	  if (weiter == JA)
+	  if (weiter)
 		{
 		ResetBallKameraWinkel_LookToFlag();
 		showslice = false;
@@ -1009,7 +995,7 @@ public partial class Steuerung : MonoBehaviour
 
 		init.camview = init.CAMVIEWMODE_FOLLOW;
 
-		if	(surfaceIndex == 7)	//putt	
+		if	(surfaceIndex == init.ART_GREEN)	//putt	
 		      {
 			dummyint		= (int)init_scoreboard.hits[init.lochnr] -
 				(int)init_scoreboard.par[init.lochnr];
@@ -1058,7 +1044,7 @@ public partial class Steuerung : MonoBehaviour
 				init.zeigewinner = false;
 				}
 
-			if (init.zeigewinner == JA)
+			if (init.zeigewinner)
 				{
 				winnerObject.SetActive(init.zeigewinner);
 				init.zeigeinfonr = 100;
@@ -1092,14 +1078,14 @@ public partial class Steuerung : MonoBehaviour
 
 	  anzeige();
 
-	if (init.zeigeschwungpannel == JA)anzeige_schwungpannel();
+	if (init.zeigeschwungpannel)anzeige_schwungpannel();
 
 	GUI.contentColor = Color.white;
 
 	if (init.teeentfernung < 5)
 	if (init.helpx > 0)
 	    if (init.ballmode == init.BALLMODE_TEE)
-		if (init.blinken == JA)
+		if (init.blinken)
 		 {
 		GUI.Label(new Rect(init.helpx-init.backspinpfeilbreite,init.helpy-init.backspinpfeilbreite,
 				init.backspinpfeilbreite, init.backspinpfeilbreite), pfeiltexturehelp315 );

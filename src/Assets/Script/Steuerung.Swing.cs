@@ -172,76 +172,68 @@ public partial class Steuerung : MonoBehaviour
 	public virtual void reset_topcam()		//topcam-position
 	{
 		float abstand=topcamsize*0.8f;	
-		float dz=abstand*Mathf.Sin(init.flagwinkel*Mathf.Deg2Rad);
-		float dx=abstand*Mathf.Cos(init.flagwinkel*Mathf.Deg2Rad);		
+		float abstandx=abstand*Mathf.Sin(init.flagwinkel*Mathf.Deg2Rad);
+		float abstandz=abstand*Mathf.Cos(init.flagwinkel*Mathf.Deg2Rad);		
 
-		float dx2=topcamversatz*Mathf.Sin(init.flagwinkel*Mathf.Deg2Rad);		//leicht verschoben
-		float dz2=topcamversatz*Mathf.Cos(init.flagwinkel*Mathf.Deg2Rad);		
+		float versatzz=topcamversatz*Mathf.Sin(init.flagwinkel*Mathf.Deg2Rad);		//leicht verschoben
+		float versatzx=topcamversatz*Mathf.Cos(init.flagwinkel*Mathf.Deg2Rad);		
 
+		SetPositionX(target_topcam, target_tee.position.x+abstandx+versatzx);
+		
+		SetPositionZ(target_topcam, target_tee.position.z+abstandz-versatzz);
+		
 		Vector3 pos = target_topcam.position;
-		pos.x=target_tee.position.x+dz+dz2;
+		pos.y=target_tee.position.y+topcamubertee;
 		target_topcam.position=pos;
-		
-		Vector3 pos2 = target_topcam.position;
-		pos2.z=target_tee.position.z+dx-dx2;
-		target_topcam.position=pos2;
-		
-		Vector3 pos3 = target_topcam.position;
-		pos3.y=target_tee.position.y+topcamubertee;
-		target_topcam.position=pos3;
 
 		target_topcam.rotation=Quaternion.Euler(90,init.flagwinkel,0);
 		target_topcam.camera.orthographicSize=topcamsize;		
-		Rect pos4=target_topcam.camera.rect;
-		pos4.x=0.005f;
-		target_topcam.camera.rect=pos4;
+		Rect viewrect=target_topcam.camera.rect;
+		viewrect.x=0.005f;
+		target_topcam.camera.rect=viewrect;
 		
-		Rect pos5=target_topcam.camera.rect;
-		pos5.y=0.01f;
-		target_topcam.camera.rect=pos5;
+		viewrect=target_topcam.camera.rect;
+		viewrect.y=0.01f;
+		target_topcam.camera.rect=viewrect;
 
-		Rect pos6=target_topcam.camera.rect;
-		pos6.width=topcamwith;
-		target_topcam.camera.rect=pos6;						
+		viewrect=target_topcam.camera.rect;
+		viewrect.width=topcamwith;
+		target_topcam.camera.rect=viewrect;						
 
-		Rect pos7=target_topcam.camera.rect;
-		pos7.height=topcamheight;
-		target_topcam.camera.rect=pos7;						
+		viewrect=target_topcam.camera.rect;
+		viewrect.height=topcamheight;
+		target_topcam.camera.rect=viewrect;						
 		
 		if (init.PP_lefthand==1)
 		{
-			Rect pos8=target_topcam.camera.rect;
-			pos8.x=1-topcamwith;
-			target_topcam.camera.rect=pos8;						
+			viewrect=target_topcam.camera.rect;
+			viewrect.x=1-topcamwith;
+			target_topcam.camera.rect=viewrect;						
 		}
 	}
 	//----------------------projektspezifisch
 	public virtual void reset_topzeiger()		//topzeigerstart
 	{	
 		dummy=rigidbody.position.x;
-		Vector3 pos9 = target_topzeiger.position;
-		pos9.x=dummy;
-		target_topzeiger.position=pos9;
+		SetPositionX(target_topzeiger, dummy);
 		
 		dummy=rigidbody.position.z;
-		Vector3 pos10 = target_topzeiger.position;
-		pos10.z=dummy;
-		target_topzeiger.position=pos10;
+		SetPositionZ(target_topzeiger, dummy);
 
 		//außerhalb der kamera damit der spieler den zeiger erstmal nicht sieht
 		if (init.tourpro==0)
 		{
 			dummy=target_topcam.position.y-20;
-			Vector3 pos11 = target_topzeiger.position;
-			pos11.y=dummy;
-			target_topzeiger.position=pos11;
+			Vector3 pos = target_topzeiger.position;
+			pos.y=dummy;
+			target_topzeiger.position=pos;
 		}
 		else
 		{
 			dummy=target_topcam.position.y+20;
-			Vector3 pos12 = target_topzeiger.position;
-			pos12.y=dummy;
-			target_topzeiger.position=pos12;
+			Vector3 pos = target_topzeiger.position;
+			pos.y=dummy;
+			target_topzeiger.position=pos;
 		}
 				
 		rotate_topzeiger();		//da Kamera beim drehen auch immer die rotation vom topzeiger ändert
@@ -259,15 +251,15 @@ public partial class Steuerung : MonoBehaviour
 //----- alert
 		x0=init.buttonbreite*2;
 		y0=init.buttonhohe*2;
-		int buttonbreite0=init.buttonbreite*3;
-		int buttonhohe0=init.buttonhohe*4;
+		int boxbreite=init.buttonbreite*3;
+		int boxhohe=init.buttonhohe*4;
 		
-		int y10=y0;
+		int ybuttons=y0;
 		if (alertnr==ALERT_TIPOFDAY)
 		{
 			y0=init.buttonhohe*2;
-			y10=init.buttonhohe*3;
-			buttonhohe0=init.buttonhohe*5;
+			ybuttons=init.buttonhohe*3;
+			boxhohe=init.buttonhohe*5;
 			schwungpannelObject.SetActive(false);
 			scoreboardObject.SetActive(true);
 		}
@@ -275,26 +267,26 @@ public partial class Steuerung : MonoBehaviour
 		if (alertnr==ALERT_WERBUNG)
 		{
 			y0=init.buttonhohe*2;
-			y10=init.buttonhohe*3;
-			buttonhohe0=init.buttonhohe*5;
+			ybuttons=init.buttonhohe*3;
+			boxhohe=init.buttonhohe*5;
 		}
 		
 		alertantwort=0;
 		
 		if (alertstr!=" ")
 			if (alertnr!=ALERT_TIPOFDAY)
-				GUI.Box (new Rect (x0, y0, buttonbreite0, buttonhohe0),alertstr);
+				GUI.Box (new Rect (x0, y0, boxbreite, boxhohe),alertstr);
 			else
-				GUI.Label (new Rect (init.buttonbreite, init.boardrand*3, init.buttonbreite*4, buttonhohe0),alertstr);
+				GUI.Label (new Rect (init.buttonbreite, init.boardrand*3, init.buttonbreite*4, boxhohe),alertstr);
 		
 		//ad.1
 		if (alert1str!=" ")
-		if(GUI.Button (new Rect (x0+init.buttonbreite/2,y10+init.buttonhohe,init.buttonbreite*2,init.buttonhohe),alert1str))		
+		if(GUI.Button (new Rect (x0+init.buttonbreite/2,ybuttons+init.buttonhohe,init.buttonbreite*2,init.buttonhohe),alert1str))		
 				alertantwort=1;
 
 		//ad.2
 		if (alert2str!=" ")
-		if(GUI.Button (new Rect (x0+init.buttonbreite/2,y10+init.buttonhohe*2.5f,init.buttonbreite*2,init.buttonhohe),alert2str))		
+		if(GUI.Button (new Rect (x0+init.buttonbreite/2,ybuttons+init.buttonhohe*2.5f,init.buttonbreite*2,init.buttonhohe),alert2str))		
 				alertantwort=2;						
 
 		
@@ -742,26 +734,26 @@ public partial class Steuerung : MonoBehaviour
 		pos.x=target_tee.position.x;
 		rigidbody.position=pos;
 		
-		Vector3 pos2 = rigidbody.position;
-		pos2.y=target_tee.position.y+3.2f;
-		rigidbody.position=pos2;
+		pos = rigidbody.position;
+		pos.y=target_tee.position.y+3.2f;
+		rigidbody.position=pos;
 		
-		Vector3 pos3 = rigidbody.position;
-		pos3.z=target_tee.position.z;
-		rigidbody.position=pos3;
+		pos = rigidbody.position;
+		pos.z=target_tee.position.z;
+		rigidbody.position=pos;
 
 	//unity - physik zurücksetzen
-		Vector3 pos4 = rigidbody.velocity;
-		pos4.x=0;
-		rigidbody.velocity=pos4;
+		Vector3 velocity = rigidbody.velocity;
+		velocity.x=0;
+		rigidbody.velocity=velocity;
 		
-		Vector3 pos5 = rigidbody.velocity;
-		pos5.y=0;
-		rigidbody.velocity=pos5;
+		velocity = rigidbody.velocity;
+		velocity.y=0;
+		rigidbody.velocity=velocity;
 		
-		Vector3 pos6 = rigidbody.velocity;
-		pos6.z=0;
-		rigidbody.velocity=pos6;
+		velocity = rigidbody.velocity;
+		velocity.z=0;
+		rigidbody.velocity=velocity;
 		
 	//als refernzwert für flager bei new ball später
 		ballparkx=rigidbody.position.x;
@@ -812,7 +804,7 @@ public partial class Steuerung : MonoBehaviour
 			{//bissl unter tee, nicht zu weit nach unten wegen trampolin
 				if (init.PP_tournr==6)
 				{
-					if (merkterrain_typ_texture==1 || merkterrain_typ_texture==3)	
+					if (merkterrain_typ_texture==init.ART_LIGHTROUGH || merkterrain_typ_texture==init.ART_FAIR)	
 						while_ok=true;
 				}
 
@@ -824,13 +816,13 @@ public partial class Steuerung : MonoBehaviour
 
 				if (init.PP_tournr==8)
 				{
-					if (merkterrain_typ_texture==3)	//7 am mystischen nix, da laufen bissl zu blazer rum
+					if (merkterrain_typ_texture==init.ART_FAIR)	//7 am mystischen nix, da laufen bissl zu blazer rum
 						while_ok=true;
 				}
 				
 				if (init.PP_tournr==10)
 				{
-					if (merkterrain_typ_texture==7)
+					if (merkterrain_typ_texture==init.ART_GREEN)
 						while_ok=true;
 				}
 			}
@@ -859,14 +851,10 @@ public partial class Steuerung : MonoBehaviour
 		
 		//euklidisch
 		dummy=teex;
-		Vector3 pos2 = target_tee.position;
-		pos2.x=dummy;
-		target_tee.position=pos2;
+		SetPositionX(target_tee, dummy);
 		
 		dummy=teez;
-		Vector3 pos3 = target_tee.position;
-		pos3.z=dummy;
-		target_tee.position=pos3;
+		SetPositionZ(target_tee, dummy);
 		//hgt
 		dummy=rwterrain.SampleHeight(new Vector3(teex,300,teez));
 		Vector3 pos = target_tee.position;
@@ -908,7 +896,7 @@ public partial class Steuerung : MonoBehaviour
 			else if (init.schlagernr<init.SCHLAGERMAX)
 			{
 				Kamera.vorneigungsoll=-0.7f;//normal
-				if (init.schlagart==2)//chip
+				if (init.schlagart==init.SCHLAGART_PITCH)//chip
 					Kamera.vorneigungsoll=-1f;
 			}
 			else
