@@ -39,7 +39,6 @@ public class Kamera : MonoBehaviour {
         Quaternion wantedRotation = new Quaternion();
         Quaternion wantedRotation2 = new Quaternion();
 
-        float sollY;
         float reqy;
 
         Vector3 tempVektor;
@@ -55,9 +54,8 @@ public class Kamera : MonoBehaviour {
 
             camera_sollpos.position = camera_zielpos.position - wantedRotation * Vector3.forward * 30;
 
-            sollY = camera_sollpos.position.y + 5;
             tempVektor = camera_sollpos.position;
-            tempVektor.y = sollY;
+            tempVektor.y = camera_sollpos.position.y + 5;
             camera_sollpos.position = tempVektor;
 
 
@@ -230,9 +228,8 @@ public class Kamera : MonoBehaviour {
 
             camera_sollpos.position = camera_zielpos.position - wantedRotation * Vector3.forward * dummy;
 
-            sollY = camera_sollpos.position.y + 50;
             tempVektor = camera_sollpos.position;
-            tempVektor.y = sollY;
+            tempVektor.y = camera_sollpos.position.y + 50;
             camera_sollpos.position = tempVektor;
 
 
@@ -351,13 +348,12 @@ public class Kamera : MonoBehaviour {
 
 
 
-            introcamwinkel = introcamwinkel + Time.deltaTime * 1.0f;
+            introcamwinkel = introcamwinkel + Time.deltaTime;
             wantedRotation = Quaternion.Euler(0, introcamwinkel, 0);
             camera_sollpos.position = camera_zielpos.position - wantedRotation * Vector3.forward * 40;
 
-            sollY = camera_sollpos.position.y + 10;
             tempVektor = camera_sollpos.position;
-            tempVektor.y = sollY;
+            tempVektor.y = camera_sollpos.position.y + 10;
             camera_sollpos.position = tempVektor;
 
 
@@ -497,9 +493,8 @@ public class Kamera : MonoBehaviour {
             wantedRotation = Quaternion.Euler(0, introcamwinkel, 0);
             camera_sollpos.position = camera_zielpos.position - wantedRotation * Vector3.forward * 400;
 
-            sollY = camera_sollpos.position.y + 50;
             tempVektor = camera_sollpos.position;
-            tempVektor.y = sollY;
+            tempVektor.y = camera_sollpos.position.y + 50;
             camera_sollpos.position = tempVektor;
 
 
@@ -626,17 +621,15 @@ public class Kamera : MonoBehaviour {
 
     if (dummyint == 0)
     {
-        sollY = camera_zielpos.position.y + viewheight;
         tempVektor = camera_sollpos.position;
-        tempVektor.y = sollY;
+        tempVektor.y = camera_zielpos.position.y + viewheight;
         camera_sollpos.position = tempVektor;
 
     }
     else
       {
-        sollY = camera_zielpos.position.y + viewheight + init.yuberflag / init.cam_flughohekorrekturfaktor;
         tempVektor = camera_sollpos.position;
-        tempVektor.y = sollY;
+        tempVektor.y = camera_zielpos.position.y + viewheight + init.yuberflag / init.cam_flughohekorrekturfaktor;
         camera_sollpos.position = tempVektor;
       }
     
@@ -656,9 +649,8 @@ public class Kamera : MonoBehaviour {
         {
            
         camera_sollpos_alt.position = camera_zielpos.position;
-        sollY = camera_sollpos_alt.position.y + viewheight; 
         tempVektor = camera_sollpos_alt.position;
-        tempVektor.y = sollY;
+        tempVektor.y = camera_sollpos_alt.position.y + viewheight;
         camera_sollpos_alt.position = tempVektor;
 
                                      
@@ -744,9 +736,8 @@ public class Kamera : MonoBehaviour {
 
             dummy2 = 60.0f - Mathf.SmoothStep(0, 40.0f, (dummy - 0.8f) * 4);
 
-            sollY = camera_sollpos.position.y + dummy2;
             tempVektor = camera_sollpos.position;
-            tempVektor.y = sollY;
+            tempVektor.y = camera_sollpos.position.y + dummy2;
             camera_sollpos.position = tempVektor;
 
 

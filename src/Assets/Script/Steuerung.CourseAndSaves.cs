@@ -9,8 +9,7 @@ public partial class Steuerung : MonoBehaviour
 {
 	public virtual void anzeige_schwungpannel()
 	{
-		bool blinken = true;
-		int b = init.yzeilenabstand;
+		int zeilenoffset = init.yzeilenabstand;
 		float breite = 10 * init.schwungzoom;
 		float schwungfaktor = 4 * init.schwungzoom;
 		float schwungmaxhoehe = schwungmax * init.schwungzoom;
@@ -59,7 +58,7 @@ public partial class Steuerung : MonoBehaviour
 			GUI.Label(new Rect (x0, init.y100ausholen, init.fontlange10 * 0.5f, init.yzeilenabstand), "100");
 			GUI.Label(new Rect (x0, init.y50ausholen, init.fontlange10 * 0.5f, init.yzeilenabstand), "25");
 			if (init.helpzahlblink == 50) {
-				if (init.blinken == blinken) {
+				if (init.blinken) {
 					GUI.Label(new Rect (x0, init.y75ausholen, init.fontlange10, init.yzeilenabstand), "50 Air-Range");
 				}
 			} else {
@@ -68,7 +67,7 @@ public partial class Steuerung : MonoBehaviour
 			//schwungspeed
 			x0 = init.x0schwungpannel + init.textrand;
 			if ((init.ballmode != init.BALLMODE_TEE) || (ausholen > 0)) {
-				dummyint = (int)(schwungmax / 1);
+				dummyint = (int)schwungmax;
 				GUI.contentColor = Color.yellow;
 				if ((init.PP_swingmode == 1)) {
 					GUI.Label(new Rect (x0, init.buttonhohe, init.fontlange10, init.yzeilenabstand), "BSmax:" + (dummyint));
@@ -78,16 +77,16 @@ public partial class Steuerung : MonoBehaviour
 				//schwung
 				if (ausholen == 0) {
 					if ((init.PP_swingmode == 1)) {
-						dummyint = (int)(schwungspeed / 1);
+						dummyint = (int)schwungspeed;
 						GUI.contentColor = Color.red;
-						GUI.Label(new Rect (x0, init.buttonhohe + b, init.fontlange10, init.yzeilenabstand), "DSSpeed:" + (dummyint));
-						b += init.yzeilenabstand;
-						dummyint = (int)(schwung / 1);
+						GUI.Label(new Rect (x0, init.buttonhohe + zeilenoffset, init.fontlange10, init.yzeilenabstand), "DSSpeed:" + (dummyint));
+						zeilenoffset += init.yzeilenabstand;
+						dummyint = (int)schwung;
 						GUI.contentColor = init.f_orange;
-						GUI.Label(new Rect (x0, init.buttonhohe + b, init.fontlange10, init.yzeilenabstand), "Shotpower:" + (dummyint));
+						GUI.Label(new Rect (x0, init.buttonhohe + zeilenoffset, init.fontlange10, init.yzeilenabstand), "Shotpower:" + (dummyint));
 					}
 					//ldrlegende
-					b += init.yzeilenabstand;
+					zeilenoffset += init.yzeilenabstand;
 					if (init.schlagernr != init.SCHLAGERMAX) {
 						if (ldrall < (-1)) {
 							dummyint = (int)(ldrall);
@@ -99,7 +98,7 @@ public partial class Steuerung : MonoBehaviour
 							dummyint = (int)(ldrall * 2);
 							dummystr = "Straight:" + (dummyint / 2.0f);
 						}
-						GUI.Label(new Rect (x0, init.buttonhohe + b, init.fontlange10, init.yzeilenabstand), dummystr);
+						GUI.Label(new Rect (x0, init.buttonhohe + zeilenoffset, init.fontlange10, init.yzeilenabstand), dummystr);
 					}
 				}
 			}
@@ -107,7 +106,7 @@ public partial class Steuerung : MonoBehaviour
 				schwingen_3click();
 				GUI.contentColor = Color.white;
 				GUI.Label(new Rect (init.x0schwungpannel, init.buttonhohe, init.fontlange10, init.yzeilenabstand * 3), dreiclickStr);
-				if (showslice == blinken) {
+				if (showslice) {
 					dreiclickslicestartx = dreiclickslice * init.schwungzoom;
 					GUI.contentColor = Color.white;
 					if (init.PP_lefthand == 0) {
@@ -121,7 +120,7 @@ public partial class Steuerung : MonoBehaviour
 				}
 			} else if (init.PP_swingmode == 2) {
 				//sweetspot
-				if (showslice == blinken) {
+				if (showslice) {
 					GUI.contentColor = Color.white;
 					GUI.Label(new Rect (x1centerschwung - init.slicebildbreitehalbe, y1centerschwung - init.slicebildbreite, init.slicebildbreite, init.slicebildbreite), slicetexture);
 					GUI.Label(new Rect ((x2centerschwung + x1centerschwung) / 2 - init.slicebildbreitehalbe, y2centerschwung - init.slicebildbreite * 2, init.slicebildbreite, init.slicebildbreite), slicetexture);
@@ -137,10 +136,10 @@ public partial class Steuerung : MonoBehaviour
 					} else {
 						dummystr = "Straight";
 					}
-					GUI.Label(new Rect (x0, init.buttonhohe + b * 2, init.fontlange10, init.yzeilenabstand), dummystr);
+					GUI.Label(new Rect (x0, init.buttonhohe + zeilenoffset * 2, init.fontlange10, init.yzeilenabstand), dummystr);
 				}
 			} else {
-				if (showslice == blinken) {
+				if (showslice) {
 					GUI.contentColor = Color.white;
 					GUI.Label(new Rect (x1centerschwung - init.slicebildbreitehalbe, y1centerschwung - init.slicebildbreitehalbe, init.slicebildbreite, init.slicebildbreite), slicetexture);
 					GUI.Label(new Rect (x2centerschwung - init.slicebildbreitehalbe, y2centerschwung - init.slicebildbreitehalbe, init.slicebildbreite, init.slicebildbreite), slicetexture);
@@ -362,14 +361,13 @@ public partial class Steuerung : MonoBehaviour
 	}
 	public virtual void daten_speichern()
 	{
-		bool saveholedone = true;
 		zt(5, "save game info...");
 		if (init.course == 0) {
 			dummyint = init.lochnr;
 		} else {
 			dummyint = init.lochnr + 18;
 		}
-		if (init.roundfinished == saveholedone) {
+		if (init.roundfinished) {
 			dummyint = 0;
 			init.PP_tournr = 0;
 		}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using System.Xml.Serialization;
 
 public partial class Steuerung : MonoBehaviour
 {
@@ -138,7 +137,7 @@ if (init.menunr == init.MENU_START && init.helpstr != String.Empty && init.teeen
 					else if (init.liegtauftee == true) {
                         dummystr = "Tee (-0%)";
 					} else {
-						if (surfaceIndex == 2) {
+						if (surfaceIndex == init.ART_FLATWATER) {
 							// surfaceIndex Water
 							if (surfacestarke > 0.8f) {
 								// Wasser ist nicht erreichbar

@@ -8,8 +8,6 @@ public partial class Steuerung : MonoBehaviour {
 
 public virtual void  menusub_info (){
 
-	var f = false;
-	var t = true;
     if (init.sliceinfozeitpunkt < currenttime) {
         init.sliceinfozeitpunkt = ((int)(currenttime+2));
         init.sliceinfo++;
@@ -25,14 +23,14 @@ public virtual void  menusub_info (){
 		Kamera.viewheight = Kamera.viewheighttee;
 
 		init.zeigescoreboard = true;
-		init.zeigeschwungpannel = f;
-		init.zeigeschwungpannelinfo = f;
+		init.zeigeschwungpannel = false;
+		init.zeigeschwungpannelinfo = false;
 
 		backspin = 0;
-		allowbackspinstart = f;
+		allowbackspinstart = false;
 
 		x0 = init.devicebreite - init.buttonbreite- init.boardrand*2;
-        target_wind.gameObject.SetActive(f);
+        target_wind.gameObject.SetActive(false);
 
     }
     
@@ -55,7 +53,7 @@ public virtual void  menusub_info (){
 		schwungpannelObject.GetComponent<GUITexture>().color = init.f_spgrun;
 		init.zeigescoreboard = true;
 		init.zeigeschwungpannel = true;
-		init.zeigeschwungpannelinfo = f;
+		init.zeigeschwungpannelinfo = false;
 
         GUI.contentColor = Color.white;
 
@@ -81,7 +79,7 @@ public virtual void  menusub_info (){
 		schwungpannelObject.GetComponent<GUITexture>().color = init.f_spgrau;
 		init.zeigescoreboard = true;
 		init.zeigeschwungpannel = true;
-		init.zeigeschwungpannelinfo = f;
+		init.zeigeschwungpannelinfo = false;
 
         GUI.contentColor = Color.white;
 
@@ -105,7 +103,7 @@ public virtual void  menusub_info (){
 		schwungpannelObject.GetComponent<GUITexture>().color = init.f_spblau;
 		init.zeigescoreboard = true;
 		init.zeigeschwungpannel = true;
-		init.zeigeschwungpannelinfo = f;
+		init.zeigeschwungpannelinfo = false;
 
         GUI.contentColor = Color.white;
 
@@ -129,7 +127,7 @@ public virtual void  menusub_info (){
         schwungpannelObject.GetComponent<GUITexture>().color = init.f_sprot;
 		init.zeigescoreboard = true;
 		init.zeigeschwungpannel = true;
-		init.zeigeschwungpannelinfo = f;
+		init.zeigeschwungpannelinfo = false;
 
         GUI.contentColor = Color.white;
 
@@ -152,11 +150,11 @@ public virtual void  menusub_info (){
 	if (init.zeigeinfonr == 9) {
 
 		init.zeigescoreboard = true;
-		init.zeigeschwungpannel = f;
-		init.zeigeschwungpannelinfo = f;
+		init.zeigeschwungpannel = false;
+		init.zeigeschwungpannelinfo = false;
 
 		backspin = 2.5f;
-		allowbackspinstart = t;
+		allowbackspinstart = true;
 
 		x0 = init.devicebreite - init.buttonbreite- init.boardrand*2;
 	}
@@ -164,11 +162,11 @@ public virtual void  menusub_info (){
 	if (init.zeigeinfonr == 10) {
 
 		init.zeigescoreboard = true;
-		init.zeigeschwungpannel = f;
-		init.zeigeschwungpannelinfo = f;
-        target_wind.gameObject.SetActive(t);
+		init.zeigeschwungpannel = false;
+		init.zeigeschwungpannelinfo = false;
+        target_wind.gameObject.SetActive(true);
 		backspin = 0;
-		allowbackspinstart = f;
+		allowbackspinstart = false;
 
 		x0 = init.devicebreite - init.buttonbreite- init.boardrand*2;
 	}
@@ -180,7 +178,7 @@ public virtual void  menusub_info (){
         schwungpannelObject.GetComponent<GUITexture>().color = init.f_spblau;
 		init.zeigescoreboard = true;
 		init.zeigeschwungpannel = true;
-		init.zeigeschwungpannelinfo = f;
+		init.zeigeschwungpannelinfo = false;
 
         GUI.contentColor = Color.white;
 
@@ -283,10 +281,10 @@ public virtual void  menusub_info (){
 	    if (init.zeigeinfonr == 20 || GUI.Button(new Rect(x0, init.buttonhohe*6 - init.boardrand*2,init.buttonbreite,init.buttonhohe), dummystr)) {
 		    	if (init.zeigeinfonr > 1 && init.zeigeinfonr < 7)  init.zeigeinfonr = 7;
 				else init.zeigeinfonr++;
-				if (init.zeigeinfonr > 13) {init.zeigeinfonr = 0;init.helpx = -1; init.zeigescoreboard = f; scoreboardObject.SetActive(init.zeigescoreboard);init.zeigeschwungpannel = t;schwungpannelObject.SetActive(init.zeigeschwungpannel);init.zeigeschwungpannelinfo = f;schwungpannelinfoObject.SetActive(init.zeigeschwungpannelinfo);target_wind.gameObject.SetActive(init.zeigewind);set_playerlevel();set_level_wind(); init.menunr = init.MENU_INTRO;}
+				if (init.zeigeinfonr > 13) {init.zeigeinfonr = 0;init.helpx = -1; init.zeigescoreboard = false; scoreboardObject.SetActive(init.zeigescoreboard);init.zeigeschwungpannel = true;schwungpannelObject.SetActive(init.zeigeschwungpannel);init.zeigeschwungpannelinfo = false;schwungpannelinfoObject.SetActive(init.zeigeschwungpannelinfo);target_wind.gameObject.SetActive(init.zeigewind);set_playerlevel();set_level_wind(); init.menunr = init.MENU_INTRO;}
 	    }
 
-	if (init.zeigeinfonr < 20) if ( init.zeigeinfonr > 1 || init.blinken == t) GUI.Label(new Rect(x0+init.buttonbreite-init.pfeilbildbreite,init.buttonhohe*6 - init.boardrand*2,init.pfeilbildbreite,init.pfeilbildbreite), pfeilgruntexture);//side next info
+	if (init.zeigeinfonr < 20) if ( init.zeigeinfonr > 1 || init.blinken) GUI.Label(new Rect(x0+init.buttonbreite-init.pfeilbildbreite,init.buttonhohe*6 - init.boardrand*2,init.pfeilbildbreite,init.pfeilbildbreite), pfeilgruntexture);//side next info
 
 
 }
@@ -294,7 +292,6 @@ public virtual void  menusub_info (){
 //#################################################################################
 public virtual void  menusub_schlagerwahl (){
 
-var t = true;
 
     int x0 = init.boardrand + init.PP_lefthand * init.buttonbreite;
     int y0 = init.boardrand;
@@ -306,12 +303,12 @@ var t = true;
 	if (init.PP_itemdriver == 1) init.PP_itemdriver=2;
 	else if (init.PP_itemdriver == 11) init.PP_itemdriver=12;
 
-	if (surfaceIndex == 0 || surfaceIndex == 2 || surfaceIndex == 5) {clubmin = 12; clubmax = 12;}
-	else if (surfaceIndex == 9)  {clubmin = 6; clubmax = 12;}
-	else if (surfaceIndex == 11)  {clubmin = 7; clubmax = 7;}
-	else if (surfaceIndex == 1)  {clubmin = 1; clubmax = 12;}
-	else if (surfaceIndex == 7)  {clubmin = init.SCHLAGERMAX; clubmax = init.SCHLAGERMAX;}
-	else if (init.liegtauftee == t) {clubmin = 0; clubmax = init.SCHLAGERMAX-1;}
+	if (surfaceIndex == init.ART_BEACH || surfaceIndex == init.ART_FLATWATER || surfaceIndex == init.ART_BUNKER) {clubmin = 12; clubmax = 12;}
+	else if (surfaceIndex == init.ART_DEEPROUGH)  {clubmin = 6; clubmax = 12;}
+	else if (surfaceIndex == init.ART_ROCK)  {clubmin = 7; clubmax = 7;}
+	else if (surfaceIndex == init.ART_LIGHTROUGH)  {clubmin = 1; clubmax = 12;}
+	else if (surfaceIndex == init.ART_GREEN)  {clubmin = init.SCHLAGERMAX; clubmax = init.SCHLAGERMAX;}
+	else if (init.liegtauftee) {clubmin = 0; clubmax = init.SCHLAGERMAX-1;}
 	else {clubmin = 1; clubmax = init.SCHLAGERMAX;}
 
 
@@ -373,7 +370,7 @@ else {
 				if (init.PP_itemdriver == 2) dummystr = init.schlagerStr[i]+"\n XL +";
 				else if (init.PP_itemdriver == 12) dummystr = init.schlagerStr[i]+"\n XXL +++";
 			if (GUI.Button(new Rect(x0, y0, init.buttonbreite, init.buttonhohe*1.4f), dummystr))
-                {init.schlagernr = i; init.menunr = init.MENU_START;testfpstime = currenttime+2; if (init.schlagernr < 3 || init.schlagernr == init.SCHLAGERMAX) {init.schlagart = 0;init.schlagerdata = -1;} if (init.schlagernr < 11 || init.schlagernr == init.SCHLAGERMAX) {init.schlagart = 0;init.schlagerdata = -1;}} 
+                {init.schlagernr = i; init.menunr = init.MENU_START;testfpstime = currenttime+2; if (init.schlagernr < 3 || init.schlagernr == init.SCHLAGERMAX) {init.schlagart = init.SCHLAGART_FULL;init.schlagerdata = -1;} if (init.schlagernr < 11 || init.schlagernr == init.SCHLAGERMAX) {init.schlagart = init.SCHLAGART_FULL;init.schlagerdata = -1;}} 
 		y0 = ((int)(y0 + init.buttonhohe * 1.4f + init.boardrand));
 	} 
 

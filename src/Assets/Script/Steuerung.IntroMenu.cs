@@ -3,7 +3,6 @@ using UnityEngine;
 public partial class Steuerung : MonoBehaviour
 {
 	public virtual   void  menusub_intro (){
-		var blinkOn = true;
 		
 		init.academymode = 0;		
 		if(init.rwapp>1 && init.course==0)
@@ -117,7 +116,7 @@ public partial class Steuerung : MonoBehaviour
 		GUI. Label (new Rect(dummy,init.buttonhohe*3.85f,init.pfeilbildbreite,init.pfeilbildbreite), pfeilgruntexture);
 		GUI. Label (new Rect(dummy,init.buttonhohe*4.85f,init.pfeilbildbreite,init.pfeilbildbreite), pfeilgruntexture);
 		
-		if(init.PP_tutplayed==0 && init.blinken==blinkOn)
+		if(init.PP_tutplayed==0 && init.blinken)
 		{
 			if(init.PP_lefthand==1)
 				GUI. Label (new Rect(x0b, init.buttonhohe*5.2f,init.backspinpfeilbreite*0.7f,init.backspinpfeilbreite*0.7f), pfeiltexturehelp315);
@@ -200,7 +199,7 @@ public partial class Steuerung : MonoBehaviour
 				while (a<5)
 				{
 					dummyint2+=1;
-					dummyint=Random.Range(1,19);
+					dummyint=Random.Range(1,init.LOCHDIMMAX);
 					if(init_scoreboard.playhole[dummyint]==0)
 					{
 						init_scoreboard.playhole[dummyint]=1;
@@ -294,7 +293,7 @@ public partial class Steuerung : MonoBehaviour
 			set_level_wind();
 			change_course();																					
 			init.lochnr=0;
-			for(a=1;init.lochnr==0 && a<19;a++)
+			for(a=1;init.lochnr==0 && a<init.LOCHDIMMAX;a++)
 			{
 				if(init_scoreboard.playhole[a]==1)
 					init.lochnr=a;					
@@ -324,63 +323,62 @@ public partial class Steuerung : MonoBehaviour
 	}	
 	
 	public virtual   void  menusub_intro_tourwahl (){
-		var blinkOn = true;
 		var a=0;
-		var zeilenabstand=0;		
+		var tourfrei=0;		
 		GUI.contentColor = Color.white;
 		x0=init.buttonbreite;
 		y0=0;
 		for(a=0;a<=tour.TOURMAX;a++)
 		{
-			zeilenabstand=0;
+			tourfrei=0;
 			dummystr="UNKNOWN ERROR";
 			if(a==0)
 			{
 				dummystr="at "+init.courseStr[0];
-				zeilenabstand=1;
+				tourfrei=1;
 			}
 			else if(a==1)	
 			{
 				dummystr="at "+init.courseStr[0];
 				if(tour.tourfinish[0]>0 && tour.tourfinish[0]<4 )
-					zeilenabstand=1;
+					tourfrei=1;
 			}else if(a==2)	
 			{
 				dummystr="at "+init.courseStr[0];
 				if(tour.tourfinish[1]>0 && tour.tourfinish[1]<4 )
-					zeilenabstand=1;
+					tourfrei=1;
 			}else if(a==3)		
 			{
 				dummystr="at "+init.courseStr[1];
 				if(tour.tourfinish[0]>0 && tour.tourfinish[0]<4 )
-					zeilenabstand=1;
+					tourfrei=1;
 			}else if(a==4)		
 			{
 				dummystr="at "+init.courseStr[1];
 				if(tour.tourfinish[3]>0 && tour.tourfinish[3]<4 )
-					zeilenabstand=1;
+					tourfrei=1;
 			}else if(a==5)	
 			{
 				dummystr="One Chip One Putt Challenge";
-				zeilenabstand=1;
+				tourfrei=1;
 			}else if(a==6)	
 			{
 				dummystr="Rough & Sand Rescue";
-				zeilenabstand=1;
+				tourfrei=1;
 			}else if(a==7)	
 			{
 				dummystr="100 Yards To Pin";
-				zeilenabstand=1;
+				tourfrei=1;
 			}else if(a==8)	
 			{
 				dummystr="!!!";
-				zeilenabstand=1;				
+				tourfrei=1;				
 				if(init.rwapp==3)
 					dummystr="6 Short Par(3) Holes";
 			}else if(a==9)	
 			{				
 				dummystr="Putt Challenge";
-				zeilenabstand=1;			
+				tourfrei=1;			
 			}			
 			
 						
@@ -406,7 +404,7 @@ public partial class Steuerung : MonoBehaviour
 				y0+=(int)(init.buttonhohe*1.1f);
 				if(GUI.Button(new Rect(x0,y0,init.buttonbreite*4,init.buttonhohe),tour.tourstr[a]+"\n"+dummystr))
 				{
-					if(zeilenabstand==1)
+					if(tourfrei==1)
 					{
 						init_scoreboard.set_hits_to_zero();
 						init.PP_tournr=a+1;
@@ -418,7 +416,7 @@ public partial class Steuerung : MonoBehaviour
 						set_level_wind();
 						change_course();																					
 						init.lochnr=0;						
-						dummystr2=(string)(tour.tourstr2[a]);
+						dummystr2=tour.tourstr2[a];
 						bigtext1.color = init.f_orange;
 						bigtext1.text=bigtext2.text="WELCOME\nto\n"+dummystr2;
 						bigtextendetime=currenttime+4;	
@@ -428,7 +426,7 @@ public partial class Steuerung : MonoBehaviour
 					}else					
 						alertnr=ALERT_FINISHTOUR0;
 				}
-				if(zeilenabstand==1)	
+				if(tourfrei==1)	
 					GUI. Label (new Rect(x0+init.buttonbreite*3.8f,y0,init.lampebildbreite,init.lampebildbreite), lampegreentexture);
 				else				
 					GUI. Label (new Rect(x0+init.buttonbreite*3.8f,y0,init.lampebildbreite,init.lampebildbreite), lamperedtexture);
@@ -472,7 +470,7 @@ public partial class Steuerung : MonoBehaviour
 			}		
 			GUI. Label (new Rect(x0+init.buttonbreite*3.8f,0,init.lampebildbreite,init.lampebildbreite), lampegreentexture);
 			
-			if(init.PP_tutplayed==0 && init.blinken==blinkOn)	
+			if(init.PP_tutplayed==0 && init.blinken)	
 				GUI. Label (new Rect(x0+init.buttonbreite*1.5f,0,init.backspinpfeilbreite*0.7f,init.backspinpfeilbreite*0.7f), pfeiltexturehelp315);
 		}
 		GUI.contentColor = init.f_orange;

@@ -6,18 +6,13 @@ public partial class Steuerung : MonoBehaviour
 {
   public virtual void  menusub_settings()
   {
-    bool k = true;
-    int a = 0;
-    int h = 0;
     if (init.cheatgra == 0)
     {
       if (init.expertsettings == 0)
       {
         x0 = init.buttonbreite * 2;
         y0 = 0;
-        a = init.buttonbreite * 2 + 2 * init.boardrand;
-        h = (int)(init.buttonhohe * 4 + init.buttonhohe * 0.6f + init.boardrand);
-        GUI.Box(new Rect(x0, y0, a, h), "Difficulty:");
+        GUI.Box(new Rect(x0, y0, init.buttonbreite * 2 + 2 * init.boardrand, (int)(init.buttonhohe * 4 + init.buttonhohe * 0.6f + init.boardrand)), "Difficulty:");
         x0 = init.buttonbreite * 2 + init.boardrand;
         y0 = (int)(init.buttonhohe * 0.6f);
         if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 2, init.buttonhohe), "BEGINNER"))
@@ -28,7 +23,7 @@ public partial class Steuerung : MonoBehaviour
           init.PP_slice = 0;
           init.PP_put = 0;
           init.PP_rotatecamview = 0;
-          init.PP_forcecamview = 1;
+          init.PP_forcecamview = init.SETTINGS_CAM_FOLLOW;
           init.PP_mulligan = 1;
           set_playerlevel();
           set_level_wind();
@@ -41,7 +36,7 @@ public partial class Steuerung : MonoBehaviour
           init.PP_slice = 1;
           init.PP_put = 0;
           init.PP_rotatecamview = 1;
-          init.PP_forcecamview = 1;
+          init.PP_forcecamview = init.SETTINGS_CAM_FOLLOW;
           init.PP_mulligan = 1;
           set_playerlevel();
           set_level_wind();
@@ -54,7 +49,7 @@ public partial class Steuerung : MonoBehaviour
           init.PP_slice = 2;
           init.PP_put = 1;
           init.PP_rotatecamview = 1;
-          init.PP_forcecamview = 1;
+          init.PP_forcecamview = init.SETTINGS_CAM_FOLLOW;
           init.PP_mulligan = 0;
           set_playerlevel();
           set_level_wind();
@@ -67,7 +62,7 @@ public partial class Steuerung : MonoBehaviour
           init.PP_slice = 3;
           init.PP_put = 1;
           init.PP_rotatecamview = 1;
-          init.PP_forcecamview = 1;
+          init.PP_forcecamview = init.SETTINGS_CAM_FOLLOW;
           init.PP_mulligan = 0;
           set_playerlevel();
           set_level_wind();
@@ -388,7 +383,7 @@ public partial class Steuerung : MonoBehaviour
         }
         else
         {
-          if (init.blinken == k)
+          if (init.blinken)
           {
             GUI.contentColor = Color.red;
           }
@@ -411,7 +406,7 @@ public partial class Steuerung : MonoBehaviour
           else if (init.PP_itemswing == 1)
           {
             init.PP_swingmode = 1;
-            init.blinken = k;
+            init.blinken = true;
           }
           else
           {
@@ -542,7 +537,7 @@ public partial class Steuerung : MonoBehaviour
         }
         x0 = (int)(init.devicebreite - init.buttonbreite * 1.5f);
         y0 = init.buttonhohe * 2;
-        dummystr = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Details \n", init.PP_grafikdetail), "%");
+        dummystr = "Details \n" + init.PP_grafikdetail + "%";
         if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
         {
           if (init.PP_grafikdetail == 120)
@@ -590,17 +585,17 @@ public partial class Steuerung : MonoBehaviour
         }
         if (GUI.Button(new Rect(x0, y0, init.buttonbreite * 1.5f, init.buttonhohe), dummystr))
         {
-          if (init.PP_forcecamview == 0)
+          if (init.PP_forcecamview == init.SETTINGS_CAM_AUTO)
           {
-            init.PP_forcecamview = 1;
+            init.PP_forcecamview = init.SETTINGS_CAM_FOLLOW;
           }
-          else if (init.PP_forcecamview == 1)
+          else if (init.PP_forcecamview == init.SETTINGS_CAM_FOLLOW)
           {
-            init.PP_forcecamview = 2;
+            init.PP_forcecamview = init.SETTINGS_CAM_TOTALFIXED;
           }
           else
           {
-            init.PP_forcecamview = 0;
+            init.PP_forcecamview = init.SETTINGS_CAM_AUTO;
           }
         }
         GUI.Label(new Rect(x0 + init.PP_forcecamview * init.buttonhohe / 3, y0, init.lampebildbreite, init.lampebildbreite), lampegreentexture);
@@ -612,44 +607,44 @@ public partial class Steuerung : MonoBehaviour
     }
     else
     {
-      int j = (int)(init.devicehohe / 9);
+      int zeilenhohe = init.devicehohe / 9;
       x0 = (int)(init.devicebreite * 0.05f);
       y0 = 1;
       x1 = (int)(init.devicebreite * 0.9f);
-      y1 = j;
-      dummystr = RuntimeServices.op_Addition("MapError: ", rwterrain.heightmapPixelError);
+      y1 = zeilenhohe;
+      dummystr = "MapError: " + rwterrain.heightmapPixelError;
       menusub_schattentext();
       rwterrain.heightmapPixelError = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.heightmapPixelError, 50.0f, 1.0f);
-      y0 = (int)j * 1;
-      dummystr = RuntimeServices.op_Addition("MapDistance: ", rwterrain.basemapDistance);
+      y0 = zeilenhohe * 1;
+      dummystr = "MapDistance: " + rwterrain.basemapDistance;
       menusub_schattentext();
       rwterrain.basemapDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.basemapDistance, 300.0f, 1200.0f);
-      y0 = (int)j * 2;
-      dummystr = RuntimeServices.op_Addition("GrasDistance: ", rwterrain.detailObjectDistance);
+      y0 = zeilenhohe * 2;
+      dummystr = "GrasDistance: " + rwterrain.detailObjectDistance;
       menusub_schattentext();
       rwterrain.detailObjectDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.detailObjectDistance, 0.0f, 250.0f);
-      y0 = (int)j * 3;
-      dummystr = RuntimeServices.op_Addition("GrasDensity: ", rwterrain.detailObjectDensity);
+      y0 = zeilenhohe * 3;
+      dummystr = "GrasDensity: " + rwterrain.detailObjectDensity;
       menusub_schattentext();
       rwterrain.detailObjectDensity = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.detailObjectDensity, 0.0f, 1.0f);
-      y0 = (int)j * 4;
-      dummystr = RuntimeServices.op_Addition("TreeDistance: ", rwterrain.treeDistance);
+      y0 = zeilenhohe * 4;
+      dummystr = "TreeDistance: " + rwterrain.treeDistance;
       menusub_schattentext();
       rwterrain.treeDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.treeDistance, 200.0f, 1100.0f);
-      y0 = (int)j * 5;
-      dummystr = RuntimeServices.op_Addition("BillboardDistance: ", rwterrain.treeBillboardDistance);
+      y0 = zeilenhohe * 5;
+      dummystr = "BillboardDistance: " + rwterrain.treeBillboardDistance;
       menusub_schattentext();
       rwterrain.treeBillboardDistance = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.treeBillboardDistance, 0.0f, 200.0f);
-      y0 = (int)j * 6;
-      dummystr = RuntimeServices.op_Addition("3D Trees: ", rwterrain.treeMaximumFullLODCount);
+      y0 = zeilenhohe * 6;
+      dummystr = "3D Trees: " + rwterrain.treeMaximumFullLODCount;
       menusub_schattentext();
       rwterrain.treeMaximumFullLODCount = (int)GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), rwterrain.treeMaximumFullLODCount, 0.0f, 100.0f);
-      y0 = (int)j * 7;
-      y0 = (int)j * 7;
-      dummystr = RuntimeServices.op_Addition("farClipPlane: ", Camera.main.farClipPlane);
+      y0 = zeilenhohe * 7;
+      y0 = zeilenhohe * 7;
+      dummystr = "farClipPlane: " + Camera.main.farClipPlane;
       menusub_schattentext();
       Camera.main.farClipPlane = GUI.HorizontalSlider(new Rect(x0, y0, x1, y1), Camera.main.farClipPlane, 400.0f, 2000f);
-      dummystr = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Details \n", init.PP_grafikdetail), "%");
+      dummystr = "Details \n" + init.PP_grafikdetail + "%";
       if (GUI.Button(new Rect(init.buttonbreite * 3, init.buttonhohe * 6, init.buttonbreite, init.buttonhohe), dummystr))
       {
         if (init.PP_grafikdetail == 120)

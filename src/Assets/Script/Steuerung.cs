@@ -187,9 +187,8 @@ public partial class Steuerung : MonoBehaviour {
 		controller = (Rigidbody)GetComponent(typeof(Rigidbody));
 
 		// hole höhe vom water-parent = meereshöhe from init
-		float y = init.meereshohe;
 		Vector3 pos = waterObject.transform.position;
-		pos.y = y;
+		pos.y = init.meereshohe;
 		waterObject.transform.position = pos;
 		
 

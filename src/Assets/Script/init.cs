@@ -101,9 +101,9 @@ public class init : MonoBehaviour
     [NonSerialized]
     public static int devicebreite = Screen.width;
     [NonSerialized]
-    public static int buttonbreite = (int)(devicebreite/7);
+    public static int buttonbreite = devicebreite/7;
     [NonSerialized]
-    public static int buttonhohe = (int)(devicehohe/7);
+    public static int buttonhohe = devicehohe/7;
     [NonSerialized]
     public static float smallbuttonbreite = init.buttonbreite*0.5f;
     [NonSerialized]
@@ -114,9 +114,9 @@ public class init : MonoBehaviour
     public static int buttoncentery = (init.devicehohe-init.buttonhohe)/2;
     
     [NonSerialized]
-    public static int boardrand = (int)(init.buttonhohe/8);
+    public static int boardrand = init.buttonhohe/8;
     [NonSerialized]
-    public static int textrand = (int)(init.buttonhohe/16);
+    public static int textrand = init.buttonhohe/16;
     [NonSerialized]
     public static float pannelrand = init.devicehohe/150f;
     [NonSerialized]
@@ -303,7 +303,7 @@ public class init : MonoBehaviour
     public static int tschatten = 1;
     
     [NonSerialized]
-    public static int groundbildbreite = (int)(init.buttonbreite/3);
+    public static int groundbildbreite = init.buttonbreite/3;
     [NonSerialized]
     public static float x0groundbild = init.x1schwungpannel-init.groundbildbreite-init.boardrand;
     [NonSerialized]
@@ -313,11 +313,11 @@ public class init : MonoBehaviour
     [NonSerialized]
     public static float y0groundbildtext = init.y1schwungpannel-init.yzeilenabstand;
     [NonSerialized]
-    public static int gostbildbreite = (int)(init.buttonbreite/8);
+    public static int gostbildbreite = init.buttonbreite/8;
     [NonSerialized]
-    public static int slicebildbreite = (int)(init.buttonbreite/5);
+    public static int slicebildbreite = init.buttonbreite/5;
     [NonSerialized]
-    public static int slicebildbreitehalbe = (int)(init.buttonbreite/10);
+    public static int slicebildbreitehalbe = init.buttonbreite/10;
     [NonSerialized]
     public static float slicenullbreite = 2;
     
@@ -325,12 +325,12 @@ public class init : MonoBehaviour
     public static float putspeedmax = 8;
     
     [NonSerialized]
-    public static int medalbildbreite = (int)(init.buttonhohe);
+    public static int medalbildbreite = init.buttonhohe;
     
     [NonSerialized]
-    public static int lampebildbreite = (int)(init.buttonbreite/5);
+    public static int lampebildbreite = init.buttonbreite/5;
     [NonSerialized]
-    public static int pfeilbildbreite = (int)(init.buttonbreite/5);
+    public static int pfeilbildbreite = init.buttonbreite/5;
     
     [NonSerialized]
     public static int menunr = 2;

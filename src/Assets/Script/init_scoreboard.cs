@@ -44,35 +44,27 @@ public class init_scoreboard : MonoBehaviour
     // Use this for initialization
     public void Start()
     {
-        int linx = init.x0board;
         Rect inset = transform.guiTexture.pixelInset;
-        inset.x = linx;
+        inset.x = init.x0board;
         transform.guiTexture.pixelInset = inset;
-        int liny = init.y0board;
         inset = transform.guiTexture.pixelInset;
-        inset.y = liny;
+        inset.y = init.y0board;
         transform.guiTexture.pixelInset = inset;
-        int wind = init.x1board - init.x0board;
         inset = transform.guiTexture.pixelInset;
-        inset.width = wind;
+        inset.width = init.x1board - init.x0board;
         transform.guiTexture.pixelInset = inset;
-        int hind = init.y1board - init.y0board;
         inset = transform.guiTexture.pixelInset;
-        inset.height = hind;
+        inset.height = init.y1board - init.y0board;
         transform.guiTexture.pixelInset = inset;
-        float cp = 0.30f;
         Color col = transform.guiTexture.color;
-        col.a = cp;
+        col.a = 0.30f;
         transform.guiTexture.color = col;
     }
 
     //===============================================================================
     public static void add_hits(int i, int h)
     {
-        int dummyint = 0;
-        dummyint = (int)hits[i];
-        dummyint = dummyint + h;
-        hits[i] = dummyint;
+        hits[i] = (int)hits[i] + h;
         hitsumme_berechnen();
         
     }
@@ -80,10 +72,7 @@ public class init_scoreboard : MonoBehaviour
     //===============================================================================
     public static void add_gosthits(int i, int h)
     {
-        int dummyint = 0;
-        dummyint = (int)gosthits[i];
-        dummyint = dummyint + h;
-        gosthits[i] = dummyint;
+        gosthits[i] = (int)gosthits[i] + h;
         gosthitsumme_berechnen();
         
     }
@@ -99,22 +88,17 @@ public class init_scoreboard : MonoBehaviour
     //===============================================================================
     public static void add_mulligan_remove_hit(int i)
     {
-        int dummyint = 0;
         mulsumme+=1;
-        dummyint = (int)hits[i];
-        dummyint-=1;
-        hits[i] = dummyint;
+        hits[i] = (int)hits[i] - 1;
         hitsumme_berechnen();
     }
 
     //===============================================================================
     public static void daten_load_hits_from_pp(int start, int ende)
     {
-        string dstr = "";
         for(int h = start;h<=ende;h++)
         {
-            dstr = "PP_HITS" + h;
-            hits[h] = PlayerPrefs.GetInt(dstr);
+            hits[h] = PlayerPrefs.GetInt("PP_HITS" + h);
         }
         mulsumme = PlayerPrefs.GetInt("PP_mulsumme");
         hitsumme_berechnen();
@@ -123,11 +107,9 @@ public class init_scoreboard : MonoBehaviour
     //===============================================================================
     public static void sp1_daten_load_hits_from_pp(int start, int ende)
     {
-        string dstr = "";
         for(int h = start;h<=ende;h++)
         {
-            dstr = "PP_HITSSP1" + h;
-            hitssp1[h] = PlayerPrefs.GetInt(dstr);
+            hitssp1[h] = PlayerPrefs.GetInt("PP_HITSSP1" + h);
         }
         mulsummesp1 = PlayerPrefs.GetInt("PP_mulsummeSP1");
         sp1hitsumme_berechnen();
@@ -136,11 +118,9 @@ public class init_scoreboard : MonoBehaviour
     //===============================================================================
     public static void gost_daten_load_hits_from_pp(int start, int ende)
     {
-        string dstr = "";
         for(int h = start;h<=ende;h++)
         {
-            dstr = "PP_GOSTHITS" + h;
-            gosthits[h] = PlayerPrefs.GetInt(dstr,0);
+            gosthits[h] = PlayerPrefs.GetInt("PP_GOSTHITS" + h,0);
         }
         gosthitsumme_berechnen();
     }
@@ -148,11 +128,9 @@ public class init_scoreboard : MonoBehaviour
     //===============================================================================
     public static void daten_save_hits_to_pp(int start, int ende)
     {
-        string dstr = "";
         for(int h = start;h<=ende;h++)
         {
-            dstr = "PP_HITS" + h;
-            PlayerPrefs.SetInt(dstr,(int)hits[h]);
+            PlayerPrefs.SetInt("PP_HITS" + h,(int)hits[h]);
         }
         PlayerPrefs.SetInt("PP_mulsumme",mulsumme);
     }
@@ -160,11 +138,9 @@ public class init_scoreboard : MonoBehaviour
     //===============================================================================
     public static void sp1_daten_save_hits_to_pp(int start, int ende)
     {
-        string dstr = "";
         for(int h = start;h<=ende;h++)
         {
-            dstr = "PP_HITSSP1" + h;
-            PlayerPrefs.SetInt(dstr,(int)hitssp1[h]);
+            PlayerPrefs.SetInt("PP_HITSSP1" + h,(int)hitssp1[h]);
         }
         PlayerPrefs.SetInt("PP_mulsummeSP1",mulsummesp1);
     }
@@ -172,47 +148,39 @@ public class init_scoreboard : MonoBehaviour
     //===============================================================================
     public static void gost_daten_save_hits_to_pp(int start, int ende)
     {
-        string dstr = "";
         for(int h = start;h<=ende;h++)
         {
-            dstr = "PP_GOSTHITS" + h;
-            PlayerPrefs.SetInt(dstr,(int)gosthits[h]);
+            PlayerPrefs.SetInt("PP_GOSTHITS" + h,(int)gosthits[h]);
         }
     }
 
     //===============================================================================
     public static void hitsumme_berechnen()
     {
-        int chits = 0; 
         hitsumme = 0;
         for(int h = 1;h < init.LOCHDIMMAX;h++)
         {
-            chits = (int)hits[h]; 
-            hitsumme = hitsumme+chits;
+            hitsumme = hitsumme+(int)hits[h];
         }
     }
 
     //===============================================================================
     public static void sp1hitsumme_berechnen()
     {
-        int chits = 0; 
         hitsummesp1 = 0;
         for(int h = 1;h < init.LOCHDIMMAX;h++)
         {
-            chits = (int)hitssp1[h]; 
-            hitsummesp1 = hitsummesp1+chits;
+            hitsummesp1 = hitsummesp1+(int)hitssp1[h];
         }
     }
 
     //===============================================================================
     public static void gosthitsumme_berechnen()
     {
-        int chits = 0; 
         gosthitsumme = 0;
         for(int h = 1;h < init.LOCHDIMMAX;h++)
         {
-            chits = (int)gosthits[h];   
-            gosthitsumme = gosthitsumme + chits;
+            gosthitsumme = gosthitsumme + (int)gosthits[h];
         }
     }
 
@@ -235,7 +203,6 @@ public class init_scoreboard : MonoBehaviour
     public void OnGUI()
     {
         int i = 0;
-        bool ch = true;
         if ( init.zeigeinfonr > 0 )
         {
             if ( init.zeigeinfonr == 1 )
@@ -671,7 +638,7 @@ public class init_scoreboard : MonoBehaviour
                 pr ("CONGRATULATIONS");
                 dummyint = tour.tourplatz[0] + 1;
                 pr ("YOU REACHED PLACE " + dummyint);
-                if ( init.blinken == ch ) f_main =  init.f_orange ;                              
+                if ( init.blinken ) f_main =  init.f_orange ;                              
                 if ( init.PP_itemdriver == 1 ) 
                 {
                 pr ("YOU UNLOCKED THE");
@@ -898,7 +865,7 @@ public class init_scoreboard : MonoBehaviour
             scrinx = (int)x20p;
             x20p = x20p + init.fontlange10*1.25f;
         }
-        for(int i=0; i<=6 ; i++)
+        for(int i=0; i<=tour.TOURSPIELERMAX ; i++)
         {
             p = tour.tourplatz[i];
             xp = scrinx;
