@@ -29,19 +29,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             init.helpy2 = (int)(init.y0schwungpannel + init.buttonhohe * 2 / 3);
             int twx1 = 848;
             UnityEngine.Vector3 pos_tee = target_tee.position;
-            float _3186 = pos_tee.x = twx1;
+            pos_tee.x = twx1;
             target_tee.position = pos_tee;
             int twz1 = 612;
             UnityEngine.Vector3 pos_tee2 = target_tee.position;
-            float _3188 = pos_tee2.z = twz1;
+            pos_tee2.z = twz1;
             target_tee.position = pos_tee2;
             int fhx1 = 789;
             UnityEngine.Vector3 pos_flag = target_flag.position;
-            float _3190 = pos_flag.x = fhx1;
+            pos_flag.x = fhx1;
             target_flag.position = pos_flag;
             int fhz1 = 837;
             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-            float _3192 = pos_flag2.z = fhz1;
+            pos_flag2.z = fhz1;
             target_flag.position = pos_flag2;
             tee1x = 101f;
             tee1z = 38.5f;
@@ -65,19 +65,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                 + "just under the Backspinball as the ball is in flight.\nIt should fly 59 yd in AIR (the numbers inside brackets)" + ",landing directly behind the flag and roll backwards." + "Shorter Clubs have the most backspin.";
                 int twx1 = 749;
                 UnityEngine.Vector3 pos_tee = target_tee.position;
-                float _3194 = pos_tee.x = twx1;
+                pos_tee.x = twx1;
                 target_tee.position = pos_tee;
                 int twz1 = 877;
                 UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                float _3196 = pos_tee2.z = twz1;
+                pos_tee2.z = twz1;
                 target_tee.position = pos_tee2;
                 int fhx1 = 653;
                 UnityEngine.Vector3 pos_flag = target_flag.position;
-                float _3198 = pos_flag.x = fhx1;
+                pos_flag.x = fhx1;
                 target_flag.position = pos_flag;
                 int fhz1 = 837;
                 UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                float _3200 = pos_flag2.z = fhz1;
+                pos_flag2.z = fhz1;
                 target_flag.position = pos_flag2;
                 tee1x = 963f;
                 tee1z = 1944f;
@@ -103,19 +103,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                     init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
                     int twx1 = 615;
                     UnityEngine.Vector3 pos_tee = target_tee.position;
-                    float _3202 = pos_tee.x = twx1;
+                    pos_tee.x = twx1;
                     target_tee.position = pos_tee;
                     int twz1 = 857;
                     UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                    float _3204 = pos_tee2.z = twz1;
+                    pos_tee2.z = twz1;
                     target_tee.position = pos_tee2;
                     int fhx1 = 703;
                     UnityEngine.Vector3 pos_flag = target_flag.position;
-                    float _3206 = pos_flag.x = fhx1;
+                    pos_flag.x = fhx1;
                     target_flag.position = pos_flag;
                     int fhz1 = 985;
                     UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                    float _3208 = pos_flag2.z = fhz1;
+                    pos_flag2.z = fhz1;
                     target_flag.position = pos_flag2;
                     tee1x = 240.3f;
                     tee1z = 1104.1f;
@@ -134,11 +134,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                 {
                     int twx1 = 677;
                     UnityEngine.Vector3 pos_tee = target_tee.position;
-                    float _3210 = pos_tee.x = twx1;
+                    pos_tee.x = twx1;
                     target_tee.position = pos_tee;
                     int twz1 = 1067;
                     UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                    float _3212 = pos_tee2.z = twz1;
+                    pos_tee2.z = twz1;
                     target_tee.position = pos_tee2;
                     if (init.academymode == 1)
                     {
@@ -153,20 +153,20 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                         init.helpy = (int)(init.devicehohe - init.smallbuttonhohe);
                         int twx2 = 665;
                         UnityEngine.Vector3 pos_tee3 = target_tee.position;
-                        float _3214 = pos_tee3.x = twx2;
+                        pos_tee3.x = twx2;
                         target_tee.position = pos_tee3;
                         int twz2 = 1090;
                         UnityEngine.Vector3 pos_tee4 = target_tee.position;
-                        float _3216 = pos_tee4.z = twz2;
+                        pos_tee4.z = twz2;
                         target_tee.position = pos_tee4;
                     }
                     int fhx1 = 789;
                     UnityEngine.Vector3 pos_flag = target_flag.position;
-                    float _3218 = pos_flag.x = fhx1;
+                    pos_flag.x = fhx1;
                     target_flag.position = pos_flag;
                     int fhz1 = 1229;
                     UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                    float _3220 = pos_flag2.z = fhz1;
+                    pos_flag2.z = fhz1;
                     target_flag.position = pos_flag2;
                     tee1x = 1750f;
                     tee1z = 1172f;
@@ -194,19 +194,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                         init.helpy = (int)(init.y0schwungpannel + init.buttonhohe + init.textrand);
                         int twx1 = 827;
                         UnityEngine.Vector3 pos_tee = target_tee.position;
-                        float _3222 = pos_tee.x = twx1;
+                        pos_tee.x = twx1;
                         target_tee.position = pos_tee;
                         int twz1 = 1121;
                         UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                        float _3224 = pos_tee2.z = twz1;
+                        pos_tee2.z = twz1;
                         target_tee.position = pos_tee2;
                         int fhx1 = 763;
                         UnityEngine.Vector3 pos_flag = target_flag.position;
-                        float _3226 = pos_flag.x = fhx1;
+                        pos_flag.x = fhx1;
                         target_flag.position = pos_flag;
                         int fhz1 = 1003;
                         UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                        float _3228 = pos_flag2.z = fhz1;
+                        pos_flag2.z = fhz1;
                         target_flag.position = pos_flag2;
                         tee1x = 1171f;
                         tee1z = 278f;
@@ -227,11 +227,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                         {
                             int twx1 = 817;
                             UnityEngine.Vector3 pos_tee = target_tee.position;
-                            float _3230 = pos_tee.x = twx1;
+                            pos_tee.x = twx1;
                             target_tee.position = pos_tee;
                             int twz1 = 1007;
                             UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                            float _3232 = pos_tee2.z = twz1;
+                            pos_tee2.z = twz1;
                             target_tee.position = pos_tee2;
                             if (init.academymode == 1)
                             {
@@ -239,22 +239,22 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                                 init.helpstr = "Lying in the DEEP ROUGH will reduce Clubrange around 60% like buttom right displayed!\n" + "The 8 Iron (130 yd AIR) will be reduced to 40% range (52 yd AIR).\n" + "Thats why we take a 8 Iron here!\n" + "\nWoods & Long Irons are not for D.Rough!";
                                 int ltx = 857;
                                 UnityEngine.Vector3 pos_lt = target_tee.position;
-                                float _3234 = pos_lt.x = ltx;
+                                pos_lt.x = ltx;
                                 target_tee.position = pos_lt;
                                 int ltz = 1007;
                                 UnityEngine.Vector3 pos_lt2 = target_tee.position;
-                                float _3236 = pos_lt2.z = ltz;
+                                pos_lt2.z = ltz;
                                 target_tee.position = pos_lt2;
                             }
                             init.helpx = (int)init.x0groundbild;
                             init.helpy = (int)init.y0groundbild;
                             int fhx1 = 792;
                             UnityEngine.Vector3 pos_flag = target_flag.position;
-                            float _3238 = pos_flag.x = fhx1;
+                            pos_flag.x = fhx1;
                             target_flag.position = pos_flag;
                             int fhz1 = 905;
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                            float _3240 = pos_flag2.z = fhz1;
+                            pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
                             tee1x = 1394f;
                             tee1z = 1930f;
@@ -275,19 +275,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             init.teeschlagernr = 7;
                             int twx1 = 823;
                             UnityEngine.Vector3 pos_tee = target_tee.position;
-                            float _3242 = pos_tee.x = twx1;
+                            pos_tee.x = twx1;
                             target_tee.position = pos_tee;
                             int twz1 = 855;
                             UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                            float _3244 = pos_tee2.z = twz1;
+                            pos_tee2.z = twz1;
                             target_tee.position = pos_tee2;
                             int fhx1 = 792;
                             UnityEngine.Vector3 pos_flag = target_flag.position;
-                            float _3246 = pos_flag.x = fhx1;
+                            pos_flag.x = fhx1;
                             target_flag.position = pos_flag;
                             int fhz1 = 905;
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                            float _3248 = pos_flag2.z = fhz1;
+                            pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
                             tee1x = 1737f;
                             tee1z = 1532f;
@@ -311,19 +311,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             init.helpzahlblink = 50;
                             int twx1 = 749;
                             UnityEngine.Vector3 pos_tee = target_tee.position;
-                            float _3250 = pos_tee.x = twx1;
+                            pos_tee.x = twx1;
                             target_tee.position = pos_tee;
                             int twz1 = 877;
                             UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                            float _3252 = pos_tee2.z = twz1;
+                            pos_tee2.z = twz1;
                             target_tee.position = pos_tee2;
                             int fhx1 = 653;
                             UnityEngine.Vector3 pos_flag = target_flag.position;
-                            float _3254 = pos_flag.x = fhx1;
+                            pos_flag.x = fhx1;
                             target_flag.position = pos_flag;
                             int fhz1 = 837;
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                            float _3256 = pos_flag2.z = fhz1;
+                            pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
                             tee1x = 963f;
                             tee1z = 1944f;
@@ -350,19 +350,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             init.helpzahlblink = 50;
                             int twx1 = 792;
                             UnityEngine.Vector3 pos_tee = target_tee.position;
-                            float _3258 = pos_tee.x = twx1;
+                            pos_tee.x = twx1;
                             target_tee.position = pos_tee;
                             int twz1 = 937;
                             UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                            float _3260 = pos_tee2.z = twz1;
+                            pos_tee2.z = twz1;
                             target_tee.position = pos_tee2;
                             int fhx1 = 792;
                             UnityEngine.Vector3 pos_flag = target_flag.position;
-                            float _3262 = pos_flag.x = fhx1;
+                            pos_flag.x = fhx1;
                             target_flag.position = pos_flag;
                             int fhz1 = 905;
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                            float _3264 = pos_flag2.z = fhz1;
+                            pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
                             tee1x = 1915f;
                             tee1z = 1863f;
@@ -385,19 +385,19 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             init.helpy = (int)(init.devicehohe - init.smallbuttonhohe);
                             int twx1 = 691;
                             UnityEngine.Vector3 pos_tee = target_tee.position;
-                            float _3266 = pos_tee.x = twx1;
+                            pos_tee.x = twx1;
                             target_tee.position = pos_tee;
                             int twz1 = 909;
                             UnityEngine.Vector3 pos_tee2 = target_tee.position;
-                            float _3268 = pos_tee2.z = twz1;
+                            pos_tee2.z = twz1;
                             target_tee.position = pos_tee2;
                             int fhx1 = 668;
                             UnityEngine.Vector3 pos_flag = target_flag.position;
-                            float _3270 = pos_flag.x = fhx1;
+                            pos_flag.x = fhx1;
                             target_flag.position = pos_flag;
                             int fhz1 = 852;
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                            float _3272 = pos_flag2.z = fhz1;
+                            pos_flag2.z = fhz1;
                             target_flag.position = pos_flag2;
                             tee1x = 68f;
                             tee1z = 1875f;
@@ -462,11 +462,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
             lochname = "Uphill forever";
             int fhx = 1948;
             UnityEngine.Vector3 pos_flag = target_flag.position;
-            float _3298 = pos_flag.x = fhx;
+            pos_flag.x = fhx;
             target_flag.position = pos_flag;
             int fhz = 56;
             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-            float _3300 = pos_flag2.z = fhz;
+            pos_flag2.z = fhz;
             target_flag.position = pos_flag2;
         }
         else
@@ -476,11 +476,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                 lochname = "Stairway to Pin";
                 int fhx = 1156;
                 UnityEngine.Vector3 pos_flag = target_flag.position;
-                float _3302 = pos_flag.x = fhx;
+                pos_flag.x = fhx;
                 target_flag.position = pos_flag;
                 int fhz = 551;
                 UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                float _3304 = pos_flag2.z = fhz;
+                pos_flag2.z = fhz;
                 target_flag.position = pos_flag2;
             }
             else
@@ -490,11 +490,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                     lochname = "The Pepple";
                     int fhx = 172;
                     UnityEngine.Vector3 pos_flag = target_flag.position;
-                    float _3306 = pos_flag.x = fhx;
+                    pos_flag.x = fhx;
                     target_flag.position = pos_flag;
                     int fhz = 395;
                     UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                    float _3308 = pos_flag2.z = fhz;
+                    pos_flag2.z = fhz;
                     target_flag.position = pos_flag2;
                     init.minimumlevelforout = 39;
                 }
@@ -505,11 +505,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                         lochname = "Eagles Chance";
                         int fhx = 324;
                         UnityEngine.Vector3 pos_flag = target_flag.position;
-                        float _3310 = pos_flag.x = fhx;
+                        pos_flag.x = fhx;
                         target_flag.position = pos_flag;
                         int fhz = 125;
                         UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                        float _3312 = pos_flag2.z = fhz;
+                        pos_flag2.z = fhz;
                         target_flag.position = pos_flag2;
                         init.minimumlevelforout = 56;
                     }
@@ -520,11 +520,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                             lochname = "Backspin Paradise";
                             int fhx = 1764;
                             UnityEngine.Vector3 pos_flag = target_flag.position;
-                            float _3314 = pos_flag.x = fhx;
+                            pos_flag.x = fhx;
                             target_flag.position = pos_flag;
                             int fhz = 1580;
                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                            float _3316 = pos_flag2.z = fhz;
+                            pos_flag2.z = fhz;
                             target_flag.position = pos_flag2;
                         }
                         else
@@ -534,11 +534,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                                 lochname = "Stiff upper Lip";
                                 int fhx = 903;
                                 UnityEngine.Vector3 pos_flag = target_flag.position;
-                                float _3318 = pos_flag.x = fhx;
+                                pos_flag.x = fhx;
                                 target_flag.position = pos_flag;
                                 int fhz = 168;
                                 UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                                float _3320 = pos_flag2.z = fhz;
+                                pos_flag2.z = fhz;
                                 target_flag.position = pos_flag2;
                                 init.minimumlevelforout = 42;
                             }
@@ -549,11 +549,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                                     lochname = "Little Birdie";
                                     int fhx = 1041;
                                     UnityEngine.Vector3 pos_flag = target_flag.position;
-                                    float _3322 = pos_flag.x = fhx;
+                                    pos_flag.x = fhx;
                                     target_flag.position = pos_flag;
                                     int fhz = 250;
                                     UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                                    float _3324 = pos_flag2.z = fhz;
+                                    pos_flag2.z = fhz;
                                     target_flag.position = pos_flag2;
                                 }
                                 else
@@ -563,11 +563,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                                         lochname = "The Sandbox";
                                         int fhx = 1900;
                                         UnityEngine.Vector3 pos_flag = target_flag.position;
-                                        float _3326 = pos_flag.x = fhx;
+                                        pos_flag.x = fhx;
                                         target_flag.position = pos_flag;
                                         int fhz = 440;
                                         UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                                        float _3328 = pos_flag2.z = fhz;
+                                        pos_flag2.z = fhz;
                                         target_flag.position = pos_flag2;
                                     }
                                     else
@@ -577,11 +577,11 @@ public partial class Steuerung : UnityEngine.MonoBehaviour
                                             lochname = "Relaxing Eagle";
                                             int fhx = 1719;
                                             UnityEngine.Vector3 pos_flag = target_flag.position;
-                                            float _3330 = pos_flag.x = fhx;
+                                            pos_flag.x = fhx;
                                             target_flag.position = pos_flag;
                                             int fhz = 842;
                                             UnityEngine.Vector3 pos_flag2 = target_flag.position;
-                                            float _3332 = pos_flag2.z = fhz;
+                                            pos_flag2.z = fhz;
                                             target_flag.position = pos_flag2;
                                         }
                                     }
